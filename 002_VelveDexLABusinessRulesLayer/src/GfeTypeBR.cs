@@ -1,0 +1,13 @@
+using VelveDex.LA.Common.DataSets;
+using VelveDex.LA.BusinessRulesLayer.Base;
+
+namespace VelveDex.LA.BusinessRulesLayer
+{
+    /// <summary>
+    /// Adds nothing of its own; all behavior comes from GfeTypeBR_Base.
+    /// </summary>
+    public class GfeTypeBR : GfeTypeBR_Base
+    {
+
+    }
+}

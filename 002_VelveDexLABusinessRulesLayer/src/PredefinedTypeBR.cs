@@ -1,0 +1,12 @@
+using VelveDex.LA.Common.DataSets;
+using VelveDex.LA.BusinessRulesLayer.Base;
+
+namespace VelveDex.LA.BusinessRulesLayer
+{
+    /// <summary>
+    /// Adds nothing of its own; all behavior comes from PredefinedTypeBR_Base.
+    /// </summary>
+    public class PredefinedTypeBR : PredefinedTypeBR_Base
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using VelveDex.LA.Common.DataSets;
+using VelveDex.LA.BusinessRulesLayer.Base;
+
+namespace VelveDex.LA.BusinessRulesLayer
+{
+    /// <summary>
+    /// Adds nothing of its own; all behavior comes from View_EscrowFeesBR_Base.
+    /// </summary>
+    public class View_EscrowFeesBR : View_EscrowFeesBR_Base
+    {
+    }
+}

@@ -1,0 +1,34 @@
+namespace VelveDex.LA.Common.Base.DataSets.Rows {
+	using System;
+	using System.Data;
+	using VelveDex.LA.Common.DataSets.Rows;
+	
+	
+	/// <summary>
+	/// Carries the PredefinedTypeRow and the DataRowAction for row-change handlers; both are
+	/// read-only after construction.
+	/// </summary>
+	public class PredefinedTypeRowChangeEvent_Base : System.EventArgs {
+		
+		private VelveDex.LA.Common.DataSets.Rows.PredefinedTypeRow eventRow;
+		
+		private System.Data.DataRowAction eventAction;
+		
+		public PredefinedTypeRowChangeEvent_Base(VelveDex.LA.Common.DataSets.Rows.PredefinedTypeRow row, System.Data.DataRowAction action) {
+			this.eventRow = row;
+			this.eventAction = action;
+		}
+		
+		public VelveDex.LA.Common.DataSets.Rows.PredefinedTypeRow Row {
+			get {
+				return this.eventRow;
+			}
+		}
+		
+		public System.Data.DataRowAction Action {
+			get {
+				return this.eventAction;
+			}
+		}
+	}
+}

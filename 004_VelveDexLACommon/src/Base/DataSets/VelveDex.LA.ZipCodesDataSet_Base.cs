@@ -1,0 +1,172 @@
+namespace VelveDex.LA.Common.Base.DataSets
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Runtime.Serialization;
+    using System.Xml;
+    using System.Xml.Serialization;
+    using VelveDex.LA.Common.DataSets.Tables;
+
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    [global::System.Serializable()]
+    public class ZipCodeDataSet_Base : global::System.Data.DataSet
+    {
+
+        public delegate void ZipCodeRowChangeEventHandler(object sender, VelveDex.LA.Common.DataSets.Rows.ZipCodeRowChangeEvent e);
+
+        private ZipCodeTable _ZipCodeTable;
+
+        /// <summary>
+        /// Single-table DataSet: ZipCode only, with no relations.
+        /// </summary>
+        public ZipCodeDataSet_Base()
+        {
+            this.InitClass();
+            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            this.Tables.CollectionChanged += schemaChangedHandler1;
+            this.Relations.CollectionChanged += schemaChangedHandler1;
+        }
+
+        /// <summary>
+        /// Rebuilds from a serialized payload; the stored schema, when present, decides whether the
+        /// ZipCode table is created.
+        /// </summary>
+        protected ZipCodeDataSet_Base(SerializationInfo info, StreamingContext context)
+        {
+            string strSchema = ((string)(info.GetValue("XmlSchema", typeof(string))));
+            if ((strSchema != null))
+            {
+                DataSet ds = new DataSet();
+                XmlTextReader schemaReader = new XmlTextReader(new System.IO.StringReader(strSchema));
+                // DTDs are refused in the schema string.
+                schemaReader.DtdProcessing = DtdProcessing.Prohibit;
+                ds.ReadXmlSchema(schemaReader);
+                this.InitClass(ds);
+            }
+            else
+            {
+                this.InitClass();
+            }
+            // The rows are read only after the table exists, so they load into the typed table.
+            this.GetSerializationData(info, context);
+            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            this.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
+        }
+
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public ZipCodeTable ZipCode
+        {
+            get
+            {
+                return this._ZipCodeTable;
+            }
+            // Swaps only the cached reference; Tables is unchanged.
+            set
+            {
+                _ZipCodeTable = value;
+            }
+        }
+
+        /// <summary>
+        ///Gets a Clone of this DataSet with the same structure (schema) as this DataSet.
+        ///If any Tables or Relations have been initialized, the same Tables and Relations will be initialized on the returned DataSet.
+        /// </summary>
+        public override DataSet Clone()
+        {
+            // InitVars binds the typed field of the copy to its own ZipCode table.
+            ZipCodeDataSet_Base cln = ((ZipCodeDataSet_Base)(base.Clone()));
+            cln.InitVars();
+            return cln;
+        }
+
+        protected override bool ShouldSerializeTables()
+        {
+            return false;
+        }
+
+        protected override bool ShouldSerializeRelations()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Reset drops the current table so that InitClass(ds) can add ZipCode again without a
+        /// duplicate name.
+        /// </summary>
+        protected override void ReadXmlSerializable(XmlReader reader)
+        {
+            this.Reset();
+            DataSet ds = new DataSet();
+            ds.ReadXml(reader);
+            this.InitClass(ds);
+        }
+
+        protected override System.Xml.Schema.XmlSchema GetSchemaSerializable()
+        {
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            this.WriteXmlSchema(new XmlTextWriter(stream, null));
+            stream.Position = 0;
+            return System.Xml.Schema.XmlSchema.Read(new XmlTextReader(stream), null);
+        }
+
+        /// <summary>
+        /// The field becomes null if no table named ZipCode is present.
+        /// </summary>
+        internal void InitVars()
+        {
+            this._ZipCodeTable = ((ZipCodeTable)(base.Tables["ZipCode"]));
+            if ((this._ZipCodeTable != null))
+            {
+                this._ZipCodeTable.InitVars();
+            }
+        }
+
+        private void InitClass()
+        {
+            this.DataSetName = "ZipCodeDataSet_Base";
+            this.Prefix = "";
+            this.Namespace = "VelveDex.LA.ZipCodeDataSet_Base.xsd";
+            this.Locale = new System.Globalization.CultureInfo("en-US");
+            this.CaseSensitive = false;
+            this.EnforceConstraints = true;
+            this._ZipCodeTable = new ZipCodeTable();
+            base.Tables.Add(this._ZipCodeTable);
+        }
+
+        /// <summary>
+        /// Copies the incoming settings, then merges its rows; MissingSchemaAction.Add keeps
+        /// unknown tables and columns.
+        /// </summary>
+        private void InitClass(DataSet ds)
+        {
+            if ((ds.Tables["ZipCode"] != null))
+            {
+                base.Tables.Add(new ZipCodeTable(ds.Tables["ZipCode"]));
+            }
+            this.DataSetName = ds.DataSetName;
+            this.Prefix = ds.Prefix;
+            this.Namespace = ds.Namespace;
+            this.Locale = ds.Locale;
+            this.CaseSensitive = ds.CaseSensitive;
+            this.EnforceConstraints = ds.EnforceConstraints;
+            this.Merge(ds, false, System.Data.MissingSchemaAction.Add);
+            this.InitVars();
+        }
+
+        /// <summary>
+        /// Only removals resync the field.
+        /// </summary>
+        private void SchemaChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
+        {
+            if ((e.Action == System.ComponentModel.CollectionChangeAction.Remove))
+            {
+                this.InitVars();
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using VelveDex.LA.Common.Base.DataSets.Rows;
+
+namespace VelveDex.LA.Common.DataSets.Rows {
+	/// <summary>
+	/// Represents a change event for a strongly named DataRow class. 
+	///</summary>
+	public class LoanWkshtRowChangeEvent : LoanWkshtRowChangeEvent_Base {
+		/// <summary>
+		/// Represents a change event for a strongly named DataRow class. 
+		///</summary>
+		public LoanWkshtRowChangeEvent(LoanWkshtRow row, System.Data.DataRowAction action) : base(row, action) {
+		}
+	}
+
+}

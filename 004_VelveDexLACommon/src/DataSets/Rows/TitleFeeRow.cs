@@ -1,0 +1,16 @@
+using VelveDex.LA.Common.Base.DataSets.Rows;
+
+namespace VelveDex.LA.Common.DataSets.Rows {
+	/// <summary>
+	/// Represents a strongly named DataRow class.
+	/// </summary>
+	public class TitleFeeRow: TitleFeeRow_Base {
+
+		/// <summary>
+		/// Represents a strongly named DataRow class.
+		/// </summary>
+		internal TitleFeeRow(System.Data.DataRowBuilder rb) : base(rb) {
+		}
+	}
+
+}

@@ -1,0 +1,21 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+	using VelveDex.LA.Common.DataSets.Tables;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+	
+	
+	/// <summary>
+	///Represents strongly named DataRow class.
+	///</summary>
+	public class AreaCodeRow : AreaCodeRow_Base
+	{
+		/// <summary>
+		/// Created only by the table through DataRowBuilder, never directly by callers.
+		/// </summary>
+		internal AreaCodeRow(System.Data.DataRowBuilder rb) : 
+                base(rb)
+		{
+		}
+	}
+}

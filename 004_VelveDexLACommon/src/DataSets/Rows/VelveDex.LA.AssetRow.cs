@@ -1,0 +1,18 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+	
+	
+	/// <summary>
+	///Represents strongly named DataRow class.
+	///</summary>
+	public class AssetRow : AssetRow_Base {
+        /// <summary>
+        /// Created only by the table through DataRowBuilder, never by callers.
+        /// </summary>
+        internal AssetRow(System.Data.DataRowBuilder rb) : 
+                base(rb) {
+        }
+	}
+}

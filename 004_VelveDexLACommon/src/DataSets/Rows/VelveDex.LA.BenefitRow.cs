@@ -1,0 +1,19 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+	using VelveDex.LA.Common.DataSets.Tables;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+	
+	
+	/// <summary>
+	///Represents strongly named DataRow class.
+	///</summary>
+	public class BenefitListRow :BenefitListRow_Base {
+        /// <summary>
+        /// Created only by the table through DataRowBuilder, never by callers.
+        /// </summary>
+        internal BenefitListRow(DataRowBuilder rb) : 
+                base(rb) {
+        }
+	}
+}

@@ -1,0 +1,18 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+	
+	
+	/// <summary>
+	///Represents strongly named DataRow class.
+	///</summary>
+	public class CountyRow : CountyRow_Base  {
+        /// <summary>
+        /// Created only by the table through DataRowBuilder, never by callers.
+        /// </summary>
+        internal CountyRow(System.Data.DataRowBuilder rb) : 
+                base(rb)  {
+		}
+	}
+}

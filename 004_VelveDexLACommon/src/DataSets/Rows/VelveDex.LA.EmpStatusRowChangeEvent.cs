@@ -1,0 +1,18 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+	
+	
+	/// <summary>
+	///Represents the change event arguments of a strongly named DataRow class.
+	///</summary>
+	public class EmpStatusRowChangeEvent : EmpStatusRowChangeEvent_Base {
+		/// <summary>
+		/// Carries an EmpStatus row and its change action to row change handlers.
+		/// </summary>
+		public EmpStatusRowChangeEvent(EmpStatusRow row, DataRowAction action) :
+                base(row, action) {
+		}
+	}
+}

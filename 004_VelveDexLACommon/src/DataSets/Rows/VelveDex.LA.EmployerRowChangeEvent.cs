@@ -1,0 +1,20 @@
+namespace VelveDex.LA.Common.DataSets.Rows
+{
+	using System.Data;
+    using VelveDex.LA.Common.Base.DataSets.Rows;
+
+	
+	/// <summary>
+	///Represents the change event arguments of a strongly named DataRow class.
+	///</summary>
+	public class EmployerRowChangeEvent :
+         EmployerRowChangeEvent_Base  {
+        
+		/// <summary>
+		/// Carries an Employer row and its change action to row change handlers.
+		/// </summary>
+		public EmployerRowChangeEvent(EmployerRow row, DataRowAction action) : 
+                base(row, action) {
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using VelveDex.LA.Common.Base;
+using VelveDex.LA.Common.Base.DataSets.Tables;
+using VelveDex.LA.Common.DataSets.Rows;
+
+
+namespace VelveDex.LA.Common.DataSets.Tables
+{
+	/// <summary>
+	/// Represents the strongly named LiabilityTypeTable class.
+	/// </summary>
+	public class LiabilityTypeTable : LiabilityTypeTable_Base, ILookup
+	{
+
+		// Constructors
+		internal LiabilityTypeTable()
+		{
+		}
+
+		/// <summary>
+		/// Wraps an existing DataTable through the base class.
+		/// </summary>
+		internal LiabilityTypeTable(DataTable table)
+			: base(table)
+		{
+		}
+
+		protected override DataTable CreateInstance()
+		{
+			// Returns this subclass so that copies and clones made by the base stay
+			// LiabilityTypeTable.
+			return new LiabilityTypeTable();
+		}
+
+		// ILookup interface member
+		public int GetLookupPrimaryKey(object val)
+		{
+			// s stays null when the LT column type has no Parse(string).
+			string s = null;
+			if (val is string)
+			{
+				s = val.ToString();
+			}
+			else
+			{
+				// For a non-string key, the value is run through the LT column type's Parse so its
+				// text matches the stored text.
+				System.Reflection.MethodInfo methodInfo = LT.DataType.GetMethod("Parse", new Type[] { System.Type.GetType("System.String") });
+				if (methodInfo != null)
+					s = methodInfo.Invoke(LT.DataType, new object[] { val.ToString() }).ToString();
+			}
+
+			// Quotes are doubled for the filter syntax; for example, A'B becomes 'A''B'. With
+			// duplicates, the first row wins.
+			LiabilityTypeRow[] rowsArray = (LiabilityTypeRow[])this.Select("LT='" + (s == null ? null : s.Replace("'", "''")) + "'");
+			if (rowsArray.Length > 0)
+				return rowsArray[0].ID;
+
+			// -1 means no row has this text.
+			return -1;
+		}
+
+		// ILookup interface member
+		public string GetLookupValue(int pk)
+		{
+			// DefaultView.Find searches the sort key, so the default primary key sort must be on.
+			if (!this.DefaultView.ApplyDefaultSort)
+				this.DefaultView.ApplyDefaultSort = true;
+
+			DataColumn column = this.LT;
+			int rowIdx = this.DefaultView.Find(pk);
+
+			// A DBNull value gives null.
+			if (this.Rows[rowIdx][column] != System.DBNull.Value)
+			{
+				System.Type type = column.DataType;
+				if (type.FullName == "System.String")
+					return this.Rows[rowIdx][column].ToString();
+				else
+				{
+					System.Reflection.MethodInfo methodInfo = type.GetMethod("Parse", new Type[] { System.Type.GetType("System.String") });
+					if (methodInfo != null)
+						return methodInfo.Invoke(type, new object[] { this.Rows[rowIdx][column].ToString() }).ToString();
+				}
+			}
+			return null;
+		}
+	}
+}

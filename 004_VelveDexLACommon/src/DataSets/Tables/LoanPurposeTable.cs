@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using VelveDex.LA.Common.Base;
+using VelveDex.LA.Common.Base.DataSets.Tables;
+using VelveDex.LA.Common.DataSets.Rows;
+
+
+namespace VelveDex.LA.Common.DataSets.Tables
+{
+	/// <summary>
+	/// Represents the strongly named LoanPurposeTable class.
+	/// </summary>
+	public class LoanPurposeTable : LoanPurposeTable_Base, ILookup
+	{
+		// Constructors
+		internal LoanPurposeTable()
+		{
+		}
+
+		/// <summary>
+		/// Wraps an existing DataTable through the base class.
+		/// </summary>
+		internal LoanPurposeTable(DataTable table)
+			: base(table)
+		{
+		}
+
+		protected override DataTable CreateInstance()
+		{
+			// Returns this subclass so that copies and clones made by the base stay
+			// LoanPurposeTable.
+			return new LoanPurposeTable();
+		}
+
+		// ILookup interface member
+		public int GetLookupPrimaryKey(object val)
+		{
+			// s stays null when the LoanPurpose type has no Parse(string).
+			string s = null;
+			if (val is string)
+			{
+				s = val.ToString();
+			}
+			else
+			{
+				// For a non-string key, the value is run through the column type's Parse so its
+				// text matches the stored purposes.
+				System.Reflection.MethodInfo methodInfo = LoanPurpose.DataType.GetMethod("Parse", new Type[] { System.Type.GetType("System.String") });
+				if (methodInfo != null)
+					s = methodInfo.Invoke(LoanPurpose.DataType, new object[] { val.ToString() }).ToString();
+			}
+
+			// Quotes are doubled for the filter syntax; for example, A'B becomes 'A''B'. With
+			// duplicates, the first row wins.
+			LoanPurposeRow[] rowsArray = (LoanPurposeRow[])this.Select("LoanPurpose='" + (s == null ? null : s.Replace("'", "''")) + "'");
+			if (rowsArray.Length > 0)
+				return rowsArray[0].ID;
+
+			// -1 means no purpose has this text.
+			return -1;
+		}
+
+		// ILookup interface member
+		public string GetLookupValue(int pk)
+		{
+			// Find needs the default sort on the primary key.
+			if (!this.DefaultView.ApplyDefaultSort)
+				this.DefaultView.ApplyDefaultSort = true;
+
+			DataColumn column = this.LoanPurpose;
+			int rowIdx = this.DefaultView.Find(pk);
+
+			// A DBNull purpose gives null.
+			if (this.Rows[rowIdx][column] != System.DBNull.Value)
+			{
+				System.Type type = column.DataType;
+				if (type.FullName == "System.String")
+					return this.Rows[rowIdx][column].ToString();
+				else
+				{
+					System.Reflection.MethodInfo methodInfo = type.GetMethod("Parse", new Type[] { System.Type.GetType("System.String") });
+					if (methodInfo != null)
+						return methodInfo.Invoke(type, new object[] { this.Rows[rowIdx][column].ToString() }).ToString();
+				}
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using NullableTypes;
+
+
+using VelveDex.LA.Common.Base.DataSets.Tables;
+
+namespace VelveDex.LA.Common.DataSets.Tables
+{
+	/// <summary>
+	///Represents the strongly named DataTable class.
+	///</summary>
+	public class TitleFeeTable : TitleFeeTable_Base
+	{
+		#region Constructors
+		internal TitleFeeTable()
+		{
+		}
+
+		internal TitleFeeTable( System.Data.DataTable table )
+			: base( table )
+		{
+		}
+		#endregion
+
+		#region Clone
+		protected override System.Data.DataTable CreateInstance()
+		{
+			return new TitleFeeTable();
+		}
+		#endregion
+	}
+}

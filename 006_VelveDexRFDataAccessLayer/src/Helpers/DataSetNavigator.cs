@@ -1,0 +1,35 @@
+using System.Data;
+
+namespace VelveDex.RF.DataAccessLayer.Helpers
+{
+    /// <summary>
+    /// Helpers for walking the relations of a typed or untyped DataSet.
+    /// </summary>
+    public class DataSetNavigator
+    {
+        /// <summary>
+        /// Replaces a temporary parent key with the real one in every child table related to the
+        /// named parent, e.g. tempFKID -1 becomes newFKID 42.
+        /// </summary>
+        public static void UpdateChildTableForeignKeys(DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
+        {
+            foreach (DataRelation dr in data.Relations)
+            {
+                if (dr.ParentTable.TableName == parentTableName)
+                {
+                    foreach (DataRow drChild in dr.ChildTable.Rows)
+                    {
+
+                        // The child value is parsed as an int, so a DBNull or non-numeric value
+                        // throws FormatException.
+                        if (int.Parse(drChild[foreignKeyName].ToString()) == tempFKID)
+                        {
+                            drChild[foreignKeyName] = newFKID;
+                        }
+                    }
+                }
+            }
+        }
+
+    }
+}

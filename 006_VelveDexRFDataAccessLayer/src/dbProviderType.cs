@@ -1,0 +1,15 @@
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using System.Data.Odbc;
+using VelveDex.RF.Configuration;
+using VelveDex.RF.Configuration.ApplicationConfiguration;
+using VelveDex.RF.Configuration.ApplicationConfiguration.ApplicationSettings;
+
+namespace VelveDex.RF.DataAccessLayer
+{
+	/// <summary>
+	/// DAOHelper runs only dbSql, dbOleDb and dbOdbc; every other value throws "Invalid command
+	/// type".
+	/// </summary>
+	public enum dbProviderType { dbOleDb, dbSql, dbOdbc, dbOracle, dbMySql, dbOther, dbNone }
+}
