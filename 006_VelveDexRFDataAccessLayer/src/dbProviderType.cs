@@ -2,8 +2,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using VelveDex.RF.Configuration;
-using VelveDex.RF.Configuration.ApplicationConfiguration;
-using VelveDex.RF.Configuration.ApplicationConfiguration.ApplicationSettings;
 
 namespace VelveDex.RF.DataAccessLayer
 {

@@ -390,8 +390,7 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 			if (transaction != null && transaction.Connection == null) 
 				throw new ArgumentException("The transaction was roll backed or committed, please provide an open transaction.", "transaction");
 
-			// The reader overload that takes an ownership value is not in this file; External
-			// marks the connection as the caller's.
+			// External marks the connection as the caller's.
 			return ExecuteReader(transaction.Connection, transaction, commandType, commandText, commandParameters, DAOConnectionOwnership.External);
 		}
 
@@ -406,6 +405,62 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 		{
 			// With External ownership the caller must close both the reader and the connection.
 			return ExecuteReader(connection, null, commandType, commandText, commandParameters, DAOConnectionOwnership.External);
+		}
+
+		/// Create and prepare an IDbCommand, and call ExecuteReader with the appropriate CommandBehavior.
+		/// an existing database connection
+		/// an existing database transaction, or 'null'
+		/// the CommandType (stored procedure, text, etc.)
+		/// the stored procedure name or T-SQL command
+		/// an array of parameters to be associated with the command or 'null' if no parameters are required
+		/// whether the connection is DAOHelper's own (Internal) or the caller's (External)
+		private static IDataReader ExecuteReader(IDbConnection connection, IDbTransaction transaction, CommandType commandType,
+			string commandText, IDbDataParameter[] commandParameters, DAOConnectionOwnership connectionOwnership)
+		{
+			if (connection == null) throw new ArgumentNullException("connection");
+
+			bool mustCloseConnection = false;
+			IDbCommand cmd;
+
+			try
+			{
+				switch (Config.Provider)
+				{
+					case dbProviderType.dbSql:
+						cmd = new SqlCommand();
+						PrepareCommand((SqlCommand)cmd, connection, transaction, commandType, commandText, commandParameters, out mustCloseConnection);
+						break;
+					case dbProviderType.dbOleDb:
+						cmd = new OleDbCommand();
+						PrepareCommand((OleDbCommand)cmd, connection, transaction, commandType, commandText, commandParameters, out mustCloseConnection);
+						break;
+					case dbProviderType.dbOdbc:
+						cmd = new OdbcCommand();
+						PrepareCommand((OdbcCommand)cmd, connection, transaction, commandType, commandText, commandParameters, out mustCloseConnection);
+						break;
+					default:
+						throw new Exception("Invalid command type");
+				}
+
+				// Only an Internal connection is closed together with the reader; an External one
+				// stays open for the caller.
+				IDataReader dataReader;
+				if (connectionOwnership == DAOConnectionOwnership.Internal)
+					dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				else
+					dataReader = cmd.ExecuteReader();
+
+				// detach the parameters from the command object, so they can be used again
+				cmd.Parameters.Clear();
+
+				return dataReader;
+			}
+			catch
+			{
+				if (mustCloseConnection)
+					connection.Close();
+				throw;
+			}
 		}
 
 		#endregion

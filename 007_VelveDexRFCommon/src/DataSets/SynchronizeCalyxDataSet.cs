@@ -1,0 +1,26 @@
+namespace VelveDex.RF.Common.DataSets {
+	using System;
+    using System.Data;
+	using System.Runtime.Serialization;
+	
+	
+	[Serializable()]
+	public class SynchronizeCalyxDataSet : VelveDex.RF.Common.Base.DataSets.SynchronizeCalyxDataSet_Base {
+		public SynchronizeCalyxDataSet() 
+		{
+        }
+        protected SynchronizeCalyxDataSet(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+		{
+		}
+
+        public override DataSet Clone()
+		{
+			// The copy carries the schema only. InitVars is then invoked on the copy rather than
+			// on this instance.
+			SynchronizeCalyxDataSet cln = (SynchronizeCalyxDataSet)base.Clone();
+            cln.InitVars();
+            return cln;
+        }
+	}
+}
