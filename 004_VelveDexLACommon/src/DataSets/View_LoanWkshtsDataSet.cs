@@ -1,5 +1,4 @@
 using System;
-using VelveDex.LA.Common.Interfaces.DataSets.Tables;
 namespace VelveDex.LA.Common.DataSets
 {
     [Serializable()]

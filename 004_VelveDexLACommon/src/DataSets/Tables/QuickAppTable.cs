@@ -40,7 +40,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 				NullableSingle.Null, NullableSingle.Null, NullableSingle.Null, NullableSingle.Null, NullableString.Null,
 				NullableBoolean.Null, NullableString.Null, NullableBoolean.Null, NullableString.Null, NullableString.Null,
 				NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null,
-				NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null );
+				NullableString.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null );
 			// The row just added is the last one, so its ID is read from index Count-1.
 			return this[this.Rows.Count-1].ID;
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using VelveDex.LA.Common.DataSets.Rows;
+using VelveDex.LA.Common.DataSets.Tables;
 using NullableTypes;
 using NullableTypes.HelperFunctions;
 

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Xml.Schema;
 using VelveDex.LA;
-using VelveDex.LA.BusinessLogic;
 using VelveDex.LA.Common.DataSets.Tables;
-using VelveDex.LA.Common.DataSets.Definitions;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets;
 
@@ -254,7 +252,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the ContactTypeTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event ContactTypeRowChangeEventHandler ContactTypeRowChanged {
             add {
                 this.ContactTypeRowChangedEvent = ((ContactTypeRowChangeEventHandler)(System.Delegate.Combine(this.ContactTypeRowChangedEvent, value)));
@@ -267,7 +264,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the ContactTypeTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event ContactTypeRowChangeEventHandler ContactTypeRowChanging {
             add {
                 this.ContactTypeRowChangingEvent = ((ContactTypeRowChangeEventHandler)(System.Delegate.Combine(this.ContactTypeRowChangingEvent, value)));
@@ -280,7 +276,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the ContactTypeTable has been deleted.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event ContactTypeRowChangeEventHandler ContactTypeRowDeleted {
             add {
                 this.ContactTypeRowDeletedEvent = ((ContactTypeRowChangeEventHandler)(System.Delegate.Combine(this.ContactTypeRowDeletedEvent, value)));
@@ -293,7 +288,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the ContactTypeTable is to be deleted
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event ContactTypeRowChangeEventHandler ContactTypeRowDeleting {
             add {
                 this.ContactTypeRowDeletingEvent = ((ContactTypeRowChangeEventHandler)(System.Delegate.Combine(this.ContactTypeRowDeletingEvent, value)));

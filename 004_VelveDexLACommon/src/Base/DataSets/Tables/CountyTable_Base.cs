@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Xml.Schema;
 using VelveDex.LA;
-using VelveDex.LA.BusinessLogic;
 using VelveDex.LA.Common.DataSets.Tables;
-using VelveDex.LA.Common.DataSets.Definitions;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets;
 
@@ -297,7 +295,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the CountyTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CountyRowChangeEventHandler CountyRowChanged {
             add {
                 this.CountyRowChangedEvent = ((CountyRowChangeEventHandler)(System.Delegate.Combine(this.CountyRowChangedEvent, value)));
@@ -310,7 +307,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the CountyTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CountyRowChangeEventHandler CountyRowChanging {
             add {
                 this.CountyRowChangingEvent = ((CountyRowChangeEventHandler)(System.Delegate.Combine(this.CountyRowChangingEvent, value)));
@@ -323,7 +319,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the CountyTable has been deleted.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CountyRowChangeEventHandler CountyRowDeleted {
             add {
                 this.CountyRowDeletedEvent = ((CountyRowChangeEventHandler)(System.Delegate.Combine(this.CountyRowDeletedEvent, value)));
@@ -336,7 +331,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the CountyTable is to be deleted
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CountyRowChangeEventHandler CountyRowDeleting {
             add {
                 this.CountyRowDeletingEvent = ((CountyRowChangeEventHandler)(System.Delegate.Combine(this.CountyRowDeletingEvent, value)));

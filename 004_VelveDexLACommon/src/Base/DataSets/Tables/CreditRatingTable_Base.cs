@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Xml.Schema;
 using VelveDex.LA;
-using VelveDex.LA.BusinessLogic;
 using VelveDex.LA.Common.DataSets.Tables;
-using VelveDex.LA.Common.DataSets.Definitions;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets;
 
@@ -250,7 +248,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the CreditRatingTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CreditRatingRowChangeEventHandler CreditRatingRowChanged {
             add {
                 this.CreditRatingRowChangedEvent = ((CreditRatingRowChangeEventHandler)(System.Delegate.Combine(this.CreditRatingRowChangedEvent, value)));
@@ -263,7 +260,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the CreditRatingTable has been changed.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CreditRatingRowChangeEventHandler CreditRatingRowChanging {
             add {
                 this.CreditRatingRowChangingEvent = ((CreditRatingRowChangeEventHandler)(System.Delegate.Combine(this.CreditRatingRowChangingEvent, value)));
@@ -276,7 +272,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when after a row in the CreditRatingTable has been deleted.
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CreditRatingRowChangeEventHandler CreditRatingRowDeleted {
             add {
                 this.CreditRatingRowDeletedEvent = ((CreditRatingRowChangeEventHandler)(System.Delegate.Combine(this.CreditRatingRowDeletedEvent, value)));
@@ -289,7 +284,6 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         /// <summary>
         /// Occurs when before a row in the CreditRatingTable is to be deleted
         /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public event CreditRatingRowChangeEventHandler CreditRatingRowDeleting {
             add {
                 this.CreditRatingRowDeletingEvent = ((CreditRatingRowChangeEventHandler)(System.Delegate.Combine(this.CreditRatingRowDeletingEvent, value)));
