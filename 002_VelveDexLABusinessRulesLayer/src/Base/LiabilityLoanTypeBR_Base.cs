@@ -2,7 +2,6 @@ using System;
 using VelveDex.LA.DataAccessLayer;
 using VelveDex.LA.Common;
 using VelveDex.LA.Common.DataSets;
-using VelveDex.LA.Common.BusinessRules;
 
 namespace VelveDex.LA.BusinessRulesLayer.Base
 {

@@ -379,6 +379,51 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 		}
 
 		/// <summary>
+		/// The reader closes the connection when it is closed only where the ownership is Internal;
+		/// an External connection stays open for the caller. If the command fails, the connection
+		/// is closed only when PrepareCommand opened it.
+		/// </summary>
+		private static IDataReader ExecuteReader(IDbConnection connection, IDbTransaction transaction, CommandType commandType, string commandText, IDbDataParameter [] commandParameters, DAOConnectionOwnership connectionOwnership)
+		{
+			if (connection == null) throw new ArgumentNullException("connection");
+
+			// Create a command and prepare it for execution
+			bool mustCloseConnection = false;
+			IDbCommand cmd;
+			IDataReader retValue;
+			try
+			{
+				switch (Config.Provider)
+				{
+					case dbProviderType.dbSql:
+						cmd = new SqlCommand();
+						break;
+					case dbProviderType.dbOleDb:
+						cmd = new OleDbCommand();
+						break;
+					case dbProviderType.dbOdbc:
+						cmd = new OdbcCommand();
+						break;
+					default:
+						throw new System.Exception("Invalid command type");
+				}
+				PrepareCommand(cmd, connection, transaction, commandType, commandText, commandParameters, out mustCloseConnection);
+				if (connectionOwnership == DAOConnectionOwnership.Internal)
+					retValue = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+				else
+					retValue = cmd.ExecuteReader();
+				// Detach the IDbDataParameters from the command object, so they can be used again.
+				cmd.Parameters.Clear();
+				return retValue;
+			}
+			catch
+			{
+				if(mustCloseConnection)connection.Close();
+				throw;
+			}
+		}
+
+		/// <summary>
 		/// Runs inside the given transaction and leaves its connection open.
 		/// </summary>
 		public static object ExecuteScalar(IDbTransaction transaction, CommandType commandType, string commandText, params IDbDataParameter [] commandParameters) 

@@ -8,22 +8,24 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 	public class DataSetNavigator
 	{
 		/// <summary>
-		/// For each relation whose parent is parentTableName, every child row whose foreignKeyName
-		/// equals tempFKID gets newFKID, for example 3 becomes 42. int.Parse throws on a DBNull or
+		/// For each relation whose parent is parentTableName and whose parent key column is
+		/// foreignKeyName, every child row whose foreign key (the relation's child column) equals
+		/// tempFKID gets newFKID, for example -1 becomes 42. int.Parse throws on a DBNull or
 		/// non-numeric key.
 		/// </summary>
 		public static void UpdateChildTableForeignKeys(System.Data.DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
 		{
 			foreach(DataRelation dr in data.Relations)
 			{
-				if(dr.ParentTable.TableName == parentTableName)
+				if(dr.ParentTable.TableName == parentTableName && dr.ParentColumns[0].ColumnName == foreignKeyName)
 				{
+					DataColumn childColumn = dr.ChildColumns[0];
 					DataRowCollection drs = dr.ChildTable.Rows;
 					foreach(DataRow dtrRow in drs)
 					{
-						if(int.Parse(dtrRow[foreignKeyName].ToString()) == tempFKID)
+						if(int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
 						{
-							dtrRow[foreignKeyName] = newFKID;
+							dtrRow[childColumn] = newFKID;
 						}
 					}
 				}

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using VelveDex.Configuration;
-using VelveDex.LA.Utilities;
 using VelveDex.LA.DataAccessLayer.Helpers;
 using VelveDex.LA.DataAccessLayer;
 using NullableTypes.HelperFunctions;

@@ -6,7 +6,7 @@ using VelveDex.LA.DataAccessLayer.Helpers;
 using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.Common.DataSets.Rows;
-using VelveDex.LA.Common.DataSets.Bases;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {

@@ -9,6 +9,7 @@ using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.DataAccessLayer.Helpers;
+using VelveDex.Configuration;
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {
 	public class ContactDAO_Base : MarshalByRefObject, IDisposable 

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.OracleClient;
 using VelveDex.Configuration;
-using VelveDex.Common.Config;
 using VelveDex.LA.DataAccessLayer.Base;
 using VelveDex.LA.DataAccessLayer.Helpers;
 using VelveDex.LA.Common.DataSets;

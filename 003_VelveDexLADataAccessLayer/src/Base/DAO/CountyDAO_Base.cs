@@ -2,16 +2,14 @@ using System;
 using System.Data;
 using System.Runtime.Serialization.Formatters;
 using System.Runtime.Remoting;
-using VelveDex.LA.Common.Exceptions;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using VelveDex.LA.Common.Classes;
 using VelveDex.LA.DataAccessLayer.Helpers;
 using VelveDex.LA.Common.DataSets;
-using VelveDex.LA.Common.DataSets.Keys;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets.Tables;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {
@@ -71,7 +69,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		 virtual CountyDataSet Persist(DataSet updates, bool RetainUnchangedRows)
 		{
 			CountyDataSet ret;
-			IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection();
+			IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
 				conn.Open();
@@ -143,7 +141,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		/// </summary>
 		public virtual CountyDataSet GetByID(int ID)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return GetByID(ID, conn);
@@ -154,7 +152,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"SELECT * FROM [County] WHERE( [ID] = @ID )";
@@ -185,7 +183,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual CountyDataSet GetAll()
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return GetAll(conn);
@@ -207,7 +205,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual int GetAll_Count()
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return GetAll_Count(conn);
@@ -250,7 +248,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual CountyDataSet GetAllByState_ID(int State_ID)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return GetAllByState_ID(State_ID, conn);
@@ -270,7 +268,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual int GetAllByState_ID_Count(int State_ID)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return GetAllByState_ID_Count(State_ID, conn);
@@ -281,7 +279,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@State_ID", SqlDbType.Int)};
@@ -314,7 +312,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 						{
 							case dbProviderType.dbSql:
 								return @"SELECT * FROM [County] WHERE( [State_ID] = @State_ID )";
@@ -332,7 +330,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 						{
 							case dbProviderType.dbSql:
 								return @"SELECT COUNT(*) FROM [County] WHERE( [State_ID] = @State_ID )";
@@ -366,7 +364,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual CountyDataSet ByState_County(int State_ID_Match)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return ByState_County(State_ID_Match, conn);
@@ -385,7 +383,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual int ByState_County_Count(int State_ID_Match)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return ByState_County_Count(State_ID_Match, conn);
@@ -400,7 +398,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@State_ID_Match", SqlDbType.Int)};
@@ -431,7 +429,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						// LIKE is applied to a numeric column here, so the database converts types
@@ -450,7 +448,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"SELECT COUNT(*) FROM [County] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
@@ -483,7 +481,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual CountyDataSet ByFips_County(string FIPS_Match)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return ByFips_County(FIPS_Match, conn);
@@ -502,7 +500,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual int ByFips_County_Count(string FIPS_Match)
 		{
-			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection())
+			using (IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				conn.Open();
 				return ByFips_County_Count(FIPS_Match, conn);
@@ -517,7 +515,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@FIPS_Match", SqlDbType.NVarChar)};
@@ -548,7 +546,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"SELECT * FROM [County] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
@@ -565,7 +563,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"SELECT COUNT(*) FROM [County] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
@@ -605,7 +603,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Insert_County, InsertParameters(row));
 						// The identity query must run on the same transaction and straight after
 						// the INSERT. Any other insert in between would return the wrong identity.
-						newID = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, VelveDex.LA.DataAccessLayer.Helpers.Config.GetIdentityColumn(), null);
+						newID = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, VelveDex.LA.DataAccessLayer.Config.GetIdentityColumn(), null);
 						// Get the new Identity
 						row.ID = newID;
 						// Update all childtables with this new ID
@@ -678,7 +676,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		public virtual void DeleteByID(int ID)
 		{
-			IDbConnection conn = VelveDex.LA.DataAccessLayer.Helpers.Config.GetConnection();
+			IDbConnection conn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
 				conn.Open();
@@ -719,7 +717,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int)};
@@ -750,7 +748,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int)};
@@ -785,7 +783,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@State_ID", SqlDbType.Int), new SqlParameter("@County", SqlDbType.NVarChar), new SqlParameter("@FIPS", SqlDbType.NVarChar)};
@@ -825,7 +823,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			IDbDataParameter[] parameters;
 
-			switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+			switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 			{
 				case dbProviderType.dbSql:
 					parameters = new SqlParameter[] { new SqlParameter("@State_ID", SqlDbType.Int), new SqlParameter("@County", SqlDbType.NVarChar), new SqlParameter("@FIPS", SqlDbType.NVarChar), new SqlParameter("@ID", SqlDbType.Int)};
@@ -864,7 +862,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"INSERT INTO [County] ([State_ID], [County], [FIPS]) VALUES (@State_ID, @County, @FIPS )";
@@ -883,7 +881,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"DELETE FROM [County] WHERE [ID] = @ID";
@@ -901,7 +899,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			get
 			{
-				switch (VelveDex.LA.DataAccessLayer.Helpers.Config.Provider)
+				switch (VelveDex.LA.DataAccessLayer.Config.Provider)
 				{
 					case dbProviderType.dbSql:
 						return @"UPDATE [County] SET [State_ID] = @State_ID, [County] = @County, [FIPS] = @FIPS	WHERE [ID] = @ID";

@@ -10,6 +10,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using VelveDex.LA.Common.DataSets.Tables;
 	using VelveDex.LA.Common.DataSets.Rows;
 	using VelveDex.LA.DataAccessLayer.Helpers;
+	using VelveDex.Configuration;
 
 
 

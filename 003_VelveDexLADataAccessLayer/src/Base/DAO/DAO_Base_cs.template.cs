@@ -12,6 +12,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using VelveDex.LA.Common.DataSets;
 	using VelveDex.LA.Common.DataSets.Tables;
 	using VelveDex.LA.Common.DataSets.Rows;
+	using VelveDex.Configuration;
 
 	/// <summary>
 	///	The base data access class for the LiabilityType table

@@ -7,6 +7,7 @@ using VelveDex.LA.Common.DataSets.Rows;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Odbc;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {

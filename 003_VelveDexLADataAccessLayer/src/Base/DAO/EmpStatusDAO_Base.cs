@@ -8,6 +8,7 @@ using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.DataAccessLayer.Helpers;
 using NullableTypes;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO 
 {	

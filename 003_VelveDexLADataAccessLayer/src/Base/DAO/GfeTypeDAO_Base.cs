@@ -15,8 +15,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using NullableTypes;
 	using NullableTypes.HelperFunctions;
 
-	using Config = VelveDex.Configuration.VelveDexConfig;
-	using dbProviderType = VelveDex.Configuration.VelveDexConfig.dbProviderType;
+	using VelveDex.Configuration;
 
 	/// <summary>
 	/// Reads and writes rows of the [GfeType] table through DAOHelper, choosing the SQL text and

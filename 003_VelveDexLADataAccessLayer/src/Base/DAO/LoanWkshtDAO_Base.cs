@@ -18,6 +18,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using VelveDex.LA.DataAccessLayer.Base.DAO;
 	using VelveDex.LA.DataAccessLayer.Base;
 	using VelveDex.LA.DataAccessLayer;
+	using VelveDex.Configuration;
 	
 	
 	// ==============================================================================================

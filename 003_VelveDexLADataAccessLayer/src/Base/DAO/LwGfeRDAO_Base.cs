@@ -13,6 +13,7 @@ using VelveDex.LA.Common.Base.DataSets;
 using VelveDex.LA.Common.Base.DataSets.Rows;
 using VelveDex.LA.Common.Base.DataSets.Tables;
 using VelveDex.LA.DataAccessLayer.Helpers;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {

@@ -1,3 +1,5 @@
+using VelveDex.Configuration;
+
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {
 	public class OccupancyTypeDAO_Base : System.MarshalByRefObject, System.IDisposable

@@ -11,6 +11,7 @@ using VelveDex.LA.DataAccessLayer.Helpers;
 using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.Common.DataSets.Tables;
+using VelveDex.Configuration;
 
 
 

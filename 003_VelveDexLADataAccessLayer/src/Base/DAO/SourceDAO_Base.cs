@@ -8,9 +8,9 @@ using NullableTypes.HelperFunctions;
 using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.Common.DataSets.Rows;
-using VelveDex.LA.Common.DataSets.Relations;
 using VelveDex.LA.DataAccessLayer;
 using VelveDex.LA.DataAccessLayer.Helpers;
+using VelveDex.Configuration;
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {
 	public class SourceDAO_Base : MarshalByRefObject, IDisposable

@@ -17,6 +17,7 @@ using VelveDex.LA.Common.Base.DataSets.Tables;
 using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.Common.DataSets.Rows;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {

@@ -5,6 +5,7 @@ using VelveDex.LA.Common.DataSets;
 using VelveDex.LA.Common.DataSets.Tables;
 using VelveDex.LA.Common.DataSets.Rows;
 using VelveDex.LA.DataAccessLayer.Helpers;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {

@@ -13,6 +13,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using VelveDex.LA.Common.DataSets;
 	using VelveDex.LA.Common.DataSets.Tables;
 	using VelveDex.LA.Common.DataSets.Rows;
+	using VelveDex.Configuration;
 
 	/// <summary>
 	/// Reads and saves rows of the Title table through SQL Server, OLE DB or ODBC, picked by

@@ -11,6 +11,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	using VelveDex.LA.Common.DataSets;
 	using VelveDex.LA.Common.DataSets.Tables;
 	using VelveDex.LA.Common.DataSets.Rows;
+	using VelveDex.Configuration;
 	#endregion
 
 	public class PaymentMethodDAO_Base : MarshalByRefObject, IDisposable

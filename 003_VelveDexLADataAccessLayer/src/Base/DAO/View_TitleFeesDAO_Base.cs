@@ -56,7 +56,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
     
 		public virtual View_TitleFeesDataSet Persist(View_TitleFeesDataSet updates)
 		{
-			using(IDbConnection cn = VelveDex.Configuration.Config.GetConnection())
+			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				cn.Open();
 				IDbTransaction tx = cn.BeginTransaction();
@@ -72,7 +72,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			IDbConnection cn = VelveDex.Configuration.Config.GetConnection();
+			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
 				StateDAO StateDAO = new StateDAO();
@@ -101,7 +101,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			IDbConnection cn = VelveDex.Configuration.Config.GetConnection();
+			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
 				TitleDAO TitleDAO = new TitleDAO();
@@ -148,7 +148,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			IDbConnection cn = VelveDex.Configuration.Config.GetConnection();
+			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
 				TitleDAO TitleDAO = new TitleDAO();
@@ -189,7 +189,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			using(IDbConnection cn = VelveDex.Configuration.Config.GetConnection())
+			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{
@@ -234,7 +234,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			using(IDbConnection cn = VelveDex.Configuration.Config.GetConnection())
+			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{
@@ -274,7 +274,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
 			TheView_TitleFeesDataSet.EnforceConstraints = false;
 			
-			using(IDbConnection cn = VelveDex.Configuration.Config.GetConnection())
+			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{

@@ -6,6 +6,7 @@ using System.Data.Odbc;
 
 using NullableTypes;
 using NullableTypes.HelperFunctions;
+using VelveDex.Configuration;
 
 namespace VelveDex.LA.DataAccessLayer.Base.DAO
 {
