@@ -9,22 +9,24 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
     {
         /// <summary>
         /// Replaces a temporary parent key with the real one in every child table related to the
-        /// named parent, e.g. tempFKID -1 becomes newFKID 42.
+        /// named parent through its key column foreignKeyName: the relation's child column holds
+        /// the foreign key, e.g. tempFKID -1 becomes newFKID 42.
         /// </summary>
         public static void UpdateChildTableForeignKeys(DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
         {
             foreach (DataRelation dr in data.Relations)
             {
-                if (dr.ParentTable.TableName == parentTableName)
+                if (dr.ParentTable.TableName == parentTableName && dr.ParentColumns[0].ColumnName == foreignKeyName)
                 {
+                    DataColumn childColumn = dr.ChildColumns[0];
                     foreach (DataRow drChild in dr.ChildTable.Rows)
                     {
 
                         // The child value is parsed as an int, so a DBNull or non-numeric value
                         // throws FormatException.
-                        if (int.Parse(drChild[foreignKeyName].ToString()) == tempFKID)
+                        if (int.Parse(drChild[childColumn].ToString()) == tempFKID)
                         {
-                            drChild[foreignKeyName] = newFKID;
+                            drChild[childColumn] = newFKID;
                         }
                     }
                 }
