@@ -16,7 +16,7 @@ namespace VelveDex.Tests
 
 			Assert.Equal(dbProviderType.dbSql, DataAccessConfig.UserProvider);
 			Assert.Equal(dbProviderType.dbSql, DataAccessConfig.SystemProvider);
-			Assert.Contains("127.0.0.1,14331", DataAccessConfig.UserConnectionString);
+			Assert.Contains("127.0.0.1,14339", DataAccessConfig.UserConnectionString);
 			Assert.Contains("VelveDexSystem", DataAccessConfig.SystemConnectionString);
 			Assert.Equal(30, DataAccessConfig.CommandTimeout);
 			Assert.Equal(1, DataAccessConfig.RetryConnect);
