@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+using LAConfig = VelveDex.LA.DataAccessLayer.Config;
+using RFConfig = VelveDex.RF.DataAccessLayer.Config;
+
+namespace VelveDex.Tests
+{
+	/// <summary>
+	/// The start-up job: each Config reads the settings and connects to the user and the system database.
+	/// </summary>
+	[Collection("Database")]
+	public class StartupTests
+	{
+		[Fact]
+		public void OnApplicationStartConnectsBothDatabasesAndKeepsTheSelection()
+		{
+			LAConfig.OnApplicationStart();
+			RFConfig.OnApplicationStart();
+
+			Assert.True(LAConfig.IsDaoUserConnected && LAConfig.IsDaoSystemConnected);
+			Assert.True(RFConfig.IsDaoUserConnected && RFConfig.IsDaoSystemConnected);
+			Assert.False(LAConfig.UsingSystemDataBase);
+			Assert.Equal(VelveDex.Configuration.dbProviderType.dbSql, LAConfig.Provider);
+			Assert.Equal(VelveDex.RF.DataAccessLayer.dbProviderType.dbSql, RFConfig.Provider);
+		}
+
+		[Fact]
+		public void OnApplicationStartThrowsWhenNothingListens()
+		{
+			// Other settings than App.config's: a domain of its own, so the static settings here stay.
+			string config = Path.Combine(Path.GetTempPath(), "VelveDex.Startup." + Guid.NewGuid().ToString("N") + ".config");
+			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+				.Replace("127.0.0.1," + DatabaseFixture.Port, "127.0.0.1," + FreePort() + ";Connect Timeout=2")
+				.Replace("key=\"RetryConnect\" value=\"1\"", "key=\"RetryConnect\" value=\"0\""));
+			AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
+			AppDomain domain = AppDomain.CreateDomain("Startup", null, setup);
+			try
+			{
+				StartupProbe probe = (StartupProbe)domain.CreateInstanceAndUnwrap(typeof(StartupProbe).Assembly.FullName, typeof(StartupProbe).FullName);
+				Assert.Equal("System.Data.SqlClient.SqlException", probe.StartLA());
+				Assert.Equal("System.Data.SqlClient.SqlException", probe.StartRF());
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+				File.Delete(config);
+			}
+		}
+
+		private static int FreePort()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+	}
+
+	/// <summary>
+	/// Runs the start-up in another application domain and tells which exception it threw.
+	/// </summary>
+	public class StartupProbe : MarshalByRefObject
+	{
+		public string StartLA() { return Run(LAConfig.OnApplicationStart); }
+		public string StartRF() { return Run(RFConfig.OnApplicationStart); }
+
+		private static string Run(Action start)
+		{
+			try { start(); return "connected"; }
+			catch (Exception e) { return e.GetType().FullName; }
+		}
+	}
+}
