@@ -23,7 +23,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 					DataRowCollection drs = dr.ChildTable.Rows;
 					foreach(DataRow dtrRow in drs)
 					{
-						if(int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
+						if(dtrRow.RowState != DataRowState.Deleted && int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
 						{
 							dtrRow[childColumn] = newFKID;
 						}

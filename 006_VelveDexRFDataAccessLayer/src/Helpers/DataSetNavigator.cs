@@ -24,7 +24,7 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 
                         // The child value is parsed as an int, so a DBNull or non-numeric value
                         // throws FormatException.
-                        if (int.Parse(drChild[childColumn].ToString()) == tempFKID)
+                        if (drChild.RowState != DataRowState.Deleted && int.Parse(drChild[childColumn].ToString()) == tempFKID)
                         {
                             drChild[childColumn] = newFKID;
                         }
