@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using System.Linq;
 using VelveDex.LA.BusinessRulesLayer;
 using VelveDex.LA.Common.DataSets;
@@ -52,6 +53,21 @@ namespace VelveDex.Tests
 			m_br.DeleteByID(adams.ID);
 			Assert.Empty(m_br.GetByID(adams.ID).Contact.Rows);
 			Assert.Equal(1, m_br.GetAllByState_ID_Count(stateId));
+		}
+
+		[Fact]
+		public void ContactNumberCounterIsReadAndItsGivenInsertIsRejected()
+		{
+			NumContactsBR br = new NumContactsBR();
+			int count = br.GetAll_Count();
+			Assert.Equal(count, br.GetAll().NumContacts.Rows.Count);
+			Assert.Empty(br.GetByLastNumber(count + 1).NumContacts.Rows);
+
+			// The given SQL is "INSERT INTO [NumContacts] () VALUES ( )", which SQL Server rejects.
+			NumContactsDataSet ds = new NumContactsDataSet();
+			ds.NumContacts.AddRow();
+			Assert.Throws<SqlException>(() => br.Persist(ds));
+			Assert.Equal(count, br.GetAll_Count());
 		}
 	}
 }

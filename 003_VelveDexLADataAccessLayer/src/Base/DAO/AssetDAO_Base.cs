@@ -443,7 +443,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// the row was read.
 						if(rowsAffected == 0) 
 						{
-							if(row.RowState == DataRowState.Deleted) row.RejectChanges();
+							if(row.RowState == DataRowState.Modified) row.RejectChanges();
 
 							// This re-read opens its own connection outside the transaction, so it
 							// sees only committed data.

@@ -609,7 +609,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// carries a different Stamp.
 					if (ret == 0)
 					{
-						if (row.RowState == DataRowState.Deleted)
+						if (row.RowState == DataRowState.Modified)
 							row.RejectChanges();
 
 						// This re-reads the row on a new connection outside the transaction. What
