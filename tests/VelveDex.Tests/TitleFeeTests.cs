@@ -144,6 +144,7 @@ namespace VelveDex.Tests
 			((TitleFeeRow)mine.TitleFee.Rows[0]).la100 = 550f;
 			TitleFeeRow rejected = (TitleFeeRow)m_fees.Persist(mine).TitleFee.Rows[0];
 			Assert.Equal("Row has been changed in the database.  Version in data store is Newer.", rejected.RowError);
+			Assert.Equal(500f, rejected.la100.Value);
 			Assert.Equal(525f, ((TitleFeeRow)m_fees.GetByID(id).TitleFee.Rows[0]).la100.Value);
 			mine.TitleFee.Rows[0].Delete();
 			m_fees.Persist(mine);

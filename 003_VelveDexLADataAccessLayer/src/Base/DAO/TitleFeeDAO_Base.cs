@@ -866,7 +866,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						int result = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_TitleFee, parameters);
 						if (result == 0)
 						{
-							if (row.RowState == DataRowState.Added)
+							if (row.RowState == DataRowState.Modified)
 							{
 								row.RejectChanges();
 							}
