@@ -60,15 +60,27 @@ namespace VelveDex.Tests
 			ads.Asset.AddRow(quickAppId, "Checking", "Bank", 5200m, NullableDateTime.Null);
 			int assetId = ((AssetRow)assets.Persist(ads).Asset.Rows[0]).ID;
 
+			LoanWkshtBR wkshts = new LoanWkshtBR();
+			LoanWkshtDataSet wds = new LoanWkshtDataSet();
+			LoanWkshtRow wksht = wds.LoanWksht.NewLoanWkshtRow();
+			wksht.Contact_ID = contactId;
+			wksht.NumberOfOptions = 2;
+			wksht.SynchFileName = "stone.fnm";
+			wksht.ChosenOption = 1;
+			wds.LoanWksht.AddRow(wksht);
+			int wkshtId = wkshts.Persist(wds).LoanWksht[0].ID;
+
 			ContactDataSet contact1 = contacts.GetByID(contactId), contact2 = contacts.GetByID(contactId);
 			QuickAppDataSet quickApp1 = quickApps.GetByID(quickAppId), quickApp2 = quickApps.GetByID(quickAppId);
 			AssetDataSet asset1 = assets.GetByID(assetId), asset2 = assets.GetByID(assetId);
+			LoanWkshtDataSet wksht1 = wkshts.GetByID(wkshtId), wksht2 = wkshts.GetByID(wkshtId);
 			// Stamps are kept to the second, so the saves must fall in a later second than the inserts.
 			Thread.Sleep(1100);
 
 			AssertSecondCopyRefused(contact1, contact2, contacts.Persist, () => contacts.GetByID(contactId), "City", "Elko", "Email", "rock@example.com");
 			AssertSecondCopyRefused(quickApp1, quickApp2, quickApps.Persist, () => quickApps.GetByID(quickAppId), "Notes", "rate quoted", "Goals", "cash out");
 			AssertSecondCopyRefused(asset1, asset2, assets.Persist, () => assets.GetByID(assetId), "Name", "Savings", "Type", "Credit union");
+			AssertSecondCopyRefused(wksht1, wksht2, wkshts.Persist, () => wkshts.GetByID(wkshtId), "ChosenOption", (short)2, "SynchFileName", "rock.fnm");
 		}
 	}
 }

@@ -462,7 +462,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// or if it has been updated elseware with a conflicting stamp
 						if(updatedRow == 0)
 						{
-							if(row.RowState == DataRowState.Deleted)
+							if(row.RowState == DataRowState.Modified)
 							{
 								row.RejectChanges();
 							}
