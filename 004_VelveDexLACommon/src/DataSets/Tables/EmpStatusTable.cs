@@ -70,7 +70,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 				this.DefaultView.ApplyDefaultSort = true;
 
 			DataColumn column = this.EmpStatus;
-			int rowIdx = this.DefaultView.Find(pk);
+			int rowIdx = this.Rows.IndexOf(this.DefaultView[this.DefaultView.Find(pk)].Row);
 
 			// A DBNull value yields null rather than an empty string.
 			if (this.Rows[rowIdx][column] != System.DBNull.Value)

@@ -68,7 +68,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 				this.DefaultView.ApplyDefaultSort = true;
 
 			DataColumn column = this.LoanPurpose;
-			int rowIdx = this.DefaultView.Find(pk);
+			int rowIdx = this.Rows.IndexOf(this.DefaultView[this.DefaultView.Find(pk)].Row);
 
 			// A DBNull purpose gives null.
 			if (this.Rows[rowIdx][column] != System.DBNull.Value)

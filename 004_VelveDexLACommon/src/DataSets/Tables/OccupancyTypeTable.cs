@@ -63,10 +63,10 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// Find returns -1 when the key is absent, and indexing Rows with -1 throws rather than
-			// returning null.
+			// Find returns -1 when the key is absent, and indexing the view with -1 throws rather
+			// than returning null.
 			if ( this.Rows[rec][this.OccType] != DBNull.Value )
 			{
 				Type t = this.OccType.DataType;

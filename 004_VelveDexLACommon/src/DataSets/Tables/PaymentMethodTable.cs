@@ -61,9 +61,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// A pk not in the table makes Find return -1, and Rows[-1] throws.
+			// A pk not in the table makes Find return -1, and DefaultView[-1] throws.
 			if ( this.Rows[rec][this.PaymentMethod] != DBNull.Value )
 			{
 				Type t = this.PaymentMethod.DataType;

@@ -61,9 +61,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// An unknown pk gives rec = -1 and the row indexer throws.
+			// An unknown pk gives rec = -1 and the view indexer throws.
 			if ( this.Rows[rec][this.PropType] != DBNull.Value )
 			{
 				Type t = this.PropType.DataType;

@@ -60,9 +60,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// Find yields -1 for a missing pk, and indexing Rows with it throws.
+			// Find yields -1 for a missing pk, and indexing the view with it throws.
 			if ( this.Rows[rec][this.RefiPurpose] != DBNull.Value )
 			{
 				Type t = this.RefiPurpose.DataType;

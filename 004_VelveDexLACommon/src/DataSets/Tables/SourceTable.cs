@@ -59,9 +59,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// A missing pk gives -1 from Find, and Rows[-1] throws.
+			// A missing pk gives -1 from Find, and DefaultView[-1] throws.
 			if ( this.Rows[rec][this.Source] != DBNull.Value )
 			{
 				Type t = this.Source.DataType;

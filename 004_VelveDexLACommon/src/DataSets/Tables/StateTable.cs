@@ -59,7 +59,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
 			// An unknown pk yields rec = -1 and the indexer throws.
 			if ( this.Rows[rec][this.State] != DBNull.Value )

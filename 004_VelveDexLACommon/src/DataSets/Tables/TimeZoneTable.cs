@@ -59,8 +59,8 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			// first.
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
-			int rec = this.DefaultView.Find( pk );
-			// Find returns -1 for a missing pk, which makes the Rows indexer throw.
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
+			// Find returns -1 for a missing pk, which makes the view indexer throw.
 			if ( this.Rows[rec][this.TimeZone] != DBNull.Value )
 			{
 				Type t = this.TimeZone.DataType;
