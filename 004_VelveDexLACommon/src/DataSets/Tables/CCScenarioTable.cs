@@ -61,7 +61,7 @@ namespace VelveDex.LA.Common.DataSets.Tables {
 			// search by ID.
 			if (!this.DefaultView.ApplyDefaultSort) this.DefaultView.ApplyDefaultSort = true;
 			DataColumn col = this.CCScenario;
-			int idx = this.DefaultView.Find(pk);
+			int idx = this.Rows.IndexOf(this.DefaultView[this.DefaultView.Find(pk)].Row);
 			// A DBNull value gives null.
 			if (this.Rows[idx][col] != System.DBNull.Value) {
 				Type type = (Type) col.DataType;

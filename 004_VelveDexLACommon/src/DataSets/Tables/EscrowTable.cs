@@ -67,7 +67,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 				this.DefaultView.ApplyDefaultSort = true;
 
 			DataColumn column = this.Company;
-			int rowIdx = this.DefaultView.Find(pk);
+			int rowIdx = this.Rows.IndexOf(this.DefaultView[this.DefaultView.Find(pk)].Row);
 
 			// A DBNull company gives null.
 			if (this.Rows[rowIdx][column] != System.DBNull.Value)

@@ -61,9 +61,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// Find returns -1 for an unknown pk, and Rows[-1] then throws.
+			// Find returns -1 for an unknown pk, and the view indexer then throws.
 			if ( this.Rows[rec][this.SystemType] != DBNull.Value )
 			{
 				Type t = this.SystemType.DataType;

@@ -59,9 +59,9 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			if ( !this.DefaultView.ApplyDefaultSort )
 				this.DefaultView.ApplyDefaultSort = true;
 
-			int rec = this.DefaultView.Find( pk );
+			int rec = this.Rows.IndexOf( this.DefaultView[ this.DefaultView.Find( pk ) ].Row );
 
-			// A pk not present makes Find return -1, and Rows[-1] throws.
+			// A pk not present makes Find return -1, and the view indexer throws.
 			if ( this.Rows[rec][this.Company] != DBNull.Value )
 			{
 				Type t = Company.DataType;
