@@ -131,16 +131,16 @@ namespace VelveDex.Configuration
 
 		/// <summary>
 		/// These are static, so the values from the most recent Create call are shared by every
-		/// caller. Until Create has run they are null, false or zero, and the getters fall back to
-		/// defaults in that state.
+		/// caller. Until Create has run they are null or zero, or hold their defaults, and the
+		/// getters fall back to defaults in that state.
 		/// </summary>
 		private static string m_WebUpdateXMLString;
 		private static string m_WebUpdateLocation;
 		private static string m_WebRateServer;
 		private static string m_WebRateUser;
 		private static string m_WebRatePass;
-		private static bool m_WebBrowserRedirection;
-		private static bool m_WebEnablePageCache;
+		private static bool m_WebBrowserRedirection = DEFAULT_LA_WEBBROWSERREDIRECTION;
+		private static bool m_WebEnablePageCache = DEFAULT_LA_WEBENABLEPAGECACHE;
 		private static int m_WebPageCacheExpiresInSeconds;
 		private static string m_WebEnableSsl;
 		private static string m_WebInvoiceDirectory;
@@ -286,12 +286,8 @@ namespace VelveDex.Configuration
 		{
 			get
 			{
-				// A stored false cannot be told apart from the never-set state. Since the default
-				// is true, this property never returns false.
-				if (m_WebBrowserRedirection == false)
-					return DEFAULT_LA_WEBBROWSERREDIRECTION;
-				else
-					return m_WebBrowserRedirection;
+				// The field starts at the default, so it can be returned as it stands.
+				return m_WebBrowserRedirection;
 			}
 		}
         /// <summary>
@@ -301,12 +297,8 @@ namespace VelveDex.Configuration
 		{
 			get
 			{
-				// As with redirection, false is treated as unset, so this property always returns
-				// true.
-				if (m_WebEnablePageCache == false)
-					return DEFAULT_LA_WEBENABLEPAGECACHE;
-				else
-					return m_WebEnablePageCache;
+				// As with redirection, the field starts at the default and is returned as it stands.
+				return m_WebEnablePageCache;
 			}
 		}
         /// <summary>
