@@ -437,8 +437,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// Index 4 is @Stamp, the new value written to the row. Index 6,
 						// @OrigStamp, keeps the stamp the row was read with, and that old value
 						// drives the WHERE test.
-						updateParms[ 4 ].Value = DateTime.Parse(System.DateTime.Now.ToString());
+						DateTime newStamp = DateTime.Parse(System.DateTime.Now.ToString());
+						updateParms[ 4 ].Value = newStamp;
 						int rowsAffected = 	DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_Asset, updateParms);
+						if(rowsAffected > 0) row.Stamp = newStamp;
 						// Zero rows means the ID no longer exists or its Stamp has moved on since
 						// the row was read.
 						if(rowsAffected == 0) 
