@@ -1633,6 +1633,9 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						parms[34].Value = DateTime.Parse(DateTime.Now.ToString());
 						
 						int rowsAffected = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_Contact, parms);
+						// On success the row takes the Stamp now held in the database.
+						if (rowsAffected > 0)
+							row.Stamp = (DateTime)parms[34].Value;
 						
 						// Zero rows means the stored Stamp differs from ours or the row is gone,
 						// so a concurrent edit is assumed.
