@@ -143,7 +143,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOdbc:
                         // ODBC matches parameters by position, not by name, so the placeholder
                         // text differs from the SQL Server and OLE DB forms.
-                        return "SELECT * FROM [DocumentList] WHERE( [ID] = @? )";
+                        return "SELECT * FROM [DocumentList] WHERE( [ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_DocumentList_ByID");
                 }
@@ -567,7 +567,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOdbc:
                         // Two positional markers, filled in the order InsertParameters builds
                         // them.
-                        return "INSERT INTO [DocumentList] ([QuickApp_ID], [DocumentType_ID]) VALUES (@?, @? )";
+                        return "INSERT INTO [DocumentList] ([QuickApp_ID], [DocumentType_ID]) VALUES (?, ? )";
                     default:
                         throw new Exception("Invalid command type: Insert_DocumentList");
                 }
@@ -585,7 +585,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOleDb:
                         return "DELETE FROM [DocumentList] WHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "DELETE FROM [DocumentList] WHERE [ID] = @?";
+                        return "DELETE FROM [DocumentList] WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Delete_DocumentList");
                 }
@@ -607,8 +607,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOdbc:
                         // Three positional markers, filled by UpdateParameters in the order
                         // QuickApp_ID, DocumentType_ID, ID.
-                        return "UPDATE [DocumentList] SET [QuickApp_ID] = @?, [DocumentType_ID] = @?" +
-                                "	WHERE [ID] = @?";
+                        return "UPDATE [DocumentList] SET [QuickApp_ID] = ?, [DocumentType_ID] = ?" +
+                                "	WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Update_DocumentList");
                 }
