@@ -607,6 +607,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// the store. Zero affected rows therefore means the row was deleted or was
 						// changed by someone else.
 						int retVal = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_Employer, parameters);
+						if( retVal != 0)
+						{
+							// The returned row carries the Stamp now stored, so a later update matches it.
+							row.Stamp = (DateTime) parameters[7].Value;
+						}
 						if( retVal == 0)
 						{
 							// for rowstate is modified, need to call RejectChanges() first.
