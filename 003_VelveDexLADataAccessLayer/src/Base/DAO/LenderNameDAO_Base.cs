@@ -192,7 +192,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                    case dbProviderType.dbOleDb:
                        return "SELECT * FROM [LenderName] WHERE( [ID] = @ID )";
                    case dbProviderType.dbOdbc:
-                       return "SELECT * FROM [LenderName] WHERE( [ID] = @? )";
+                       return "SELECT * FROM [LenderName] WHERE( [ID] = ? )";
                    default:
                        throw new Exception("Invalid command type: Get_LenderName_ByID");
                 }			
@@ -562,7 +562,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOleDb:
                         return "INSERT INTO [LenderName] ([LenderName]) VALUES (@LenderName )";
                     case dbProviderType.dbOdbc:
-                        return "INSERT INTO [LenderName] ([LenderName]) VALUES (@? )";
+                        return "INSERT INTO [LenderName] ([LenderName]) VALUES (? )";
                     default:
                         throw new Exception("Invalid command type: Insert_LenderName");
                 }			
@@ -580,7 +580,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOleDb:
                         return "DELETE FROM [LenderName] WHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "DELETE FROM [LenderName] WHERE [ID] = @?";
+                        return "DELETE FROM [LenderName] WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Delete_LenderName");
                 }			
@@ -602,8 +602,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                         return "UPDATE [LenderName] SET [LenderName] = @LenderName" + 
 			        "\tWHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "UPDATE [LenderName] SET [LenderName] = @?" + 
-			        "\tWHERE [ID] = @?";
+                        return "UPDATE [LenderName] SET [LenderName] = ?" + 
+			        "\tWHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Update_LenderName");
                 }			
