@@ -962,6 +962,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						Update_Liability,
 						apar
 					);
+					if(cnt > 0) row.Stamp = (DateTime) apar[21].Value;
 
 					// A count of zero means the ID/Stamp pair matched nothing, so another writer
 					// changed or deleted the row after it was read. The row is annotated with
