@@ -457,6 +457,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 											
 						// Update entry
 						int updatedRow = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_LoanWksht, updateParameters);
+						if(updatedRow > 0)
+							row.Stamp = (DateTime)updateParameters[11].Value;
 															
 						// If no rows were updated we need to check if it is becuase the row has been deleted
 						// or if it has been updated elseware with a conflicting stamp
