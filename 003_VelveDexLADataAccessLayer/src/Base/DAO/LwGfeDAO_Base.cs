@@ -567,6 +567,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 						// seconds. Index 12 keeps the row's old stamp for the WHERE clause.
 						parms[10].Value = DateTime.Parse(System.DateTime.Now.ToString());
 						iRet = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_LwGfe, parms);
+						// The returned row carries the stamp now held in the database.
+						if (iRet != 0) {
+							row.Stamp = (DateTime)parms[10].Value;
+						}
 						// Zero rows affected means the stored row was changed, deleted or given
 						// another stamp after this copy was read.
 						if (iRet == 0) {
