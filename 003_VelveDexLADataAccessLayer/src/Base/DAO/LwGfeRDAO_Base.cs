@@ -691,6 +691,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						
 						// now execute the update
 						int ra = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, this.Update_LwGfeR, updParams );
+						if (ra > 0) { r.Stamp = (NullableDateTime)(DateTime)updParams[13].Value; }
 						
 						// If it was an update then reject the change						
 						if (ra == 0) 
