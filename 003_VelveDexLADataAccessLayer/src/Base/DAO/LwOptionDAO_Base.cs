@@ -688,15 +688,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 #if MSSQL
 					case dbProviderType.dbSql:
-						return "SELECT * FROM [LwOption] WHERE( (([Option_Num] LIKE @Option_Num_Match)) )";
+						return "SELECT * FROM [LwOption] WHERE( (([OptionNum] LIKE @Option_Num_Match)) )";
 #endif
 #if OLEDB
 					case dbProviderType.dbOleDb:
-						return "SELECT * FROM [LwOption] WHERE( (([Option_Num] LIKE @Option_Num_Match)) )";
+						return "SELECT * FROM [LwOption] WHERE( (([OptionNum] LIKE @Option_Num_Match)) )";
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwOption] WHERE( (([Option_Num] LIKE @?)) )";
+						return "SELECT * FROM [LwOption] WHERE( (([OptionNum] LIKE @?)) )";
 #endif
 					default:
 						throw new Exception("Invalid command type: QueryByOptionNum_LwOption");
@@ -715,15 +715,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 #if MSSQL
 					case dbProviderType.dbSql:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([Option_Num] LIKE @Option_Num_Match)) )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([OptionNum] LIKE @Option_Num_Match)) )";
 #endif
 #if OLEDB
 					case dbProviderType.dbOleDb:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([Option_Num] LIKE @Option_Num_Match)) )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([OptionNum] LIKE @Option_Num_Match)) )";
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([Option_Num] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([OptionNum] LIKE @?)) )";
 #endif
 					default:
 						throw new Exception("Invalid command type: QueryByOptionNum_LwOption_Count");
@@ -792,7 +792,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                         IDbDataParameter[] parms = UpdateParameters(row);
                         //We've passed in the original stamp in the Parameters, now
                         //we need to set the row's stamp to the current time
-                        parms[28].Value = DateTime.Parse(DateTime.Now.ToString());
+                        row.Stamp = DateTime.Parse(DateTime.Now.ToString());
+                        parms[28].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
 
                         int rows = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_LwOption, parms);
                         if (rows == 0)
