@@ -169,7 +169,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// ODBC binds parameters by position, so the placeholder name does not have
 						// to match the parameter name.
-						return "SELECT * FROM [NumContacts] WHERE( [LastNumber] = @? )";
+						return "SELECT * FROM [NumContacts] WHERE( [LastNumber] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_NumContacts_ByID" );
 				}
@@ -461,11 +461,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				switch (Config.Provider)
 				{
 					case dbProviderType.dbSql:
-						return "INSERT INTO [NumContacts] () VALUES ( )";
+						return "INSERT INTO [NumContacts] DEFAULT VALUES";
 					case dbProviderType.dbOleDb:
-						return "INSERT INTO [NumContacts] () VALUES ( )";
+						return "INSERT INTO [NumContacts] DEFAULT VALUES";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [NumContacts] () VALUES ( )";
+						return "INSERT INTO [NumContacts] DEFAULT VALUES";
 					default:
 						throw new Exception("Invalid command type: Insert_NumContacts" );
 				}
@@ -483,7 +483,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [NumContacts] WHERE [LastNumber] = @LastNumber";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [NumContacts] WHERE [LastNumber] = @?";
+						return "DELETE FROM [NumContacts] WHERE [LastNumber] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_NumContacts" );
 				}
@@ -501,7 +501,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [NumContacts] SET \tWHERE [LastNumber] = @LastNumber";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [NumContacts] SET \tWHERE [LastNumber] = @?";
+						return "UPDATE [NumContacts] SET \tWHERE [LastNumber] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_NumContacts" );
 				}
