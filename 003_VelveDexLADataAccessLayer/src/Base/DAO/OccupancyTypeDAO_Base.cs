@@ -134,7 +134,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// ODBC binds parameters by position rather than by name, so the
 						// placeholder text is not matched against the parameter name.
-						return "SELECT * FROM [OccupancyType] WHERE( [ID] = @? )";
+						return "SELECT * FROM [OccupancyType] WHERE( [ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_OccupancyType_ByID");
 				}
@@ -451,7 +451,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				case dbProviderType.dbOleDb :
 					return 	"INSERT INTO [OccupancyType] ([OccType]) VALUES (@OccType )";
 				case dbProviderType.dbOdbc:
-					return 	"INSERT INTO [OccupancyType] ([OccType]) VALUES (@? )";
+					return 	"INSERT INTO [OccupancyType] ([OccType]) VALUES (? )";
 				default :
 					throw new System.Exception("Invalid command type: Insert_OccupancyType");
 			}
@@ -469,7 +469,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				case dbProviderType.dbOleDb :
 					return 	"DELETE FROM [OccupancyType] WHERE [ID] = @ID";
 				case dbProviderType.dbOdbc:
-					return 	"DELETE FROM [OccupancyType] WHERE [ID] = @?";
+					return 	"DELETE FROM [OccupancyType] WHERE [ID] = ?";
 				default :
 					throw new System.Exception("Invalid command type: Delete_OccupancyType");
 			}
@@ -490,8 +490,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return 	"UPDATE [OccupancyType] SET [OccType] = @OccType" + 
 							"\tWHERE [ID] = @ID";
 				case dbProviderType.dbOdbc:
-					return 	"UPDATE [OccupancyType] SET [OccType] = @?" + 
-							"\tWHERE [ID] = @?";
+					return 	"UPDATE [OccupancyType] SET [OccType] = ?" + 
+							"\tWHERE [ID] = ?";
 				default :
 					throw new System.Exception("Invalid command type: Update_OccupancyType");
 			}
