@@ -762,8 +762,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                         // Index 18 is @Stamp, the new stamp written by the UPDATE. It is truncated
                         // to whole seconds like the insert stamp. Index 20 (@OrigStamp) keeps the
                         // row's stamp for the WHERE match.
-                        parameters[18].Value = DateTime.Parse(System.DateTime.Now.ToString());
+                        DateTime newStamp = DateTime.Parse(System.DateTime.Now.ToString());
+                        parameters[18].Value = newStamp;
                         int result = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, this.Update_PreApproval, parameters);
+                        if (result != 0)
+                            row.Stamp = newStamp;
 
                         // Zero rows affected means the ID no longer exists or its Stamp differs
                         // from this row's, so another change got there first.
