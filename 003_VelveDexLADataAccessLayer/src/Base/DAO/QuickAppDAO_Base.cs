@@ -604,6 +604,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// cut to whole seconds, as in Insert.
 					parms[25].Value = DateTime.Parse(DateTime.Now.ToString());
 					ret = DataAccessLayer.Helpers.DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_QuickApp, parms);
+					if (ret != 0) row.Stamp = (DateTime)parms[25].Value;
 
 					// Zero rows affected means the row with this ID either no longer exists or now
 					// carries a different Stamp.
