@@ -864,6 +864,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 						// Zero affected rows means no row had both this ID and the original Stamp.
 						int result = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_TitleFee, parameters);
+						if (result != 0)
+						{
+							// Keep the returned row in step with the Stamp now stored in the database.
+							row.Stamp = (DateTime) parameters[19].Value;
+						}
 						if (result == 0)
 						{
 							if (row.RowState == DataRowState.Modified)
