@@ -450,6 +450,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Load mode suspends notifications, index upkeep and constraint checks until
             // EndLoadData. EndLoadData then checks the constraints over the whole batch.
             this.BeginLoadData();
+            try {
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 // Each row starts detached from this table, so columns can be set one by one
                 // before the row is added.
@@ -698,9 +699,12 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // already present is dropped here.
                 this.AddRow(row);
             }
+            }
+            finally {
             // Leaving load mode rebuilds the indexes and checks the constraints for every row
             // added above.
             this.EndLoadData();
+            }
         }
         
         /// <summary>
