@@ -103,6 +103,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Load mode suspends notifications and index maintenance while rows are copied in.
             // EndLoadData restores them and enforces constraints again, so a clash surfaces there.
             this.BeginLoadData();
+            try {
             foreach (DataRow r in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.DocumentListRow newrow = ((VelveDex.LA.Common.DataSets.Rows.DocumentListRow)(this.NewRow()));
                 // A DBNull source value is copied as DBNull. Here that can only be a placeholder,
@@ -140,7 +141,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // the existing row is kept unchanged.
                 this.AddRow(newrow);
             }
-            this.EndLoadData();
+            }
+            finally {
+                this.EndLoadData();
+            }
         }
         // end custom code
         
