@@ -89,6 +89,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Row checks and constraint enforcement wait until EndLoadData, where a violation
             // surfaces.
             this.BeginLoadData();
+            try {
             foreach (DataRow r in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.DocumentTypeRow newrow = ((VelveDex.LA.Common.DataSets.Rows.DocumentTypeRow)(this.NewRow()));
                 if (r["ID"] == System.DBNull.Value) {
@@ -116,7 +117,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // A row whose ID is already present is dropped and the existing row wins.
                 this.AddRow(newrow);
             }
-            this.EndLoadData();
+            }
+            finally {
+                this.EndLoadData();
+            }
         }
         // end custom code
         
