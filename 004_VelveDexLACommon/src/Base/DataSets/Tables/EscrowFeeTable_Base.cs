@@ -334,6 +334,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // BeginLoadData turns off notifications, index upkeep and constraints while the rows
             // are copied; EndLoadData applies them again and throws if the copied rows break them.
             this.BeginLoadData();
+            try
+            {
             // Columns are read by name, so the source table must have every column used below, or
             // the indexer throws.
             foreach (DataRow origRow in dt.Rows)
@@ -399,7 +401,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 // dropped, and the copy stays in the Added state.
                 this.AddRow(newRow);
             }
-            this.EndLoadData();
+            }
+            finally
+            {
+                this.EndLoadData();
+            }
 		}
 
 		/// <summary>
