@@ -462,17 +462,17 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				if (thisRow["DateOpened"] == System.DBNull.Value)
 				  rowLiability["DateOpened"] = System.DBNull.Value;
 				else
-					rowLiability.DateOpened = (NullableDateTime)(DateTime.Parse(thisRow["DateOpened"].ToString()));
+					rowLiability.DateOpened = (NullableDateTime)(Convert.ToDateTime(thisRow["DateOpened"]));
 				
 				if (thisRow["DateReported"] == System.DBNull.Value)
 				  rowLiability["DateReported"] = System.DBNull.Value;
 				else
-					rowLiability.DateReported = (NullableDateTime)(DateTime.Parse(thisRow["DateReported"].ToString()));
+					rowLiability.DateReported = (NullableDateTime)(Convert.ToDateTime(thisRow["DateReported"]));
 				
 				if (thisRow["DateClosed"] == System.DBNull.Value)
 				  rowLiability["DateClosed"] = System.DBNull.Value;
 				else
-					rowLiability.DateClosed = (NullableDateTime)(DateTime.Parse(thisRow["DateClosed"].ToString()));
+					rowLiability.DateClosed = (NullableDateTime)(Convert.ToDateTime(thisRow["DateClosed"]));
 				
 				if (thisRow["PaymentHistory"] == System.DBNull.Value)
 				  rowLiability["PaymentHistory"] = System.DBNull.Value;
@@ -487,7 +487,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				if (thisRow["Stamp"] == System.DBNull.Value)
 				  rowLiability["Stamp"] = System.DBNull.Value;
 				else
-					rowLiability.Stamp = (NullableDateTime)(DateTime.Parse(thisRow["Stamp"].ToString()));
+					rowLiability.Stamp = (NullableDateTime)(Convert.ToDateTime(thisRow["Stamp"]));
 				
 				// Errors are copied before the row is added. A row dropped by AddRow as a
 				// duplicate ID loses its errors along with it.
