@@ -196,6 +196,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // BeginLoadData suspends constraint checks and index maintenance for the batch.
             // EndLoadData checks constraints again and can throw if the new rows break them.
             this.BeginLoadData();
+            try {
 
             foreach (DataRow dr in dt.Rows) {
                 LoanWkshtRow newRow = (LoanWkshtRow)this.NewRow();
@@ -293,7 +294,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // present is skipped.
                 this.AddRow(newRow);
             }
-            this.EndLoadData();
+            }
+            finally {
+                this.EndLoadData();
+            }
         }
 
         public override DataTable Clone() {
