@@ -227,6 +227,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // whole merge. EndLoadData turns them back on and can throw ConstraintException if the
             // merged rows break a constraint.
             this.BeginLoadData();
+            try
+            {
 
             foreach (System.Data.DataRow dr in dt.Rows)
             {
@@ -340,7 +342,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 else
                 {
-                    row.Stamp = (NullableTypes.NullableDateTime)(System.DateTime.Parse(dr["Stamp"].ToString()));
+                    row.Stamp = (NullableTypes.NullableDateTime)(dr["Stamp"] is System.DateTime ? (System.DateTime)dr["Stamp"] : System.DateTime.Parse(dr["Stamp"].ToString()));
                 }
 
                 // Row and column error text is copied, so validation messages from the source
@@ -360,7 +362,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 this.AddRow(row);
             }
 
-            this.EndLoadData();
+            }
+            finally
+            {
+                this.EndLoadData();
+            }
         }
 
         #endregion Misc Methods
