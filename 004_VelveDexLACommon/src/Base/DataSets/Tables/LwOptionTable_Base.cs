@@ -443,6 +443,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // EndLoadData, which keeps a large merge fast. Constraints are checked again when
             // EndLoadData runs.
             this.BeginLoadData();
+            try
+            {
             foreach (DataRow rowSet in dt.Rows)
             {
                 LwOptionRow rowNew = (LwOptionRow)NewRow();
@@ -713,9 +715,13 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 // skipped rather than merged into the existing row.
                 AddRow(rowNew);
             }
+            }
+            finally
+            {
             // Must run even when the loop adds nothing, or the table stays in load mode with
             // notifications turned off.
             this.EndLoadData();
+            }
         }
 
         /// <summary>
