@@ -304,6 +304,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // copied row breaks the unique key on ID, the error comes from EndLoadData, not from
             // the row that caused it.
             this.BeginLoadData(); // Turns off notifications, index maintenance, and constraints while loading data 
+            try {
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 TitleFeeRow row = (TitleFeeRow)this.NewRow();
@@ -351,7 +352,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // whose ID already exists in this table is dropped without notice.
                 this.AddRow((TitleFeeRow)row);
             }
+            } finally {
             this.EndLoadData(); // Open up notifications, index maintenance, and constraints after loading        
+            }
         }
 
         /// <summary>
