@@ -203,18 +203,27 @@ namespace VelveDex.LA.Common.Base.DataSets
 		}
 		
 		/// <summary>
-		/// Only tables present in the incoming DataSet are created; if Title, TitleFee or State is
-		/// missing, the relation setup below dereferences a null field.
+		/// Tables present in the incoming DataSet are created from it; if Title, TitleFee or State is
+		/// missing, an empty typed table stands in so the relation setup below has its columns.
 		/// </summary>
 		private void InitClass(DataSet ds) {
 			if ((ds.Tables["Title"] != null)) {
 				base.Tables.Add(new TitleTable(ds.Tables["Title"]));
 			}
+			else {
+				base.Tables.Add(new TitleTable());
+			}
 			if ((ds.Tables["TitleFee"] != null)) {
 				base.Tables.Add(new TitleFeeTable(ds.Tables["TitleFee"]));
 			}
+			else {
+				base.Tables.Add(new TitleFeeTable());
+			}
 			if ((ds.Tables["State"] != null)) {
 				base.Tables.Add(new StateTable(ds.Tables["State"]));
+			}
+			else {
+				base.Tables.Add(new StateTable());
 			}
 			// InitVars must run before the relations are built, since they read columns through
 			// the typed fields.
