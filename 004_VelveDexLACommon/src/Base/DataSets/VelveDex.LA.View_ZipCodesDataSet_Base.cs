@@ -252,24 +252,39 @@ namespace VelveDex.LA.Common.Base.DataSets
 		}
 		
 		/// <summary>
-		/// Only tables present in the incoming DataSet are created, yet all five are used when the
-		/// relations are built.
+		/// Tables absent from the incoming DataSet are created empty, since all five are used when
+		/// the relations are built.
 		/// </summary>
 		private void InitClass(DataSet ds) {
 			if ((ds.Tables["AreaCode"] != null)) {
 				base.Tables.Add(new AreaCodeTable(ds.Tables["AreaCode"]));
 			}
+			else {
+				base.Tables.Add(new AreaCodeTable());
+			}
 			if ((ds.Tables["County"] != null)) {
 				base.Tables.Add(new CountyTable(ds.Tables["County"]));
+			}
+			else {
+				base.Tables.Add(new CountyTable());
 			}
 			if ((ds.Tables["ZipCode"] != null)) {
 				base.Tables.Add(new ZipCodeTable(ds.Tables["ZipCode"]));
 			}
+			else {
+				base.Tables.Add(new ZipCodeTable());
+			}
 			if ((ds.Tables["State"] != null)) {
 				base.Tables.Add(new StateTable(ds.Tables["State"]));
 			}
+			else {
+				base.Tables.Add(new StateTable());
+			}
 			if ((ds.Tables["TimeZone"] != null)) {
 				base.Tables.Add(new TimeZoneTable(ds.Tables["TimeZone"]));
+			}
+			else {
+				base.Tables.Add(new TimeZoneTable());
 			}
 			// The typed fields must be bound before the relation code below reads columns through
 			// them.
