@@ -409,9 +409,8 @@ namespace VelveDex.LA.Common.Base.DataSets {
         
         /// <summary>
         /// Rebuilds this set from an untyped copy. Typed tables are added only for names present in
-        /// ds. Absent ones stay null after InitVars, and the relation setup that follows reads
-        /// their ID columns without a null check. So ds must contain all thirteen tables, or the
-        /// method fails with a NullReferenceException.
+        /// ds. Absent ones stay null after InitVars, and the relation setup that follows adds a
+        /// relation only when both of its tables are present.
         /// </summary>
         private void InitClass(global::System.Data.DataSet ds) {
             if ((ds.Tables["Asset"] != null)) {
@@ -459,40 +458,52 @@ namespace VelveDex.LA.Common.Base.DataSets {
             // Same thirteen relations and names as in InitClass(). Any change there must be made
             // here as well, or sets read from a stream will differ from those built by the
             // constructor.
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Asset_QuickApp", new global::System.Data.DataColumn[] {
+            if (((this._QuickAppTable != null) && (this._AssetTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_Asset_QuickApp", new global::System.Data.DataColumn[] {
                         this._QuickAppTable.ID}, new global::System.Data.DataColumn[] {
                         this._AssetTable.QuickApp_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_BenefitList_QuickApp", new global::System.Data.DataColumn[] {
+            if (((this._QuickAppTable != null) && (this._BenefitListTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_BenefitList_QuickApp", new global::System.Data.DataColumn[] {
                         this._QuickAppTable.ID}, new global::System.Data.DataColumn[] {
                         this._BenefitListTable.QuickApp_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Liability_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._LiabilityTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_Liability_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._LiabilityTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_QuickApp_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._QuickAppTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_QuickApp_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._QuickAppTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LoanWksht_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._LoanWkshtTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LoanWksht_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._LoanWkshtTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfe_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._LwGfeTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfe_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._LwGfeTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfeR_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._LwGfeRTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfeR_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._LwGfeRTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_PreApproval_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._PreApprovalTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_PreApproval_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._PreApprovalTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LwOption_Contact", new global::System.Data.DataColumn[] {
+            if (((this._ContactTable != null) && (this._LwOptionTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LwOption_Contact", new global::System.Data.DataColumn[] {
                         this._ContactTable.ID}, new global::System.Data.DataColumn[] {
                         this._LwOptionTable.Contact_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_Employer_QuickApp", new global::System.Data.DataColumn[] {
+            if (((this._QuickAppTable != null) && (this._EmployerTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_Employer_QuickApp", new global::System.Data.DataColumn[] {
                         this._QuickAppTable.ID}, new global::System.Data.DataColumn[] {
                         this._EmployerTable.QuickApp_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfe_GfeType", new global::System.Data.DataColumn[] {
+            if (((this._GfeTypeTable != null) && (this._LwGfeTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfe_GfeType", new global::System.Data.DataColumn[] {
                         this._GfeTypeTable.ID}, new global::System.Data.DataColumn[] {
                         this._LwGfeTable.GfeType_ID}, true));
-            this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfeR_GfeType", new global::System.Data.DataColumn[] {
+            if (((this._GfeTypeTable != null) && (this._LwGfeRTable != null)))
+                this.Relations.Add(new global::System.Data.DataRelation("FK_LwGfeR_GfeType", new global::System.Data.DataColumn[] {
                         this._GfeTypeTable.ID}, new global::System.Data.DataColumn[] {
                         this._LwGfeRTable.GfeType_ID}, true));
             // Copies the name, namespace, locale and flags from ds only after the relations exist.
