@@ -537,11 +537,11 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 			get {
 				switch (Config.Provider) {
 					case dbProviderType.dbSql:
-						return @"SELECT * FROM [Files] WHERE( (([lname] LIKE @lname_Match)) )";
+						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOleDb:
-						return @"SELECT * FROM [Files] WHERE( (([lname] LIKE @lname_Match)) )";
+						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([lname] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE @?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByLname");
 				} // end switch
@@ -555,11 +555,11 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 			get {
 				switch (Config.Provider) {
 					case dbProviderType.dbSql:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([lname] LIKE @lname_Match)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOleDb:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([lname] LIKE @lname_Match)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([lname] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE @?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByLname_Count");
 				} // end switch
@@ -675,11 +675,11 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 			get {
 				switch (Config.Provider) {
 					case dbProviderType.dbSql:
-						return @"SELECT * FROM [Files] WHERE( (([fname] LIKE @fname_Match)) )";
+						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOleDb:
-						return @"SELECT * FROM [Files] WHERE( (([fname] LIKE @fname_Match)) )";
+						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([fname] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE @?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFname");
 				} // end switch
@@ -693,11 +693,11 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 			get {
 				switch (Config.Provider) {
 					case dbProviderType.dbSql:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([fname] LIKE @fname_Match)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOleDb:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([fname] LIKE @fname_Match)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([fname] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE @?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFname_Count");
 				} // end switch
