@@ -32,10 +32,16 @@ namespace VelveDex.RF.DataAccessLayer
         {
             System.Configuration.ConfigurationSettings.GetConfig("BCLoanTools/DataAccessConfiguration");
             TestConnection();
-            // A failure in either test throws out of this method, which leaves the flag flipped.
+            // A failure in either test throws out of this method; the flag is flipped back first.
             UsingSystemDataBase = !UsingSystemDataBase;
-            TestConnection();
-            UsingSystemDataBase = !UsingSystemDataBase;
+            try
+            {
+                TestConnection();
+            }
+            finally
+            {
+                UsingSystemDataBase = !UsingSystemDataBase;
+            }
         }
 
         static public bool IsDaoUserConnected
