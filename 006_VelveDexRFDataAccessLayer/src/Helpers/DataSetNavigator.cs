@@ -21,8 +21,12 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
                     DataColumn childColumn = dr.ChildColumns[0];
                     foreach (DataRow drChild in dr.ChildTable.Rows)
                     {
+                        if (drChild.RowState == DataRowState.Deleted || drChild.IsNull(childColumn))
+                        {
+                            continue;
+                        }
 
-                        // The child value is parsed as an int, so a DBNull or non-numeric value
+                        // The child value is parsed as an int, so a non-numeric value
                         // throws FormatException.
                         if (drChild.RowState != DataRowState.Deleted && int.Parse(drChild[childColumn].ToString()) == tempFKID)
                         {
