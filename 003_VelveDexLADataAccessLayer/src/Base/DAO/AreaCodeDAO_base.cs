@@ -154,7 +154,7 @@ private string Get_AreaCode_ByID
 				case dbProviderType.dbOleDb:
 					return "SELECT * FROM [AreaCode] WHERE( [ID] = @ID )";					
 				case dbProviderType.dbOdbc:
-					return "SELECT * FROM [AreaCode] WHERE( [ID] = @? )";					
+					return "SELECT * FROM [AreaCode] WHERE( [ID] = ? )";					
 				default:
 					throw new Exception("Invalid command type: Get_AreaCode_ByID");
 			}
@@ -307,7 +307,7 @@ private string Get_AreaCodes_ByFK_State_ID
 				case dbProviderType.dbOleDb:
 					return "SELECT * FROM [AreaCode] WHERE( [State_ID] = @State_ID)";			
 				case dbProviderType.dbOdbc:
-					return "SELECT * FROM [AreaCode] WHERE( [State_ID] = @? )";					
+					return "SELECT * FROM [AreaCode] WHERE( [State_ID] = ? )";					
 				default:
 					throw new Exception("Invalid command type: Get_AreaCodes_ByFK_State_ID");
 			}
@@ -324,7 +324,7 @@ private string Get_AreaCodes_ByFK_State_ID_Count
 				case dbProviderType.dbOleDb:
 					return "SELECT COUNT(*) FROM [AreaCode] WHERE( [State_ID] = @State_ID )";			
 				case dbProviderType.dbOdbc:
-					return "SELECT COUNT(*) FROM [AreaCode] WHERE( [State_ID] = @? )";					
+					return "SELECT COUNT(*) FROM [AreaCode] WHERE( [State_ID] = ? )";					
 				default:
 					throw new Exception("Invalid command type: Get_AreaCodes_ByFK_State_ID_Count");
 			}
@@ -419,7 +419,7 @@ private string QueryByState_AreaCode
 				case dbProviderType.dbOleDb:
 					return "SELECT * FROM [AreaCode] WHERE( (([State_ID] LIKE @State_ID_Match)) )";					
 				case dbProviderType.dbOdbc:
-					return "SELECT * FROM [AreaCode] WHERE( (([State_ID] LIKE @?)) )";					
+					return "SELECT * FROM [AreaCode] WHERE( (([State_ID] LIKE ?)) )";					
 				default:
 					throw new Exception("Invalid command type: QueryByState_AreaCode");
 			}
@@ -436,7 +436,7 @@ private string QueryByState_AreaCode_Count
 				case dbProviderType.dbOleDb:
 					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([State_ID] LIKE @State_ID_Match)) )";					
 				case dbProviderType.dbOdbc:
-					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([State_ID] LIKE @?)) )";					
+					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([State_ID] LIKE ?)) )";					
 				default:
 					throw new Exception("Invalid command type: QueryByState_AreaCode_Count");
 			}
@@ -536,7 +536,7 @@ private string QueryByAreaCode_AreaCode
 				case dbProviderType.dbOleDb:
 					return "SELECT * FROM [AreaCode] WHERE( (([AreaCode] LIKE @AreaCode_Match)) )";					
 				case dbProviderType.dbOdbc:
-					return "SELECT * FROM [AreaCode] WHERE( (([AreaCode] LIKE @?)) )";					
+					return "SELECT * FROM [AreaCode] WHERE( (([AreaCode] LIKE ?)) )";					
 				default:
 					throw new Exception("Invalid command type: QueryByAreaCode_AreaCode");
 			}
@@ -557,7 +557,7 @@ private string QueryByAreaCode_AreaCode_Count
 				case dbProviderType.dbOleDb:
 					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([AreaCode] LIKE @AreaCode_Match)) )";					
 				case dbProviderType.dbOdbc:
-					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([AreaCode] LIKE @?)) )";					
+					return "SELECT COUNT(*) FROM [AreaCode] WHERE( (([AreaCode] LIKE ?)) )";					
 				default:
 					throw new Exception("Invalid command type: QueryByAreaCode_AreaCode_Count");
 			}
@@ -618,7 +618,7 @@ private string Insert_AreaCode
 				case dbProviderType.dbOleDb:
 					return "INSERT INTO [AreaCode] ([State_ID], [AreaCode], [Effective], [AreasCovered]) VALUES (@State_ID, @AreaCode, @Effective, @AreasCovered )";					
 				case dbProviderType.dbOdbc:
-					return "INSERT INTO [AreaCode] ([State_ID], [AreaCode], [Effective], [AreasCovered]) VALUES (@?, @?, @?, @? )";			
+					return "INSERT INTO [AreaCode] ([State_ID], [AreaCode], [Effective], [AreasCovered]) VALUES (?, ?, ?, ? )";			
 				default:
 					throw new Exception("Invalid command type: Insert_AreaCode");
 			}
@@ -660,7 +660,7 @@ private string Update_AreaCode
 				case dbProviderType.dbOdbc:
 					// The ODBC placeholders are bound by position: four SET values first, then the
 					// ID. UpdateParameters must keep that order.
-					return "UPDATE [AreaCode] SET [State_ID] = @?, [AreaCode] = @?, [Effective] = @?, [AreasCovered] = @?\tWHERE [ID] = @?";					
+					return "UPDATE [AreaCode] SET [State_ID] = ?, [AreaCode] = ?, [Effective] = ?, [AreasCovered] = ?\tWHERE [ID] = ?";					
 				default:
 					throw new Exception("Invalid command type: Update_AreaCode");
 			}
@@ -796,7 +796,7 @@ private string Delete_AreaCode
 				case dbProviderType.dbOleDb:
 					return "DELETE FROM [AreaCode] WHERE [ID] = @ID";					
 				case dbProviderType.dbOdbc:
-					return "DELETE FROM [AreaCode] WHERE [ID] = @?";					
+					return "DELETE FROM [AreaCode] WHERE [ID] = ?";					
 				default:
 					throw new Exception("Invalid command type: Delete_AreaCode");
 			}

@@ -153,7 +153,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "SELECT * FROM [Asset] WHERE( [ID] = @ID )";
 					case (dbProviderType.dbOleDb): 	return "SELECT * FROM [Asset] WHERE( [ID] = @ID )";
-					case (dbProviderType.dbOdbc): 	return "SELECT * FROM [Asset] WHERE( [ID] = @? )";
+					case (dbProviderType.dbOdbc): 	return "SELECT * FROM [Asset] WHERE( [ID] = ? )";
 					default: throw new Exception("Invalid command type: Get_Asset_ByID");
 				}
 			}
@@ -334,7 +334,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "SELECT * FROM [Asset] WHERE( [QuickApp_ID] = @QuickApp_ID )";
 					case (dbProviderType.dbOleDb): 	return "SELECT * FROM [Asset] WHERE( [QuickApp_ID] = @QuickApp_ID)";
-					case (dbProviderType.dbOdbc): 	return "SELECT * FROM [Asset] WHERE( [QuickApp_ID] = @? )";
+					case (dbProviderType.dbOdbc): 	return "SELECT * FROM [Asset] WHERE( [QuickApp_ID] = ? )";
 					default: throw new Exception("Invalid command type: Get_Assets_ByFK_QuickApp_ID");
 				}
 			}
@@ -349,7 +349,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "SELECT COUNT(*) FROM [Asset] WHERE( [QuickApp_ID] = @QuickApp_ID )";
 					case (dbProviderType.dbOleDb): 	return "SELECT COUNT(*) FROM [Asset] WHERE( [QuickApp_ID] = @QuickApp_ID )";
-					case (dbProviderType.dbOdbc): 	return "SELECT COUNT(*) FROM [Asset] WHERE( [QuickApp_ID] = @? )";
+					case (dbProviderType.dbOdbc): 	return "SELECT COUNT(*) FROM [Asset] WHERE( [QuickApp_ID] = ? )";
 					default: throw new Exception("Invalid command type: Get_Assets_ByFK_QuickApp_ID_Count");
 				}
 			}
@@ -410,7 +410,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "INSERT INTO [Asset] ([QuickApp_ID], [Name], [Type], [Amount], [Stamp]) VALUES (@QuickApp_ID, @Name, @Type, @Amount, @Stamp )";
 					case (dbProviderType.dbOleDb): 	return "INSERT INTO [Asset] ([QuickApp_ID], [Name], [Type], [Amount], [Stamp]) VALUES (@QuickApp_ID, @Name, @Type, @Amount, @Stamp )";
-					case (dbProviderType.dbOdbc): 	return "INSERT INTO [Asset] ([QuickApp_ID], [Name], [Type], [Amount], [Stamp]) VALUES (@?, @?, @?, @?, @? )";
+					case (dbProviderType.dbOdbc): 	return "INSERT INTO [Asset] ([QuickApp_ID], [Name], [Type], [Amount], [Stamp]) VALUES (?, ?, ?, ?, ? )";
 					default: throw new Exception("Invalid command type: Insert_Asset");
 				}
 			}
@@ -503,7 +503,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "UPDATE [Asset] SET [QuickApp_ID] = @QuickApp_ID, [Name] = @Name, [Type] = @Type, [Amount] = @Amount, [Stamp] = @Stamp\tWHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case (dbProviderType.dbOleDb): 	return "UPDATE [Asset] SET [QuickApp_ID] = @QuickApp_ID, [Name] = @Name, [Type] = @Type, [Amount] = @Amount, [Stamp] = @Stamp\tWHERE [ID] = @ID AND [Stamp] = @OrigStamp";
-					case (dbProviderType.dbOdbc): 	return "UPDATE [Asset] SET [QuickApp_ID] = @?, [Name] = @?, [Type] = @?, [Amount] = @?, [Stamp] = @?\tWHERE [ID] = @? AND [Stamp] = @?";
+					case (dbProviderType.dbOdbc): 	return "UPDATE [Asset] SET [QuickApp_ID] = ?, [Name] = ?, [Type] = ?, [Amount] = ?, [Stamp] = ?\tWHERE [ID] = ? AND [Stamp] = ?";
 					default: throw new Exception("Invalid command type: Update_Asset");
 				}
 			}
@@ -593,7 +593,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "DELETE FROM [Asset] WHERE [ID] = @ID";
 					case (dbProviderType.dbOleDb): 	return "DELETE FROM [Asset] WHERE [ID] = @ID";
-					case (dbProviderType.dbOdbc): 	return "DELETE FROM [Asset] WHERE [ID] = @?";
+					case (dbProviderType.dbOdbc): 	return "DELETE FROM [Asset] WHERE [ID] = ?";
 					default: throw new Exception("Invalid command type: Delete_Asset");
 				}
 			}
@@ -608,7 +608,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case (dbProviderType.dbSql): 	return "DELETE FROM [Asset] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case (dbProviderType.dbOleDb): 	return "DELETE FROM [Asset] WHERE [ID] = @ID AND [Stamp] = @Stamp";
-					case (dbProviderType.dbOdbc): 	return "DELETE FROM [Asset] WHERE [ID] = @? AND [Stamp] = @?";
+					case (dbProviderType.dbOdbc): 	return "DELETE FROM [Asset] WHERE [ID] = ? AND [Stamp] = ?";
 					default: throw new Exception("Invalid command type: Delete_Asset_Stamp");
 				}
 			}

@@ -209,7 +209,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [BenefitList] WHERE( [ID] = @ID )";
 						
 						case dbProviderType.dbOdbc:
-						return "SELECT * FROM [BenefitList] WHERE( [ID] = @? )";
+						return "SELECT * FROM [BenefitList] WHERE( [ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Get_BenefitList_ByID");
@@ -423,7 +423,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [BenefitList] WHERE( [QuickApp_ID] = @QuickApp_ID)";
 						
 						case dbProviderType.dbOdbc:
-						return "SELECT * FROM [BenefitList] WHERE( [QuickApp_ID] = @? )";
+						return "SELECT * FROM [BenefitList] WHERE( [QuickApp_ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Get_BenefitLists_ByFK_QuickApp_ID");
@@ -446,7 +446,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [QuickApp_ID] = @QuickApp_ID )";
 						
 						case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [QuickApp_ID] = @? )";
+						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [QuickApp_ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Get_BenefitLists_ByFK_QuickApp_ID_Count");
@@ -570,7 +570,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [BenefitList] WHERE( [BenefitType_ID] = @BenefitType_ID)";
 						
 						case dbProviderType.dbOdbc:
-						return "SELECT * FROM [BenefitList] WHERE( [BenefitType_ID] = @? )";
+						return "SELECT * FROM [BenefitList] WHERE( [BenefitType_ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Get_BenefitLists_ByFK_BenefitType_ID");
@@ -593,7 +593,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [BenefitType_ID] = @BenefitType_ID )";
 						
 						case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [BenefitType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [BenefitList] WHERE( [BenefitType_ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Get_BenefitLists_ByFK_BenefitType_ID_Count");
@@ -670,7 +670,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "INSERT INTO [BenefitList] ([QuickApp_ID], [BenefitType_ID]) VALUES (@QuickApp_ID, @BenefitType_ID )";
 						
 						case dbProviderType.dbOdbc:
-						return "INSERT INTO [BenefitList] ([QuickApp_ID], [BenefitType_ID]) VALUES (@?, @? )";
+						return "INSERT INTO [BenefitList] ([QuickApp_ID], [BenefitType_ID]) VALUES (?, ? )";
 						
 					default:
 						throw new Exception("Invalid command type: Insert_BenefitList");
@@ -775,7 +775,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "DELETE FROM [BenefitList] WHERE [ID] = @ID";
 						
 						case dbProviderType.dbOdbc:
-						return "DELETE FROM [BenefitList] WHERE [ID] = @?";
+						return "DELETE FROM [BenefitList] WHERE [ID] = ?";
 						
 					default:
 						throw new Exception("Invalid command type: Delete_BenefitList");
@@ -840,8 +840,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						case dbProviderType.dbOdbc:
 						// For ODBC the three placeholders are filled in order: QuickApp_ID,
 						// BenefitType_ID, then ID.
-						return "UPDATE [BenefitList] SET [QuickApp_ID] = @?, [BenefitType_ID] = @?" +
-							"	WHERE [ID] = @?";
+						return "UPDATE [BenefitList] SET [QuickApp_ID] = ?, [BenefitType_ID] = ?" +
+							"	WHERE [ID] = ?";
 						
 					default:
 						throw new Exception("Invalid command type: Update_BenefitList");

@@ -167,7 +167,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [BenefitType] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [BenefitType] WHERE( [ID] = @? )";
+						return "SELECT * FROM [BenefitType] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_BenefitType_ByID");
 				}
@@ -555,7 +555,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [BenefitType] ([BenefitType]) VALUES (@BenefitType )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [BenefitType] ([BenefitType]) VALUES (@? )";
+						return "INSERT INTO [BenefitType] ([BenefitType]) VALUES (? )";
 					default:
 						throw new Exception("Invalid command type: Insert_BenefitType");
 				}
@@ -576,7 +576,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [BenefitType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [BenefitType] WHERE [ID] = @?";
+						return "DELETE FROM [BenefitType] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_BenefitType");
 				}
@@ -599,7 +599,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [BenefitType] SET [BenefitType] = @BenefitType\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [BenefitType] SET [BenefitType] = @?\tWHERE [ID] = @?";
+						return "UPDATE [BenefitType] SET [BenefitType] = ?\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_BenefitType");
 				}

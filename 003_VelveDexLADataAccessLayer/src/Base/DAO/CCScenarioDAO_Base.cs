@@ -185,7 +185,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// of the markers.
 					case dbProviderType.dbSql : return "SELECT * FROM [CCScenario] WHERE( [ID] = @ID )";				
 					case dbProviderType.dbOleDb : return "SELECT * FROM [CCScenario] WHERE( [ID] = @ID )";				
-					case dbProviderType.dbOdbc : return "SELECT * FROM [CCScenario] WHERE( [ID] = @? )";				
+					case dbProviderType.dbOdbc : return "SELECT * FROM [CCScenario] WHERE( [ID] = ? )";				
 					default: throw new Exception("Invalid command type: "+"Get_CCScenario_ByID");
 				}
 			}
@@ -648,7 +648,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// Line 272 reads it back afterwards.
 					case dbProviderType.dbSql : return "INSERT INTO [CCScenario] ([CCScenario]) VALUES (@CCScenario )";									
 					case dbProviderType.dbOleDb : return "INSERT INTO [CCScenario] ([CCScenario]) VALUES (@CCScenario )";									
-					case dbProviderType.dbOdbc : return "INSERT INTO [CCScenario] ([CCScenario]) VALUES (@? )";									
+					case dbProviderType.dbOdbc : return "INSERT INTO [CCScenario] ([CCScenario]) VALUES (? )";									
 					default: throw new Exception("Invalid command type: "+"Insert_CCScenario");
 				}
 			}
@@ -667,7 +667,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// Rows are matched by ID only, as the class summary states.
 					case dbProviderType.dbSql : return "DELETE FROM [CCScenario] WHERE [ID] = @ID";									
 					case dbProviderType.dbOleDb : return "DELETE FROM [CCScenario] WHERE [ID] = @ID";									
-					case dbProviderType.dbOdbc : return "DELETE FROM [CCScenario] WHERE [ID] = @?";									
+					case dbProviderType.dbOdbc : return "DELETE FROM [CCScenario] WHERE [ID] = ?";									
 					default: throw new Exception("Invalid command type: "+"Delete_CCScenario");
 				}
 			}
@@ -687,7 +687,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// changed key in the dataset would update a different row or none.
 					case dbProviderType.dbSql : return "UPDATE [CCScenario] SET [CCScenario] = @CCScenario	WHERE [ID] = @ID";									
 					case dbProviderType.dbOleDb : return "UPDATE [CCScenario] SET [CCScenario] = @CCScenario	WHERE [ID] = @ID";									
-					case dbProviderType.dbOdbc : return "UPDATE [CCScenario] SET [CCScenario] = @?	WHERE [ID] = @?";									
+					case dbProviderType.dbOdbc : return "UPDATE [CCScenario] SET [CCScenario] = ?	WHERE [ID] = ?";									
 					default: throw new Exception("Invalid command type: "+"Update_CCScenario");
 				}
 			}

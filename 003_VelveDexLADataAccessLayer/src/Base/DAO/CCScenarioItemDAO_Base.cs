@@ -180,7 +180,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT * FROM [CCScenarioItem] WHERE( [ID] = @? )";
+						return "SELECT * FROM [CCScenarioItem] WHERE( [ID] = ? )";
 					}
 					default:
 					{
@@ -392,7 +392,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT * FROM [CCScenarioItem] WHERE( [CCScenario_ID] = @? )";
+						return "SELECT * FROM [CCScenarioItem] WHERE( [CCScenario_ID] = ? )";
 					}
 					default:
 					{
@@ -420,7 +420,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( [CCScenario_ID] = @? )";
+						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( [CCScenario_ID] = ? )";
 					}
 					default:
 					{
@@ -554,7 +554,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT * FROM [CCScenarioItem] WHERE( [GfeType_ID] = @? )";
+						return "SELECT * FROM [CCScenarioItem] WHERE( [GfeType_ID] = ? )";
 					}
 					default:
 					{
@@ -582,7 +582,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( [GfeType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( [GfeType_ID] = ? )";
 					}
 					default:
 					{
@@ -716,7 +716,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT * FROM [CCScenarioItem] WHERE( (([CCScenario_ID] LIKE @?)) )";
+						return "SELECT * FROM [CCScenarioItem] WHERE( (([CCScenario_ID] LIKE ?)) )";
 					}
 					default:
 					{
@@ -744,7 +744,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( (([CCScenario_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [CCScenarioItem] WHERE( (([CCScenario_ID] LIKE ?)) )";
 					}
 					default:
 					{
@@ -1195,7 +1195,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "INSERT INTO [CCScenarioItem] ([GfeType_ID], [CCScenario_ID], [LineNumber], [Point], [Balance], [Description]) VALUES (@?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [CCScenarioItem] ([GfeType_ID], [CCScenario_ID], [LineNumber], [Point], [Balance], [Description]) VALUES (?, ?, ?, ?, ?, ? )";
 					}
 					default:
 					{
@@ -1224,7 +1224,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 					case dbProviderType.dbOdbc:
 					{
-						return @"DELETE FROM [CCScenarioItem] WHERE [ID] = @?";
+						return @"DELETE FROM [CCScenarioItem] WHERE [ID] = ?";
 					}
 					default:
 					{
@@ -1255,7 +1255,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					}
 					case dbProviderType.dbOdbc:
 					{
-						return "UPDATE [CCScenarioItem] SET [GfeType_ID] = @?, [CCScenario_ID] = @?, [LineNumber] = @?, [Point] = @?, [Balance] = @?, [Description] = @?\tWHERE [ID] = @?";
+						return "UPDATE [CCScenarioItem] SET [GfeType_ID] = ?, [CCScenario_ID] = ?, [LineNumber] = ?, [Point] = ?, [Balance] = ?, [Description] = ?\tWHERE [ID] = ?";
 					}
 					default:
 					{

@@ -135,7 +135,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		
 		/// <summary>
-		/// ODBC uses the positional marker "@?", so there the value is bound by position, not by
+		/// ODBC uses the positional marker "?", so there the value is bound by position, not by
 		/// name.
 		/// </summary>
 		private string Get_Contact_ByID 
@@ -149,7 +149,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contact_ByID"));
 				}
@@ -329,7 +329,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [State_ID] = @State_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [State_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [State_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_State_ID"));
 				}
@@ -348,7 +348,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [State_ID] = @State_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [State_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [State_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_State_ID_Count"));
 				}
@@ -450,7 +450,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [PropState_ID] = @PropState_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [PropState_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [PropState_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_PropState_ID"));
 				}
@@ -469,7 +469,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropState_ID] = @PropState_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropState_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropState_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_PropState_ID_Count"));
 				}
@@ -571,7 +571,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [ContactType_ID] = @ContactType_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [ContactType_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [ContactType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_ContactType_ID"));
 				}
@@ -590,7 +590,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [ContactType_ID] = @ContactType_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [ContactType_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [ContactType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_ContactType_ID_Count"));
 				}
@@ -692,7 +692,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [CreditRating_ID] = @CreditRating_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [CreditRating_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [CreditRating_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_CreditRating_ID"));
 				}
@@ -711,7 +711,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [CreditRating_ID] = @CreditRating_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [CreditRating_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [CreditRating_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_CreditRating_ID_Count"));
 				}
@@ -813,7 +813,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [EmpStatus_ID] = @EmpStatus_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [EmpStatus_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [EmpStatus_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_EmpStatus_ID"));
 				}
@@ -832,7 +832,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [EmpStatus_ID] = @EmpStatus_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [EmpStatus_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [EmpStatus_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_EmpStatus_ID_Count"));
 				}
@@ -934,7 +934,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [TD1_Name_ID] = @TD1_Name_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [TD1_Name_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [TD1_Name_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_TD1_Name_ID"));
 				}
@@ -953,7 +953,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD1_Name_ID] = @TD1_Name_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD1_Name_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD1_Name_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_TD1_Name_ID_Count"));
 				}
@@ -1055,7 +1055,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [TD2_Name_ID] = @TD2_Name_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [TD2_Name_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [TD2_Name_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_TD2_Name_ID"));
 				}
@@ -1074,7 +1074,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD2_Name_ID] = @TD2_Name_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD2_Name_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [TD2_Name_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_TD2_Name_ID_Count"));
 				}
@@ -1176,7 +1176,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [LoanType_ID] = @LoanType_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [LoanType_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [LoanType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_LoanType_ID"));
 				}
@@ -1195,7 +1195,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [LoanType_ID] = @LoanType_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [LoanType_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [LoanType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_LoanType_ID_Count"));
 				}
@@ -1297,7 +1297,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [PropType_ID] = @PropType_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [PropType_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [PropType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_PropType_ID"));
 				}
@@ -1316,7 +1316,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropType_ID] = @PropType_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropType_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [PropType_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_PropType_ID_Count"));
 				}
@@ -1418,7 +1418,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [RefiPurpose_ID] = @RefiPurpose_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [RefiPurpose_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [RefiPurpose_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_RefiPurpose_ID"));
 				}
@@ -1437,7 +1437,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [RefiPurpose_ID] = @RefiPurpose_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [RefiPurpose_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [RefiPurpose_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_RefiPurpose_ID_Count"));
 				}
@@ -1539,7 +1539,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Contact] WHERE( [Source_ID] = @Source_ID)";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Contact] WHERE( [Source_ID] = @? )";
+						return @"SELECT * FROM [Contact] WHERE( [Source_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_Source_ID"));
 				}
@@ -1558,7 +1558,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Contact] WHERE( [Source_ID] = @Source_ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Contact] WHERE( [Source_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [Contact] WHERE( [Source_ID] = ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Get_Contacts_ByFK_Source_ID_Count"));
 				}
@@ -2228,7 +2228,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// There are 35 positional markers, one for each parameter in
 						// InsertParameters.
 						return  "INSERT INTO [Contact] ([FirstName], [LastName], [CoFirstName], [Address], [City], [State_ID], [Zip], [HomePhone], [WorkPhone], [CellPhone], [FaxPhone], [Email], [ReqLA], [PropValue], [PropYrPur], [TD1_Bal], [TD1_IR], [TD2_Bal], [TD2_IR], [DeclaredBK], [MoIncome], [MoDebt], [DateApplied], [Source_ID], [ContactType_ID], [CreditRating_ID], [TD1_Name_ID], [TD2_Name_ID], [EmpStatus_ID], [PropType_ID], [PropState_ID], [RefiPurpose_ID], [LoanType_ID], [LeadID], [Stamp]) " +
-						              "VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						              "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Insert_Contact"));
 				}
@@ -2247,7 +2247,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Contact] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Contact] WHERE [ID] = @?";
+						return "DELETE FROM [Contact] WHERE [ID] = ?";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Delete_Contact"));
 				}
@@ -2268,7 +2268,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Contact] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Contact] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [Contact] WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Delete_Contact_Stamp"));
 				}
@@ -2362,41 +2362,41 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// Placeholder order is the parameter order: 35 SET values, then ID, then
 						// the original Stamp.
 						return "UPDATE [Contact] SET " +
-							"[FirstName] = @?, " +
-							"[LastName] = @?, " +
-							"[CoFirstName] = @?, " +
-							"[Address] = @?, " +
-							"[City] = @?, " +
-							"[State_ID] = @?, " +
-							"[Zip] = @?, " +
-							"[HomePhone] = @?, " +
-							"[WorkPhone] = @?, " +
-							"[CellPhone] = @?, " +
-							"[FaxPhone] = @?, " +
-							"[Email] = @?, " +
-							"[ReqLA] = @?, " +
-							"[PropValue] = @?, " +
-							"[PropYrPur] = @?, " +
-							"[TD1_Bal] = @?, " +
-							"[TD1_IR] = @?, " +
-							"[TD2_Bal] = @?, " +
-							"[TD2_IR] = @?, " +
-							"[DeclaredBK] = @?, " +
-							"[MoIncome] = @?, " +
-							"[MoDebt] = @?, " +
-							"[DateApplied] = @?, " +
-							"[Source_ID] = @?, " +
-							"[ContactType_ID] = @?, " +
-							"[CreditRating_ID] = @?, " +
-							"[TD1_Name_ID] = @?, " +
-							"[TD2_Name_ID] = @?, " +
-							"[EmpStatus_ID] = @?, " +
-							"[PropType_ID] = @?, " +
-							"[PropState_ID] = @?, " +
-							"[RefiPurpose_ID] = @?, " +
-							"[LoanType_ID] = @?, " +
-							"[LeadID] = @?, " +
-							"[Stamp] = @?\tWHERE [ID] = @? AND [Stamp] = @?";
+							"[FirstName] = ?, " +
+							"[LastName] = ?, " +
+							"[CoFirstName] = ?, " +
+							"[Address] = ?, " +
+							"[City] = ?, " +
+							"[State_ID] = ?, " +
+							"[Zip] = ?, " +
+							"[HomePhone] = ?, " +
+							"[WorkPhone] = ?, " +
+							"[CellPhone] = ?, " +
+							"[FaxPhone] = ?, " +
+							"[Email] = ?, " +
+							"[ReqLA] = ?, " +
+							"[PropValue] = ?, " +
+							"[PropYrPur] = ?, " +
+							"[TD1_Bal] = ?, " +
+							"[TD1_IR] = ?, " +
+							"[TD2_Bal] = ?, " +
+							"[TD2_IR] = ?, " +
+							"[DeclaredBK] = ?, " +
+							"[MoIncome] = ?, " +
+							"[MoDebt] = ?, " +
+							"[DateApplied] = ?, " +
+							"[Source_ID] = ?, " +
+							"[ContactType_ID] = ?, " +
+							"[CreditRating_ID] = ?, " +
+							"[TD1_Name_ID] = ?, " +
+							"[TD2_Name_ID] = ?, " +
+							"[EmpStatus_ID] = ?, " +
+							"[PropType_ID] = ?, " +
+							"[PropState_ID] = ?, " +
+							"[RefiPurpose_ID] = ?, " +
+							"[LoanType_ID] = ?, " +
+							"[LeadID] = ?, " +
+							"[Stamp] = ?\tWHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception(String.Concat("Invalid command type: ", "Update_Contact"));
 				}

@@ -199,7 +199,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOdbc:
                         // ODBC uses positional markers, so parameters are bound by order, not by
                         // name.
-                        return "SELECT * FROM [ContactType] WHERE( [ID] = @? )";
+                        return "SELECT * FROM [ContactType] WHERE( [ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_ContactType_ByID");
                 }
@@ -659,7 +659,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                        case dbProviderType.dbOleDb:
                             return "INSERT INTO [ContactType] ([ContactType]) VALUES (@ContactType )";
                        case dbProviderType.dbOdbc:
-                            return "INSERT INTO [ContactType] ([ContactType]) VALUES (@? )";
+                            return "INSERT INTO [ContactType] ([ContactType]) VALUES (? )";
                        default:
                             throw new Exception("Invalid command type: Insert_ContactType");
                    }
@@ -676,7 +676,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                        case dbProviderType.dbOleDb:
                             return "DELETE FROM [ContactType] WHERE [ID] = @ID";
                        case dbProviderType.dbOdbc:
-                            return "DELETE FROM [ContactType] WHERE [ID] = @?";
+                            return "DELETE FROM [ContactType] WHERE [ID] = ?";
                        default:
                             throw new Exception("Invalid command type: Delete_ContactType");
                    }
@@ -697,8 +697,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                     case dbProviderType.dbOdbc:
                         // The tab joins the SET and WHERE parts; without some whitespace the two
                         // would run together into invalid SQL.
-                        return "UPDATE [ContactType] SET [ContactType] = @?" +
-                                "\tWHERE [ID] = @?";
+                        return "UPDATE [ContactType] SET [ContactType] = ?" +
+                                "\tWHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Update_ContactType");
                 }

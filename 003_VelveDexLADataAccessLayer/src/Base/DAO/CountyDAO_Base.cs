@@ -159,7 +159,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [County] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [County] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [County] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_County_ByID");
 				}
@@ -319,7 +319,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							case dbProviderType.dbOleDb:
 								return @"SELECT * FROM [County] WHERE( [State_ID] = @State_ID)";
 							case dbProviderType.dbOdbc:
-								return @"SELECT * FROM [County] WHERE( [State_ID] = @? )";
+								return @"SELECT * FROM [County] WHERE( [State_ID] = ? )";
 							default:
 								throw new Exception("Invalid command type: Get_Countys_ByFK_State_ID");
 						}
@@ -337,7 +337,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							case dbProviderType.dbOleDb:
 								return @"SELECT COUNT(*) FROM [County] WHERE( [State_ID] = @State_ID )";
 							case dbProviderType.dbOdbc:
-								return @"SELECT COUNT(*) FROM [County] WHERE( [State_ID] = @? )";
+								return @"SELECT COUNT(*) FROM [County] WHERE( [State_ID] = ? )";
 							default:
 								throw new Exception("Invalid command type: Get_Countys_ByFK_State_ID_Count");
 						}
@@ -438,7 +438,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [County] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [County] WHERE( (([State_ID] LIKE @?)) )";
+						return @"SELECT * FROM [County] WHERE( (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByState_County");
 				}
@@ -455,7 +455,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [County] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [County] WHERE( (([State_ID] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [County] WHERE( (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByState_County_Count");
 				}
@@ -553,7 +553,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [County] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [County] WHERE( (([FIPS] LIKE @?)) )";
+						return @"SELECT * FROM [County] WHERE( (([FIPS] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByFips_County");
 				}
@@ -570,7 +570,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [County] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [County] WHERE( (([FIPS] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [County] WHERE( (([FIPS] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByFips_County_Count");
 				}
@@ -869,7 +869,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"INSERT INTO [County] ([State_ID], [County], [FIPS]) VALUES (@State_ID, @County, @FIPS )";
 					case dbProviderType.dbOdbc:
-						return @"INSERT INTO [County] ([State_ID], [County], [FIPS]) VALUES (@?, @?, @? )";
+						return @"INSERT INTO [County] ([State_ID], [County], [FIPS]) VALUES (?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_County");
 
@@ -888,7 +888,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"DELETE FROM [County] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return @"DELETE FROM [County] WHERE [ID] = @?";
+						return @"DELETE FROM [County] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_County");
 
@@ -906,7 +906,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"UPDATE [County] SET [State_ID] = @State_ID, [County] = @County, [FIPS] = @FIPS	WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return @"UPDATE [County] SET [State_ID] = @?, [County] = @?, [FIPS] = @?	WHERE [ID] = @?";
+						return @"UPDATE [County] SET [State_ID] = ?, [County] = ?, [FIPS] = ?	WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_County");
 

@@ -178,7 +178,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb : 
 						return "SELECT * FROM [CreditRating] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc : 
-						return "SELECT * FROM [CreditRating] WHERE( [ID] = @? )";
+						return "SELECT * FROM [CreditRating] WHERE( [ID] = ? )";
 					default: 
 						throw new Exception("Invalid command type: Get_CreditRating_ByID");
 				} 
@@ -589,7 +589,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb : 
 						return "INSERT INTO [CreditRating] ([CreditRating]) VALUES (@CreditRating )";
 					case dbProviderType.dbOdbc : 
-						return "INSERT INTO [CreditRating] ([CreditRating]) VALUES (@? )";
+						return "INSERT INTO [CreditRating] ([CreditRating]) VALUES (? )";
 					default: 
 						throw new Exception("Invalid command type: Insert_CreditRating");
 				} 
@@ -611,7 +611,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb : 
 						return "DELETE FROM [CreditRating] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc : 
-						return "DELETE FROM [CreditRating] WHERE [ID] = @?";
+						return "DELETE FROM [CreditRating] WHERE [ID] = ?";
 					default: 
 						throw new Exception("Invalid command type: Delete_CreditRating");
 				} 
@@ -633,7 +633,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb : 
 						return "UPDATE [CreditRating] SET [CreditRating] = @CreditRating	WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc : 
-						return "UPDATE [CreditRating] SET [CreditRating] = @?	WHERE [ID] = @?";
+						return "UPDATE [CreditRating] SET [CreditRating] = ?	WHERE [ID] = ?";
 					default: 
 						throw new Exception("Invalid command type: Update_CreditRating");
 				} 

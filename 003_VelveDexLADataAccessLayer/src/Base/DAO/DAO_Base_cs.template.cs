@@ -144,7 +144,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						break;
 					case dbProviderType.dbOdbc:
 						// The ODBC variant binds its single parameter by position.
-						command = "SELECT * FROM [LiabilityType] WHERE( [ID] = @? )";
+						command = "SELECT * FROM [LiabilityType] WHERE( [ID] = ? )";
 						break;
 					default:
 						throw new Exception("Invalid command type: Get_LiabilityType_ByID");
@@ -543,7 +543,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// ODBC placeholders are positional. The parameters from InsertParameters
 						// must stay in the same order as the columns here.
-						command = "INSERT INTO [LiabilityType] ([LiabilityType], [LT]) VALUES (@?, @? )";
+						command = "INSERT INTO [LiabilityType] ([LiabilityType], [LT]) VALUES (?, ? )";
 						break;
 					default:
 						throw new Exception("Invalid command type: Insert_LiabilityType");
@@ -569,7 +569,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						command = "DELETE FROM [LiabilityType] WHERE [ID] = @ID";
 						break;
 					case dbProviderType.dbOdbc:
-						command = "DELETE FROM [LiabilityType] WHERE [ID] = @?";
+						command = "DELETE FROM [LiabilityType] WHERE [ID] = ?";
 						break;
 					default:
 						throw new Exception("Invalid command type: Delete_LiabilityType");
@@ -596,7 +596,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// The values bind by position in the order LiabilityType, LT, ID, so
 						// UpdateParameters must keep that order.
-						command = "UPDATE [LiabilityType] SET [LiabilityType] = @?, [LT] = @?\tWHERE [ID] = @?";
+						command = "UPDATE [LiabilityType] SET [LiabilityType] = ?, [LT] = ?\tWHERE [ID] = ?";
 						break;
 					default:
 						throw new Exception("Invalid command type: Update_LiabilityType");

@@ -40,7 +40,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc: 
 						// ODBC binds parameters by position, so the placeholder name does not
 						// matter, only the order of the parameter array.
-						return @"SELECT * FROM [DocumentType] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [DocumentType] WHERE( [ID] = ? )";
 					default: 
 						throw new Exception("Invalid command type: Get_DocumentType_ByID");
 				}
@@ -81,7 +81,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						}
 					case dbProviderType.dbOdbc: 
 						{
-							string myResult = @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (@? )";
+							string myResult = @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (? )";
 							return myResult;
 						}
 					default: 
@@ -101,7 +101,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb: 
 						return @"DELETE FROM [DocumentType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc: 
-						return @"DELETE FROM [DocumentType] WHERE [ID] = @?";
+						return @"DELETE FROM [DocumentType] WHERE [ID] = ?";
 					default: 
 						throw new Exception("Invalid command type: Delete_DocumentType");
 				}
@@ -135,8 +135,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							string myResult = @"UPDATE [DocumentType] SET ";
 							// For ODBC the values bind by position: DocumentType first, then ID,
 							// matching the order built in UpdateParameters.
-							myResult += "[DocumentType] = @?";
-							myResult += "\tWHERE [ID] = @?";
+							myResult += "[DocumentType] = ?";
+							myResult += "\tWHERE [ID] = ?";
 							return myResult;
 						}
 					default: 

@@ -202,7 +202,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	"WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
 						return	"SELECT * "+	"FROM [EmpStatus] "+
-	"WHERE( [ID] = @? )";
+	"WHERE( [ID] = ? )";
 					default:
 						// Reached only when Config.Provider holds a value not handled above.
 						throw new Exception("Invalid command type: Get_EmpStatus_ByID");
@@ -610,7 +610,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						return	"INSERT INTO [EmpStatus] " +
 	"([EmpStatus]) " +
-								"VALUES (@? " + ")";
+								"VALUES (? " + ")";
 					default:
 						throw new Exception("Invalid command type: Insert_EmpStatus");
 				}
@@ -631,7 +631,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							"WHERE [ID] = @ID";
 						case dbProviderType.dbOdbc:
 							return "DELETE FROM [EmpStatus] "+
-							"WHERE [ID] = @?";
+							"WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_EmpStatus");
 				}
@@ -651,7 +651,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	"[EmpStatus] = @EmpStatus" + "\tWHERE [ID] = @ID";
 						case dbProviderType.dbOdbc:
 							return "UPDATE [EmpStatus] SET " +
-	"[EmpStatus] = @?" + "\tWHERE [ID] = @?";
+	"[EmpStatus] = ?" + "\tWHERE [ID] = ?";
 		
 					default:
 						throw new Exception("Invalid command type: Update_EmpStatus");

@@ -247,7 +247,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Employer] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Employer] WHERE( [ID] = @? )";
+						return "SELECT * FROM [Employer] WHERE( [ID] = ? )";
 					default:
 						throw new Exception( "Invalid command type: Get_Employer_ByID" );
 				}
@@ -496,7 +496,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Employer] WHERE( [QuickApp_ID] = @QuickApp_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Employer] WHERE( [QuickApp_ID] = @? )";
+						return "SELECT * FROM [Employer] WHERE( [QuickApp_ID] = ? )";
 					default:
 						throw new Exception( "Invalid command type: Get_Employers_ByFK_QuickApp_ID" );
 				}
@@ -514,7 +514,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Employer] WHERE( [QuickApp_ID] = @QuickApp_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Employer] WHERE( [QuickApp_ID] = @? )";
+						return "SELECT COUNT(*) FROM [Employer] WHERE( [QuickApp_ID] = ? )";
 					default:
 						throw new Exception( "Invalid command type: Get_Employers_ByFK_QuickApp_ID_Count" );
 				}
@@ -1083,7 +1083,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [Employer] ([QuickApp_ID], [JobTitle], [YrsJob], [YrsInd], [SE_W2], [Income], [Monthly_Annually], [Stamp]) VALUES (@QuickApp_ID, @JobTitle, @YrsJob, @YrsInd, @SE_W2, @Income, @Monthly_Annually, @Stamp )"; 
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [Employer] ([QuickApp_ID], [JobTitle], [YrsJob], [YrsInd], [SE_W2], [Income], [Monthly_Annually], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @? )"; 
+						return "INSERT INTO [Employer] ([QuickApp_ID], [JobTitle], [YrsJob], [YrsInd], [SE_W2], [Income], [Monthly_Annually], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ? )"; 
 					default:
 						throw new Exception("Invalid command type: Insert_Employer");
 				}
@@ -1102,7 +1102,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Employer] WHERE [ID] = @ID"; 
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Employer] WHERE [ID] = @?"; 
+						return "DELETE FROM [Employer] WHERE [ID] = ?"; 
 					default:
 						throw new Exception("Invalid command type: Delete_Employer");
 				}
@@ -1124,7 +1124,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Employer] WHERE [ID] = @ID AND [Stamp] = @Stamp"; 
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Employer] WHERE [ID] = @? AND [Stamp] = @?"; 
+						return "DELETE FROM [Employer] WHERE [ID] = ? AND [Stamp] = ?"; 
 					default:
 						throw new Exception("Invalid command type: Delete_Employer_Stamp");
 				}
@@ -1145,7 +1145,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [Employer] SET [QuickApp_ID] = @QuickApp_ID, [JobTitle] = @JobTitle, [YrsJob] = @YrsJob, [YrsInd] = @YrsInd, [SE_W2] = @SE_W2, [Income] = @Income, [Monthly_Annually] = @Monthly_Annually, [Stamp] = @Stamp\tWHERE [ID] = @ID AND [Stamp] = @OrigStamp"; 
 					case dbProviderType.dbOdbc:
-						return "UPDATE [Employer] SET [QuickApp_ID] = @?, [JobTitle] = @?, [YrsJob] = @?, [YrsInd] = @?, [SE_W2] = @?, [Income] = @?, [Monthly_Annually] = @?, [Stamp] = @?\tWHERE [ID] = @? AND [Stamp] = @?"; 
+						return "UPDATE [Employer] SET [QuickApp_ID] = ?, [JobTitle] = ?, [YrsJob] = ?, [YrsInd] = ?, [SE_W2] = ?, [Income] = ?, [Monthly_Annually] = ?, [Stamp] = ?\tWHERE [ID] = ? AND [Stamp] = ?"; 
 					default:
 						throw new Exception("Invalid command type: Update_Employer");
 				}

@@ -212,7 +212,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                                 // ODBC binds parameters by position, not name, so the text uses a
                                 // placeholder and the value must be the only parameter, in the
                                 // same order as PKParameters builds it.
-                                return @"SELECT * FROM [Escrow] WHERE( [ID] = @? )";
+                                return @"SELECT * FROM [Escrow] WHERE( [ID] = ? )";
 
                         default:
                         throw new Exception( "Invalid command type: Get_Escrow_ByID" );
@@ -699,7 +699,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                                 return @"INSERT INTO [Escrow] ([Company]) VALUES (@Company )";
 
                     case dbProviderType.dbOdbc:	
-                                return @"INSERT INTO [Escrow] ([Company]) VALUES (@? )";
+                                return @"INSERT INTO [Escrow] ([Company]) VALUES (? )";
 
                         default:
                         throw new Exception( "Invalid command type: Insert_Escrow" );
@@ -718,7 +718,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                                 return @"DELETE FROM [Escrow] WHERE [ID] = @ID";
 
                     case dbProviderType.dbOdbc:	
-                                return @"DELETE FROM [Escrow] WHERE [ID] = @?";
+                                return @"DELETE FROM [Escrow] WHERE [ID] = ?";
 
                         default:
                         throw new Exception( "Invalid command type: Delete_Escrow" );
@@ -742,8 +742,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
                     case dbProviderType.dbOdbc:	
                                 return @"UPDATE [Escrow] SET" +  
-									@" [Company] = @?" +
-									"\tWHERE [ID] = @?";
+									@" [Company] = ?" +
+									"\tWHERE [ID] = ?";
 
                         default:
                         throw new Exception( "Invalid command type: Update_Escrow" );

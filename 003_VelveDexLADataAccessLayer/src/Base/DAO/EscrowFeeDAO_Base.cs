@@ -232,7 +232,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [EscrowFee] WHERE( [ID] = @ID )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT * FROM [EscrowFee] WHERE( [ID] = @? )";
+						return "SELECT * FROM [EscrowFee] WHERE( [ID] = ? )";
 
 					default:
 						// An unrecognised provider fails here rather than sending SQL the driver
@@ -459,7 +459,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [EscrowFee] WHERE( [Escrow_ID] = @Escrow_ID)";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT * FROM [EscrowFee] WHERE( [Escrow_ID] = @? )";
+						return "SELECT * FROM [EscrowFee] WHERE( [Escrow_ID] = ? )";
 
 					default:
 						throw new Exception("Invalid command type: Get_EscrowFees_ByFK_Escrow_ID");
@@ -481,7 +481,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [Escrow_ID] = @Escrow_ID )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [Escrow_ID] = @? )";
+						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [Escrow_ID] = ? )";
 
 					default:
 						throw new Exception("Invalid command type: Get_EscrowFees_ByFK_Escrow_ID_Count");
@@ -610,7 +610,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [EscrowFee] WHERE( [State_ID] = @State_ID)";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT * FROM [EscrowFee] WHERE( [State_ID] = @? )";
+						return "SELECT * FROM [EscrowFee] WHERE( [State_ID] = ? )";
 
 					default:
 						throw new Exception("Invalid command type: Get_EscrowFees_ByFK_State_ID");
@@ -632,7 +632,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [State_ID] = @State_ID )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [State_ID] = @? )";
+						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( [State_ID] = ? )";
 
 					default:
 						throw new Exception("Invalid command type: Get_EscrowFees_ByFK_State_ID_Count");
@@ -760,7 +760,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [EscrowFee] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT * FROM [EscrowFee] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT * FROM [EscrowFee] WHERE( (([State_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByState_EscrowFee");
@@ -782,7 +782,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([State_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByState_EscrowFee_Count");
@@ -906,7 +906,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT * FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @Escrow_ID_Match)) )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT * FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @?)) )";
+						return "SELECT * FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByEscrow_EscrowFee");
@@ -928,7 +928,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @Escrow_ID_Match)) )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByEscrow_EscrowFee_Count");
@@ -1064,7 +1064,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc: //ODBC
 						// The first placeholder takes Escrow_ID_Match and the second
 						// State_ID_Match, as ordered in Parameters_ByEscrowAndState_EscrowFee.
-						return "SELECT * FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @?)) AND (([State_ID] LIKE @?)) )";
+						return "SELECT * FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE ?)) AND (([State_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByEscrowAndState_EscrowFee");
@@ -1086,7 +1086,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @Escrow_ID_Match)) AND (([State_ID] LIKE @State_ID_Match)) )";
 
 					case dbProviderType.dbOdbc: //ODBC
-						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE @?)) AND (([State_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [EscrowFee] WHERE( (([Escrow_ID] LIKE ?)) AND (([State_ID] LIKE ?)) )";
 					
 					default:
 						throw new Exception("Invalid command type: QueryByEscrowAndState_EscrowFee_Count");
@@ -1770,7 +1770,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							return "INSERT INTO [EscrowFee] ([Escrow_ID], [State_ID], [EscrowFee], [DocumentPrepFee], [NotaryFee], [AttorneyFee], [Endorsements], [EndorsementRate], [SearchExamFee], [CourierFee], [TitleWireFee], [SurveyFee], [RecordingFee], [IntangibleTax], [TaxStamps], [OtherRow], [OtherAmount], [Stamp]) VALUES (@Escrow_ID, @State_ID, @EscrowFee, @DocumentPrepFee, @NotaryFee, @AttorneyFee, @Endorsements, @EndorsementRate, @SearchExamFee, @CourierFee, @TitleWireFee, @SurveyFee, @RecordingFee, @IntangibleTax, @TaxStamps, @OtherRow, @OtherAmount, @Stamp )";
 
 						case dbProviderType.dbOdbc: //ODBC
-							return "INSERT INTO [EscrowFee] ([Escrow_ID], [State_ID], [EscrowFee], [DocumentPrepFee], [NotaryFee], [AttorneyFee], [Endorsements], [EndorsementRate], [SearchExamFee], [CourierFee], [TitleWireFee], [SurveyFee], [RecordingFee], [IntangibleTax], [TaxStamps], [OtherRow], [OtherAmount], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+							return "INSERT INTO [EscrowFee] ([Escrow_ID], [State_ID], [EscrowFee], [DocumentPrepFee], [NotaryFee], [AttorneyFee], [Endorsements], [EndorsementRate], [SearchExamFee], [CourierFee], [TitleWireFee], [SurveyFee], [RecordingFee], [IntangibleTax], [TaxStamps], [OtherRow], [OtherAmount], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 
 						default:
 							throw new Exception("Invalid command type: Insert_EscrowFee");
@@ -1795,7 +1795,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							return "DELETE FROM [EscrowFee] WHERE [ID] = @ID";
 
 						case dbProviderType.dbOdbc: //ODBC
-							return "DELETE FROM [EscrowFee] WHERE [ID] = @?";
+							return "DELETE FROM [EscrowFee] WHERE [ID] = ?";
 
 						default:
 							throw new Exception("Invalid command type: Delete_EscrowFee");
@@ -1821,7 +1821,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							return "DELETE FROM [EscrowFee] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 
 						case dbProviderType.dbOdbc: //ODBC
-							return "DELETE FROM [EscrowFee] WHERE [ID] = @? AND [Stamp] = @?";
+							return "DELETE FROM [EscrowFee] WHERE [ID] = ? AND [Stamp] = ?";
 
 						default:
 							throw new Exception("Invalid command type: Delete_EscrowFee_Stamp");
@@ -1843,7 +1843,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							return "UPDATE [EscrowFee] SET [Escrow_ID] = @Escrow_ID, [State_ID] = @State_ID, [EscrowFee] = @EscrowFee, [DocumentPrepFee] = @DocumentPrepFee, [NotaryFee] = @NotaryFee, [AttorneyFee] = @AttorneyFee, [Endorsements] = @Endorsements, [EndorsementRate] = @EndorsementRate, [SearchExamFee] = @SearchExamFee, [CourierFee] = @CourierFee, [TitleWireFee] = @TitleWireFee, [SurveyFee] = @SurveyFee, [RecordingFee] = @RecordingFee, [IntangibleTax] = @IntangibleTax, [TaxStamps] = @TaxStamps, [OtherRow] = @OtherRow, [OtherAmount] = @OtherAmount, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 
 						case dbProviderType.dbOdbc: //ODBC
-							return "UPDATE [EscrowFee] SET [Escrow_ID] = @?, [State_ID] = @?, [EscrowFee] = @?, [DocumentPrepFee] = @?, [NotaryFee] = @?, [AttorneyFee] = @?, [Endorsements] = @?, [EndorsementRate] = @?, [SearchExamFee] = @?, [CourierFee] = @?, [TitleWireFee] = @?, [SurveyFee] = @?, [RecordingFee] = @?, [IntangibleTax] = @?, [TaxStamps] = @?, [OtherRow] = @?, [OtherAmount] = @?, [Stamp] = @?	WHERE [ID] = @? AND [Stamp] = @?";
+							return "UPDATE [EscrowFee] SET [Escrow_ID] = ?, [State_ID] = ?, [EscrowFee] = ?, [DocumentPrepFee] = ?, [NotaryFee] = ?, [AttorneyFee] = ?, [Endorsements] = ?, [EndorsementRate] = ?, [SearchExamFee] = ?, [CourierFee] = ?, [TitleWireFee] = ?, [SurveyFee] = ?, [RecordingFee] = ?, [IntangibleTax] = ?, [TaxStamps] = ?, [OtherRow] = ?, [OtherAmount] = ?, [Stamp] = ?	WHERE [ID] = ? AND [Stamp] = ?";
 
 						default:
 							throw new Exception("Invalid command type: Update_EscrowFee");

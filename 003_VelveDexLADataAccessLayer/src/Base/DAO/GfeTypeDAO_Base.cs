@@ -166,7 +166,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// The ODBC text uses positional markers, so the parameter order must
 						// follow the order of the markers, not the parameter names.
-						return @"SELECT * FROM [GfeType] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [GfeType] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_GfeType_ByID");
 				}
@@ -512,7 +512,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"INSERT INTO [GfeType] ([GfeType]) VALUES (@GfeType )";
 					case dbProviderType.dbOdbc:
-						return @"INSERT INTO [GfeType] ([GfeType]) VALUES (@? )";
+						return @"INSERT INTO [GfeType] ([GfeType]) VALUES (? )";
 					default:
 						throw new Exception("Invalid command type: Insert_GfeType");
 				}
@@ -530,7 +530,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"DELETE FROM [GfeType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return @"DELETE FROM [GfeType] WHERE [ID] = @?";
+						return @"DELETE FROM [GfeType] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_GfeType");
 				}
@@ -550,7 +550,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [GfeType] SET [GfeType] = @GfeType\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [GfeType] SET [GfeType] = @?\tWHERE [ID] = @?";
+						return "UPDATE [GfeType] SET [GfeType] = ?\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_GfeType");
 				}

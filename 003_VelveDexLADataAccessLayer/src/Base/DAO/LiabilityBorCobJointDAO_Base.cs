@@ -140,7 +140,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOdbc:
                         // ODBC binds parameters by position, so the placeholder replaces the named
                         // parameter.
-                        return "SELECT * FROM [LiabilityBorCobJoint] WHERE( [ID] = @? )";
+                        return "SELECT * FROM [LiabilityBorCobJoint] WHERE( [ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_LiabilityBorCobJoint_ByID");
                 }
@@ -451,7 +451,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOleDb:
                         return "INSERT INTO [LiabilityBorCobJoint] ([LiabilityBorCobJoint], [LJ]) VALUES (@LiabilityBorCobJoint, @LJ )";
                     case dbProviderType.dbOdbc:
-                        return "INSERT INTO [LiabilityBorCobJoint] ([LiabilityBorCobJoint], [LJ]) VALUES (@?, @? )";
+                        return "INSERT INTO [LiabilityBorCobJoint] ([LiabilityBorCobJoint], [LJ]) VALUES (?, ? )";
                     default:
                         throw new Exception("Invalid command type: Insert_LiabilityBorCobJoint");
                 }
@@ -465,7 +465,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOleDb:
                         return "DELETE FROM [LiabilityBorCobJoint] WHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "DELETE FROM [LiabilityBorCobJoint] WHERE [ID] = @?";
+                        return "DELETE FROM [LiabilityBorCobJoint] WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Delete_LiabilityBorCobJoint");
                 }
@@ -482,8 +482,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                         return "UPDATE [LiabilityBorCobJoint] SET [LiabilityBorCobJoint] = @LiabilityBorCobJoint, [LJ] = @LJ"
 								+ "\tWHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "UPDATE [LiabilityBorCobJoint] SET [LiabilityBorCobJoint] = @?, [LJ] = @?"
-								+ "\tWHERE [ID] = @?";
+                        return "UPDATE [LiabilityBorCobJoint] SET [LiabilityBorCobJoint] = ?, [LJ] = ?"
+								+ "\tWHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Update_LiabilityBorCobJoint");
                 }

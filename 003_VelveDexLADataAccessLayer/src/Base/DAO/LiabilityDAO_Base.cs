@@ -151,7 +151,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( [ID] = @? )";
+						return "SELECT * FROM [Liability] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liability_ByID");
 				}
@@ -303,7 +303,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		/// <summary>
 		/// The parameter name must match the placeholder in the provider's SQL text. For ODBC only
-		/// the position counts, so each placeholder is "@?".
+		/// the position counts, so each parameter is named "@?".
 		/// </summary>
 		private IDbDataParameter[] FKParameters_Contact_ID(
 				int Contact_ID
@@ -348,7 +348,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( [Contact_ID] = @Contact_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( [Contact_ID] = @? )";
+						return "SELECT * FROM [Liability] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_Contact_ID");
 				}
@@ -365,7 +365,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Liability] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Liability] WHERE( [Contact_ID] = @? )";
+						return "SELECT COUNT(*) FROM [Liability] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_Contact_ID_Count");
 				}
@@ -477,7 +477,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = @LiabilityBorCobJoint_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = @? )";
+						return "SELECT * FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityBorCobJoint_ID");
 				}
@@ -494,7 +494,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = @LiabilityBorCobJoint_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = @? )";
+						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityBorCobJoint_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityBorCobJoint_ID_Count");
 				}
@@ -606,7 +606,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( [LiabilityLoanType_ID] = @LiabilityLoanType_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( [LiabilityLoanType_ID] = @? )";
+						return "SELECT * FROM [Liability] WHERE( [LiabilityLoanType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityLoanType_ID");
 				}
@@ -623,7 +623,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityLoanType_ID] = @LiabilityLoanType_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityLoanType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityLoanType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityLoanType_ID_Count");
 				}
@@ -735,7 +735,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( [LiabilityType_ID] = @LiabilityType_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( [LiabilityType_ID] = @? )";
+						return "SELECT * FROM [Liability] WHERE( [LiabilityType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityType_ID");
 				}
@@ -752,7 +752,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityType_ID] = @LiabilityType_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [Liability] WHERE( [LiabilityType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Liabilitys_ByFK_LiabilityType_ID_Count");
 				}
@@ -866,7 +866,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Liability] WHERE( (([LiabilityType_ID] LIKE @LiabilityType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Liability] WHERE( (([LiabilityType_ID] LIKE @?)) )";
+						return "SELECT * FROM [Liability] WHERE( (([LiabilityType_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByLiabilityType_Liability");
 				}
@@ -883,7 +883,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [Liability] WHERE( (([LiabilityType_ID] LIKE @LiabilityType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [Liability] WHERE( (([LiabilityType_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [Liability] WHERE( (([LiabilityType_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByLiabilityType_Liability_Count");
 				}
@@ -1441,7 +1441,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [Liability] ([Contact_ID], [LiabilityType_ID], [LiabilityLoanType_ID], [LiabilityBorCobJoint_ID], [LiabilityPosition], [ToBePaid], [Name], [Addr1], [Addr2], [Addr3], [AccountNumber], [Payment], [MonthsLeft], [Balance], [OriginalBalance], [InterestRate], [DateOpened], [DateReported], [DateClosed], [PaymentHistory], [Notes], [Stamp]) VALUES (@Contact_ID, @LiabilityType_ID, @LiabilityLoanType_ID, @LiabilityBorCobJoint_ID, @LiabilityPosition, @ToBePaid, @Name, @Addr1, @Addr2, @Addr3, @AccountNumber, @Payment, @MonthsLeft, @Balance, @OriginalBalance, @InterestRate, @DateOpened, @DateReported, @DateClosed, @PaymentHistory, @Notes, @Stamp )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [Liability] ([Contact_ID], [LiabilityType_ID], [LiabilityLoanType_ID], [LiabilityBorCobJoint_ID], [LiabilityPosition], [ToBePaid], [Name], [Addr1], [Addr2], [Addr3], [AccountNumber], [Payment], [MonthsLeft], [Balance], [OriginalBalance], [InterestRate], [DateOpened], [DateReported], [DateClosed], [PaymentHistory], [Notes], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [Liability] ([Contact_ID], [LiabilityType_ID], [LiabilityLoanType_ID], [LiabilityBorCobJoint_ID], [LiabilityPosition], [ToBePaid], [Name], [Addr1], [Addr2], [Addr3], [AccountNumber], [Payment], [MonthsLeft], [Balance], [OriginalBalance], [InterestRate], [DateOpened], [DateReported], [DateClosed], [PaymentHistory], [Notes], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_Liability");
 				}
@@ -1458,7 +1458,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Liability] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Liability] WHERE [ID] = @?";
+						return "DELETE FROM [Liability] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_Liability");
 				}
@@ -1475,7 +1475,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Liability] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Liability] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [Liability] WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_Liability_Stamp");
 				}
@@ -1492,7 +1492,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [Liability] SET [Contact_ID] = @Contact_ID, [LiabilityType_ID] = @LiabilityType_ID, [LiabilityLoanType_ID] = @LiabilityLoanType_ID, [LiabilityBorCobJoint_ID] = @LiabilityBorCobJoint_ID, [LiabilityPosition] = @LiabilityPosition, [ToBePaid] = @ToBePaid, [Name] = @Name, [Addr1] = @Addr1, [Addr2] = @Addr2, [Addr3] = @Addr3, [AccountNumber] = @AccountNumber, [Payment] = @Payment, [MonthsLeft] = @MonthsLeft, [Balance] = @Balance, [OriginalBalance] = @OriginalBalance, [InterestRate] = @InterestRate, [DateOpened] = @DateOpened, [DateReported] = @DateReported, [DateClosed] = @DateClosed, [PaymentHistory] = @PaymentHistory, [Notes] = @Notes, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [Liability] SET [Contact_ID] = @?, [LiabilityType_ID] = @?, [LiabilityLoanType_ID] = @?, [LiabilityBorCobJoint_ID] = @?, [LiabilityPosition] = @?, [ToBePaid] = @?, [Name] = @?, [Addr1] = @?, [Addr2] = @?, [Addr3] = @?, [AccountNumber] = @?, [Payment] = @?, [MonthsLeft] = @?, [Balance] = @?, [OriginalBalance] = @?, [InterestRate] = @?, [DateOpened] = @?, [DateReported] = @?, [DateClosed] = @?, [PaymentHistory] = @?, [Notes] = @?, [Stamp] = @?	WHERE [ID] = @? AND [Stamp] = @?";
+						return "UPDATE [Liability] SET [Contact_ID] = ?, [LiabilityType_ID] = ?, [LiabilityLoanType_ID] = ?, [LiabilityBorCobJoint_ID] = ?, [LiabilityPosition] = ?, [ToBePaid] = ?, [Name] = ?, [Addr1] = ?, [Addr2] = ?, [Addr3] = ?, [AccountNumber] = ?, [Payment] = ?, [MonthsLeft] = ?, [Balance] = ?, [OriginalBalance] = ?, [InterestRate] = ?, [DateOpened] = ?, [DateReported] = ?, [DateClosed] = ?, [PaymentHistory] = ?, [Notes] = ?, [Stamp] = ?	WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_Liability");
 				}

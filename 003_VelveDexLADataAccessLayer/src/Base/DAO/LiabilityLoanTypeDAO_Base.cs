@@ -123,7 +123,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOdbc:
                         // ODBC takes the bare ? placeholder by position. The names in these texts
                         // and the parameter names must follow the same order.
-                        return "SELECT * FROM [LiabilityLoanType] WHERE( [ID] = @? )";
+                        return "SELECT * FROM [LiabilityLoanType] WHERE( [ID] = ? )";
                     default:
                         throw new System.Exception("Invalid command type: Get_LiabilityLoanType_ByID");
                 }
@@ -400,7 +400,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOleDb:
                         return "INSERT INTO [LiabilityLoanType] ([LiabilityLoanType]) VALUES (@LiabilityLoanType )";
                     case dbProviderType.dbOdbc:
-                        return "INSERT INTO [LiabilityLoanType] ([LiabilityLoanType]) VALUES (@? )";
+                        return "INSERT INTO [LiabilityLoanType] ([LiabilityLoanType]) VALUES (? )";
                     default:
                         throw new System.Exception("Invalid command type: Insert_LiabilityLoanType");
                 }
@@ -415,7 +415,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOleDb:
                         return "DELETE FROM [LiabilityLoanType] WHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "DELETE FROM [LiabilityLoanType] WHERE [ID] = @?";
+                        return "DELETE FROM [LiabilityLoanType] WHERE [ID] = ?";
                     default:
                         throw new System.Exception("Invalid command type: Delete_LiabilityLoanType");
                 }
@@ -432,7 +432,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
                     case dbProviderType.dbOleDb:
                         return "UPDATE [LiabilityLoanType] SET [LiabilityLoanType] = @LiabilityLoanType\tWHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-                        return "UPDATE [LiabilityLoanType] SET [LiabilityLoanType] = @?\tWHERE [ID] = @?";
+                        return "UPDATE [LiabilityLoanType] SET [LiabilityLoanType] = ?\tWHERE [ID] = ?";
                     default:
                         throw new System.Exception("Invalid command type: Update_LiabilityLoanType");
                 }

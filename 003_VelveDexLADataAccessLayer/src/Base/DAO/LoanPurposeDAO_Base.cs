@@ -160,7 +160,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// The ODBC text uses a positional marker, so the parameter order must
 						// match the order of the markers.
-						return "SELECT * FROM [LoanPurpose] WHERE( [ID] = @? )";
+						return "SELECT * FROM [LoanPurpose] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LoanPurpose_ByID");
 				}
@@ -505,7 +505,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [LoanPurpose] ([LoanPurpose]) VALUES (@LoanPurpose )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [LoanPurpose] ([LoanPurpose]) VALUES (@? )";
+						return "INSERT INTO [LoanPurpose] ([LoanPurpose]) VALUES (? )";
 					default:
 						throw new Exception("Invalid command type: Insert_LoanPurpose");
 				}
@@ -526,7 +526,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [LoanPurpose] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LoanPurpose] WHERE [ID] = @?";
+						return "DELETE FROM [LoanPurpose] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_LoanPurpose");
 				}
@@ -589,8 +589,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "UPDATE [LoanPurpose] SET [LoanPurpose] = @LoanPurpose" +
 							"\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [LoanPurpose] SET [LoanPurpose] = @?" +
-							"\tWHERE [ID] = @?";
+						return "UPDATE [LoanPurpose] SET [LoanPurpose] = ?" +
+							"\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_LoanPurpose");
 				}

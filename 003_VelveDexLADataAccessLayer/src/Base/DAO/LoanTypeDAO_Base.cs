@@ -174,7 +174,7 @@ Delete(updates, tx);
 					case dbProviderType.dbOleDb : return "SELECT * FROM [LoanType] WHERE( [ID] = @ID )" ;
 					// ODBC has no named parameters, so the key binds to the single positional
 					// marker.
-					case dbProviderType.dbOdbc : return "SELECT * FROM [LoanType] WHERE( [ID] = @? )" ;
+					case dbProviderType.dbOdbc : return "SELECT * FROM [LoanType] WHERE( [ID] = ? )" ;
 					// Any provider other than these three is rejected before any SQL runs.
 					default : throw new Exception("Invalid command type: Get_LoanType_ByID");
 				}
@@ -586,7 +586,7 @@ Delete(updates, tx);
 				{
 					case dbProviderType.dbSql : return "INSERT INTO [LoanType] ([LoanType]) VALUES (@LoanType )" ;
 					case dbProviderType.dbOleDb : return "INSERT INTO [LoanType] ([LoanType]) VALUES (@LoanType )" ;
-					case dbProviderType.dbOdbc : return "INSERT INTO [LoanType] ([LoanType]) VALUES (@? )" ;
+					case dbProviderType.dbOdbc : return "INSERT INTO [LoanType] ([LoanType]) VALUES (? )" ;
 					default : throw new Exception("Invalid command type: Insert_LoanType");
 				}
 			}
@@ -600,7 +600,7 @@ Delete(updates, tx);
 				{
 					case dbProviderType.dbSql : return "DELETE FROM [LoanType] WHERE [ID] = @ID" ;
 					case dbProviderType.dbOleDb : return "DELETE FROM [LoanType] WHERE [ID] = @ID" ;
-					case dbProviderType.dbOdbc : return "DELETE FROM [LoanType] WHERE [ID] = @?" ;
+					case dbProviderType.dbOdbc : return "DELETE FROM [LoanType] WHERE [ID] = ?" ;
 					default : throw new Exception("Invalid command type: Delete_LoanType");
 				}
 			}
@@ -614,7 +614,7 @@ Delete(updates, tx);
 				{
 					case dbProviderType.dbSql : return "UPDATE [LoanType] SET [LoanType] = @LoanType	WHERE [ID] = @ID" ;
 					case dbProviderType.dbOleDb : return "UPDATE [LoanType] SET [LoanType] = @LoanType	WHERE [ID] = @ID" ;
-					case dbProviderType.dbOdbc : return "UPDATE [LoanType] SET [LoanType] = @?	WHERE [ID] = @?" ;
+					case dbProviderType.dbOdbc : return "UPDATE [LoanType] SET [LoanType] = ?	WHERE [ID] = ?" ;
 					default : throw new Exception("Invalid command type: Update_LoanType");
 				}
 			}

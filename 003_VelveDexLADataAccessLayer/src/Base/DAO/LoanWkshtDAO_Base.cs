@@ -178,7 +178,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "SELECT * FROM [LoanWksht] WHERE( [ID] = @ID )";
 					}
 				case dbProviderType.dbOdbc: {
-					return "SELECT * FROM [LoanWksht] WHERE( [ID] = @? )";
+					return "SELECT * FROM [LoanWksht] WHERE( [ID] = ? )";
 					}
 				}
 				throw new Exception("Invalid command type: Get_LoanWksht_ByID");
@@ -357,7 +357,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "SELECT * FROM [LoanWksht] WHERE( [Contact_ID] = @Contact_ID)";
 					}
 				case dbProviderType.dbOdbc: {
-					return "SELECT * FROM [LoanWksht] WHERE( [Contact_ID] = @? )";
+					return "SELECT * FROM [LoanWksht] WHERE( [Contact_ID] = ? )";
 					}
 				}
 				throw new Exception("Invalid command type: Get_LoanWkshts_ByFK_Contact_ID");
@@ -377,7 +377,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "SELECT COUNT(*) FROM [LoanWksht] WHERE( [Contact_ID] = @Contact_ID )";
 					}
 				case dbProviderType.dbOdbc: {
-					return "SELECT COUNT(*) FROM [LoanWksht] WHERE( [Contact_ID] = @? )";
+					return "SELECT COUNT(*) FROM [LoanWksht] WHERE( [Contact_ID] = ? )";
 					}
 				}
 				throw new Exception("Invalid command type: Get_LoanWkshts_ByFK_Contact_ID_Count");
@@ -931,7 +931,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "INSERT INTO [LoanWksht] ([Contact_ID], [HasOptionARM], [NumberOfOptions], [DateCreated], [PaymentCap], [ComparisonPaymentNumber], [ComparisonPaymentOption], [RoiAnnualRate], [IsSynchronized], [SynchFileName], [ChosenOption], [Stamp]) VALUES (@Contact_ID, @HasOptionARM, @NumberOfOptions, @DateCreated, @PaymentCap, @ComparisonPaymentNumber, @ComparisonPaymentOption, @RoiAnnualRate, @IsSynchronized, @SynchFileName, @ChosenOption, @Stamp )";
 					}
 				case dbProviderType.dbOdbc: {
-					return "INSERT INTO [LoanWksht] ([Contact_ID], [HasOptionARM], [NumberOfOptions], [DateCreated], [PaymentCap], [ComparisonPaymentNumber], [ComparisonPaymentOption], [RoiAnnualRate], [IsSynchronized], [SynchFileName], [ChosenOption], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+					return "INSERT INTO [LoanWksht] ([Contact_ID], [HasOptionARM], [NumberOfOptions], [DateCreated], [PaymentCap], [ComparisonPaymentNumber], [ComparisonPaymentOption], [RoiAnnualRate], [IsSynchronized], [SynchFileName], [ChosenOption], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					}
 				}
 				throw new Exception("Invalid command type: Insert_LoanWksht");
@@ -952,7 +952,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "DELETE FROM [LoanWksht] WHERE [ID] = @ID";
 					}
 				case dbProviderType.dbOdbc: {
-					return "DELETE FROM [LoanWksht] WHERE [ID] = @?";
+					return "DELETE FROM [LoanWksht] WHERE [ID] = ?";
 					}
 				}
 				throw new Exception("Invalid command type: Delete_LoanWksht");
@@ -975,7 +975,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "DELETE FROM [LoanWksht] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					}
 				case dbProviderType.dbOdbc: {
-					return "DELETE FROM [LoanWksht] WHERE [ID] = @? AND [Stamp] = @?";
+					return "DELETE FROM [LoanWksht] WHERE [ID] = ? AND [Stamp] = ?";
 					}
 				}
 				throw new Exception("Invalid command type: Delete_LoanWksht_Stamp");
@@ -998,7 +998,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					return "UPDATE [LoanWksht] SET [Contact_ID] = @Contact_ID, [HasOptionARM] = @HasOptionARM, [NumberOfOptions] = @NumberOfOptions, [DateCreated] = @DateCreated, [PaymentCap] = @PaymentCap, [ComparisonPaymentNumber] = @ComparisonPaymentNumber, [ComparisonPaymentOption] = @ComparisonPaymentOption, [RoiAnnualRate] = @RoiAnnualRate, [IsSynchronized] = @IsSynchronized, [SynchFileName] = @SynchFileName, [ChosenOption] = @ChosenOption, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					}
 				case dbProviderType.dbOdbc: {
-					return "UPDATE [LoanWksht] SET [Contact_ID] = @?, [HasOptionARM] = @?, [NumberOfOptions] = @?, [DateCreated] = @?, [PaymentCap] = @?, [ComparisonPaymentNumber] = @?, [ComparisonPaymentOption] = @?, [RoiAnnualRate] = @?, [IsSynchronized] = @?, [SynchFileName] = @?, [ChosenOption] = @?, [Stamp] = @?	WHERE [ID] = @? AND [Stamp] = @?";
+					return "UPDATE [LoanWksht] SET [Contact_ID] = ?, [HasOptionARM] = ?, [NumberOfOptions] = ?, [DateCreated] = ?, [PaymentCap] = ?, [ComparisonPaymentNumber] = ?, [ComparisonPaymentOption] = ?, [RoiAnnualRate] = ?, [IsSynchronized] = ?, [SynchFileName] = ?, [ChosenOption] = ?, [Stamp] = ?	WHERE [ID] = ? AND [Stamp] = ?";
 					}
 				}
 				throw new Exception("Invalid command type: Update_LoanWksht");

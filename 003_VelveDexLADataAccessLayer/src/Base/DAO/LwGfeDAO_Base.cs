@@ -146,7 +146,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfe] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfe] WHERE( [ID] = @? )";
+						return "SELECT * FROM [LwGfe] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LwGfe_ByID");
 				}
@@ -286,7 +286,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfe] WHERE( [Contact_ID] = @Contact_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfe] WHERE( [Contact_ID] = @? )";
+						return "SELECT * FROM [LwGfe] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LwGfes_ByFK_Contact_ID");
 				}
@@ -303,7 +303,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [Contact_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LwGfes_ByFK_Contact_ID_Count");
 				}
@@ -390,7 +390,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfe] WHERE( [GfeType_ID] = @GfeType_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfe] WHERE( [GfeType_ID] = @? )";
+						return "SELECT * FROM [LwGfe] WHERE( [GfeType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LwGfes_ByFK_GfeType_ID");
 				}
@@ -407,7 +407,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [GfeType_ID] = @GfeType_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [GfeType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwGfe] WHERE( [GfeType_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_LwGfes_ByFK_GfeType_ID_Count");
 				}
@@ -488,7 +488,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfe] WHERE( (([GfeType_ID] LIKE @GfeType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfe] WHERE( (([GfeType_ID] LIKE @?)) )";
+						return "SELECT * FROM [LwGfe] WHERE( (([GfeType_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByGfeType_LwGfe");
 				}
@@ -502,7 +502,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfe] WHERE( (([GfeType_ID] LIKE @GfeType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfe] WHERE( (([GfeType_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [LwGfe] WHERE( (([GfeType_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByGfeType_LwGfe_Count");
 				}
@@ -943,7 +943,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [LwGfe] ([Contact_ID], [GfeType_ID], [LineNumber], [Point], [Balance], [Description], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (@Contact_ID, @GfeType_ID, @LineNumber, @Point, @Balance, @Description, @IsPFC, @IsSPC, @IsFHA, @IsPOC, @Stamp )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [LwGfe] ([Contact_ID], [GfeType_ID], [LineNumber], [Point], [Balance], [Description], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [LwGfe] ([Contact_ID], [GfeType_ID], [LineNumber], [Point], [Balance], [Description], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_LwGfe");
 				}
@@ -959,7 +959,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [LwGfe] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwGfe] WHERE [ID] = @?";
+						return "DELETE FROM [LwGfe] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_LwGfe");
 				}
@@ -979,7 +979,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [LwGfe] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwGfe] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [LwGfe] WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_LwGfe_Stamp");
 				}
@@ -999,7 +999,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "UPDATE [LwGfe] SET [Contact_ID] = @Contact_ID, [GfeType_ID] = @GfeType_ID, [LineNumber] = @LineNumber, [Point] = @Point, [Balance] = @Balance, [Description] = @Description, [IsPFC] = @IsPFC, [IsSPC] = @IsSPC, [IsFHA] = @IsFHA, [IsPOC] = @IsPOC, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [LwGfe] SET [Contact_ID] = @?, [GfeType_ID] = @?, [LineNumber] = @?, [Point] = @?, [Balance] = @?, [Description] = @?, [IsPFC] = @?, [IsSPC] = @?, [IsFHA] = @?, [IsPOC] = @?, [Stamp] = @?	WHERE [ID] = @? AND [Stamp] = @?";
+						return "UPDATE [LwGfe] SET [Contact_ID] = ?, [GfeType_ID] = ?, [LineNumber] = ?, [Point] = ?, [Balance] = ?, [Description] = ?, [IsPFC] = ?, [IsSPC] = ?, [IsFHA] = ?, [IsPOC] = ?, [Stamp] = ?	WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_LwGfe");
 				}

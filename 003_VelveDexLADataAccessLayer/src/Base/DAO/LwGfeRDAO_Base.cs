@@ -158,7 +158,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			get 
 			{				
 				
-				// ODBC only uses position markers, so the @? text is matched by order, not by
+				// ODBC only uses position markers, so the ? text is matched by order, not by
 				// name.
 				switch (Config.Provider) 
 				{					
@@ -167,7 +167,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfeR] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfeR] WHERE( [ID] = @? )";
+						return "SELECT * FROM [LwGfeR] WHERE( [ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_LwGfeR_ByID");
 				}
@@ -343,7 +343,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfeR] WHERE( [Contact_ID] = @Contact_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfeR] WHERE( [Contact_ID] = @? )";
+						return "SELECT * FROM [LwGfeR] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_LwGfeRs_ByFK_Contact_ID");
 				}
@@ -363,7 +363,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [Contact_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [Contact_ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_LwGfeRs_ByFK_Contact_ID_Count");
 				}
@@ -469,7 +469,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfeR] WHERE( [GfeType_ID] = @GfeType_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfeR] WHERE( [GfeType_ID] = @? )";
+						return "SELECT * FROM [LwGfeR] WHERE( [GfeType_ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_LwGfeRs_ByFK_GfeType_ID");
 				}
@@ -489,7 +489,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [GfeType_ID] = @GfeType_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [GfeType_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( [GfeType_ID] = ? )";
 					default:
 						throw new System.Exception("Invalid command type: Get_LwGfeRs_ByFK_GfeType_ID_Count");
 				}
@@ -599,7 +599,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE @GfeType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE @?)) )";
+						return "SELECT * FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByGfeType_LwGfeR");
 				}
@@ -620,7 +620,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE @GfeType_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [LwGfeR] WHERE( (([GfeType_ID] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByGfeType_LwGfeR_Count");
 				}
@@ -1136,7 +1136,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [LwGfeR] ([Contact_ID], [GfeType_ID], [LineNumber], [Balance], [Description], [NumMonths], [Payment], [Period], [PerPeriod], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (@Contact_ID, @GfeType_ID, @LineNumber, @Balance, @Description, @NumMonths, @Payment, @Period, @PerPeriod, @IsPFC, @IsSPC, @IsFHA, @IsPOC, @Stamp )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [LwGfeR] ([Contact_ID], [GfeType_ID], [LineNumber], [Balance], [Description], [NumMonths], [Payment], [Period], [PerPeriod], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [LwGfeR] ([Contact_ID], [GfeType_ID], [LineNumber], [Balance], [Description], [NumMonths], [Payment], [Period], [PerPeriod], [IsPFC], [IsSPC], [IsFHA], [IsPOC], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 				
 					default:
 						throw new System.Exception("Invalid command type: Insert_LwGfeR");
@@ -1161,7 +1161,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [LwGfeR] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwGfeR] WHERE [ID] = @?";
+						return "DELETE FROM [LwGfeR] WHERE [ID] = ?";
 					default:
 						throw new System.Exception("Invalid command type: Delete_LwGfeR");
 				}
@@ -1181,7 +1181,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [LwGfeR] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwGfeR] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [LwGfeR] WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new System.Exception("Invalid command type: Delete_LwGfeR_Stamp");
 				}
@@ -1201,7 +1201,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [LwGfeR] SET [Contact_ID] = @Contact_ID, [GfeType_ID] = @GfeType_ID, [LineNumber] = @LineNumber, [Balance] = @Balance, [Description] = @Description, [NumMonths] = @NumMonths, [Payment] = @Payment, [Period] = @Period, [PerPeriod] = @PerPeriod, [IsPFC] = @IsPFC, [IsSPC] = @IsSPC, [IsFHA] = @IsFHA, [IsPOC] = @IsPOC, [Stamp] = @Stamp\tWHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [LwGfeR] SET [Contact_ID] = @?, [GfeType_ID] = @?, [LineNumber] = @?, [Balance] = @?, [Description] = @?, [NumMonths] = @?, [Payment] = @?, [Period] = @?, [PerPeriod] = @?, [IsPFC] = @?, [IsSPC] = @?, [IsFHA] = @?, [IsPOC] = @?, [Stamp] = @?\tWHERE [ID] = @? AND [Stamp] = @?";
+						return "UPDATE [LwGfeR] SET [Contact_ID] = ?, [GfeType_ID] = ?, [LineNumber] = ?, [Balance] = ?, [Description] = ?, [NumMonths] = ?, [Payment] = ?, [Period] = ?, [PerPeriod] = ?, [IsPFC] = ?, [IsSPC] = ?, [IsFHA] = ?, [IsPOC] = ?, [Stamp] = ?\tWHERE [ID] = ? AND [Stamp] = ?";
 				
 					default:
 						throw new System.Exception("Invalid command type: Update_LwGfeR");

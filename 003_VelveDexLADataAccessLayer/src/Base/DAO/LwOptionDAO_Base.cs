@@ -155,7 +155,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwOption] WHERE( [ID] = @? )";
+						return "SELECT * FROM [LwOption] WHERE( [ID] = ? )";
 #endif
 					default:
 						throw new Exception("Invalid command type: Get_LwOption_ByID");
@@ -374,7 +374,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwOption] WHERE( [Contact_ID] = @? )";
+						return "SELECT * FROM [LwOption] WHERE( [Contact_ID] = ? )";
 #endif
 					default:
 						throw new Exception("Invalid command type: Get_LwOptions_ByFK_Contact_ID");
@@ -401,7 +401,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( [Contact_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( [Contact_ID] = ? )";
 #endif
 					default:
 						throw new Exception("Invalid command type: Get_LwOptions_ByFK_Contact_ID_Count");
@@ -533,7 +533,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwOption] WHERE( [PaymentMethod_ID] = @? )";
+						return "SELECT * FROM [LwOption] WHERE( [PaymentMethod_ID] = ? )";
 #endif
 					default:
 						throw new Exception("Invalid command type: Get_LwOptions_ByFK_PaymentMethod_ID");
@@ -560,7 +560,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( [PaymentMethod_ID] = @? )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( [PaymentMethod_ID] = ? )";
 #endif
 					default:
 						throw new Exception("Invalid command type: Get_LwOptions_ByFK_PaymentMethod_ID_Count");
@@ -696,7 +696,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [LwOption] WHERE( (([OptionNum] LIKE @?)) )";
+						return "SELECT * FROM [LwOption] WHERE( (([OptionNum] LIKE ?)) )";
 #endif
 					default:
 						throw new Exception("Invalid command type: QueryByOptionNum_LwOption");
@@ -723,7 +723,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([OptionNum] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [LwOption] WHERE( (([OptionNum] LIKE ?)) )";
 #endif
 					default:
 						throw new Exception("Invalid command type: QueryByOptionNum_LwOption_Count");
@@ -1376,7 +1376,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [LwOption] ([Contact_ID], [OptionNum], [ProgramLoan], [PaymentMethod_ID], [LTV], [LoanAmount], [SettlementCharges], [InterestRate], [LoanTerm], [MonthPayment], [HazardInsurance], [PropertyTaxes], [MortgageInsurance], [Origination], [Discount], [Rebate], [ProposedLender], [HasIOPayment], [Margin], [IndexRate], [MinPayRate], [HasSecond], [LoanAmount2nd], [CombinedLTV], [InterestRate2nd], [HasIOPayment2nd], [MonthPayment2nd], [Chosen], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [LwOption] ([Contact_ID], [OptionNum], [ProgramLoan], [PaymentMethod_ID], [LTV], [LoanAmount], [SettlementCharges], [InterestRate], [LoanTerm], [MonthPayment], [HazardInsurance], [PropertyTaxes], [MortgageInsurance], [Origination], [Discount], [Rebate], [ProposedLender], [HasIOPayment], [Margin], [IndexRate], [MinPayRate], [HasSecond], [LoanAmount2nd], [CombinedLTV], [InterestRate2nd], [HasIOPayment2nd], [MonthPayment2nd], [Chosen], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 #endif
 						default:
 						throw new Exception("Invalid command type: Insert_LwOption");
@@ -1404,7 +1404,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwOption] WHERE [ID] = @?";
+						return "DELETE FROM [LwOption] WHERE [ID] = ?";
 #endif
 
 					default:
@@ -1429,7 +1429,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [LwOption] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [LwOption] WHERE [ID] = ? AND [Stamp] = ?";
 #endif
 
 					default:
@@ -1460,8 +1460,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 #endif
 #if ODBC
 					case dbProviderType.dbOdbc:
-						return "UPDATE [LwOption] SET [Contact_ID] = @?, [OptionNum] = @?, [ProgramLoan] = @?, [PaymentMethod_ID] = @?, [LTV] = @?, [LoanAmount] = @?, [SettlementCharges] = @?, [InterestRate] = @?, [LoanTerm] = @?, [MonthPayment] = @?, [HazardInsurance] = @?, [PropertyTaxes] = @?, [MortgageInsurance] = @?, [Origination] = @?, [Discount] = @?, [Rebate] = @?, [ProposedLender] = @?, [HasIOPayment] = @?, [Margin] = @?, [IndexRate] = @?, [MinPayRate] = @?, [HasSecond] = @?, [LoanAmount2nd] = @?, [CombinedLTV] = @?, [InterestRate2nd] = @?, [HasIOPayment2nd] = @?, [MonthPayment2nd] = @?, [Chosen] = @?, [Stamp] = @?"
-							+ "\tWHERE [ID] = @? AND [Stamp] = @?";
+						return "UPDATE [LwOption] SET [Contact_ID] = ?, [OptionNum] = ?, [ProgramLoan] = ?, [PaymentMethod_ID] = ?, [LTV] = ?, [LoanAmount] = ?, [SettlementCharges] = ?, [InterestRate] = ?, [LoanTerm] = ?, [MonthPayment] = ?, [HazardInsurance] = ?, [PropertyTaxes] = ?, [MortgageInsurance] = ?, [Origination] = ?, [Discount] = ?, [Rebate] = ?, [ProposedLender] = ?, [HasIOPayment] = ?, [Margin] = ?, [IndexRate] = ?, [MinPayRate] = ?, [HasSecond] = ?, [LoanAmount2nd] = ?, [CombinedLTV] = ?, [InterestRate2nd] = ?, [HasIOPayment2nd] = ?, [MonthPayment2nd] = ?, [Chosen] = ?, [Stamp] = ?"
+							+ "\tWHERE [ID] = ? AND [Stamp] = ?";
 #endif
 					default:
 						throw new Exception("Invalid command type: Update_LwOption");

@@ -178,7 +178,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT * FROM [PreApproval] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOleDb : return "SELECT * FROM [PreApproval] WHERE( [ID] = @ID )";
-					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApproval_ByID");
 				}
 			}
@@ -345,7 +345,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT * FROM [PreApproval] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOleDb : return "SELECT * FROM [PreApproval] WHERE( [Contact_ID] = @Contact_ID)";
-					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [Contact_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [Contact_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_Contact_ID");
 				}
 			}
@@ -359,7 +359,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOleDb : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [Contact_ID] = @Contact_ID )";
-					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [Contact_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [Contact_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_Contact_ID_Count");
 				}
 			}
@@ -456,7 +456,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT * FROM [PreApproval] WHERE( [DocType_ID] = @DocType_ID )";
 					case dbProviderType.dbOleDb : return "SELECT * FROM [PreApproval] WHERE( [DocType_ID] = @DocType_ID)";
-					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [DocType_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [DocType_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_DocType_ID");
 				}
 			}
@@ -470,7 +470,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [DocType_ID] = @DocType_ID )";
 					case dbProviderType.dbOleDb : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [DocType_ID] = @DocType_ID )";
-					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [DocType_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [DocType_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_DocType_ID_Count");
 				}
 			}
@@ -567,7 +567,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT * FROM [PreApproval] WHERE( [LoanPurpose_ID] = @LoanPurpose_ID )";
 					case dbProviderType.dbOleDb : return "SELECT * FROM [PreApproval] WHERE( [LoanPurpose_ID] = @LoanPurpose_ID)";
-					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [LoanPurpose_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [LoanPurpose_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_LoanPurpose_ID");
 				}
 			}
@@ -581,7 +581,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [LoanPurpose_ID] = @LoanPurpose_ID )";
 					case dbProviderType.dbOleDb : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [LoanPurpose_ID] = @LoanPurpose_ID )";
-					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [LoanPurpose_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [LoanPurpose_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_LoanPurpose_ID_Count");
 				}
 			}
@@ -678,7 +678,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT * FROM [PreApproval] WHERE( [OccType_ID] = @OccType_ID )";
 					case dbProviderType.dbOleDb : return "SELECT * FROM [PreApproval] WHERE( [OccType_ID] = @OccType_ID)";
-					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [OccType_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT * FROM [PreApproval] WHERE( [OccType_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_OccType_ID");
 				}
 			}
@@ -692,7 +692,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [OccType_ID] = @OccType_ID )";
 					case dbProviderType.dbOleDb : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [OccType_ID] = @OccType_ID )";
-					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [OccType_ID] = @? )";
+					case dbProviderType.dbOdbc : return "SELECT COUNT(*) FROM [PreApproval] WHERE( [OccType_ID] = ? )";
 					default : throw new Exception("Invalid command type: Get_PreApprovals_ByFK_OccType_ID_Count");
 				}
 			}
@@ -1223,7 +1223,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "INSERT INTO [PreApproval] ([Contact_ID], [LoanPurpose_ID], [OccType_ID], [DocType_ID], [BorExperianFICO], [BorTransUnionFICO], [BorEquifaxFICO], [CoExperianFICO], [CoTransUnionFICO], [CoExquifaxFICO], [x30], [x60], [x90], [x120], [NOD], [Nod_Seasoning], [BK], [Bk_Seasoning], [Stamp]) VALUES (@Contact_ID, @LoanPurpose_ID, @OccType_ID, @DocType_ID, @BorExperianFICO, @BorTransUnionFICO, @BorEquifaxFICO, @CoExperianFICO, @CoTransUnionFICO, @CoExquifaxFICO, @x30, @x60, @x90, @x120, @NOD, @Nod_Seasoning, @BK, @Bk_Seasoning, @Stamp )";
 					case dbProviderType.dbOleDb : return "INSERT INTO [PreApproval] ([Contact_ID], [LoanPurpose_ID], [OccType_ID], [DocType_ID], [BorExperianFICO], [BorTransUnionFICO], [BorEquifaxFICO], [CoExperianFICO], [CoTransUnionFICO], [CoExquifaxFICO], [x30], [x60], [x90], [x120], [NOD], [Nod_Seasoning], [BK], [Bk_Seasoning], [Stamp]) VALUES (@Contact_ID, @LoanPurpose_ID, @OccType_ID, @DocType_ID, @BorExperianFICO, @BorTransUnionFICO, @BorEquifaxFICO, @CoExperianFICO, @CoTransUnionFICO, @CoExquifaxFICO, @x30, @x60, @x90, @x120, @NOD, @Nod_Seasoning, @BK, @Bk_Seasoning, @Stamp )";
-					case dbProviderType.dbOdbc : return "INSERT INTO [PreApproval] ([Contact_ID], [LoanPurpose_ID], [OccType_ID], [DocType_ID], [BorExperianFICO], [BorTransUnionFICO], [BorEquifaxFICO], [CoExperianFICO], [CoTransUnionFICO], [CoExquifaxFICO], [x30], [x60], [x90], [x120], [NOD], [Nod_Seasoning], [BK], [Bk_Seasoning], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+					case dbProviderType.dbOdbc : return "INSERT INTO [PreApproval] ([Contact_ID], [LoanPurpose_ID], [OccType_ID], [DocType_ID], [BorExperianFICO], [BorTransUnionFICO], [BorEquifaxFICO], [CoExperianFICO], [CoTransUnionFICO], [CoExquifaxFICO], [x30], [x60], [x90], [x120], [NOD], [Nod_Seasoning], [BK], [Bk_Seasoning], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					default : throw new Exception("Invalid command type: Insert_PreApproval");
 				}
 			}
@@ -1237,7 +1237,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "DELETE FROM [PreApproval] WHERE [ID] = @ID";
 					case dbProviderType.dbOleDb : return "DELETE FROM [PreApproval] WHERE [ID] = @ID";
-					case dbProviderType.dbOdbc : return "DELETE FROM [PreApproval] WHERE [ID] = @?";
+					case dbProviderType.dbOdbc : return "DELETE FROM [PreApproval] WHERE [ID] = ?";
 					default : throw new Exception("Invalid command type: Delete_PreApproval");
 				}
 			}
@@ -1255,7 +1255,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql : return "DELETE FROM [PreApproval] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOleDb : return "DELETE FROM [PreApproval] WHERE [ID] = @ID AND [Stamp] = @Stamp";
-					case dbProviderType.dbOdbc : return "DELETE FROM [PreApproval] WHERE [ID] = @? AND [Stamp] = @?";
+					case dbProviderType.dbOdbc : return "DELETE FROM [PreApproval] WHERE [ID] = ? AND [Stamp] = ?";
 					default : throw new Exception("Invalid command type: Delete_PreApproval_Stamp");
 				}
 			}
@@ -1275,8 +1275,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						+ "	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case dbProviderType.dbOleDb : return "UPDATE [PreApproval] SET [Contact_ID] = @Contact_ID, [LoanPurpose_ID] = @LoanPurpose_ID, [OccType_ID] = @OccType_ID, [DocType_ID] = @DocType_ID, [BorExperianFICO] = @BorExperianFICO, [BorTransUnionFICO] = @BorTransUnionFICO, [BorEquifaxFICO] = @BorEquifaxFICO, [CoExperianFICO] = @CoExperianFICO, [CoTransUnionFICO] = @CoTransUnionFICO, [CoExquifaxFICO] = @CoExquifaxFICO, [x30] = @x30, [x60] = @x60, [x90] = @x90, [x120] = @x120, [NOD] = @NOD, [Nod_Seasoning] = @Nod_Seasoning, [BK] = @BK, [Bk_Seasoning] = @Bk_Seasoning, [Stamp] = @Stamp" 
 						+ "	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
-					case dbProviderType.dbOdbc : return "UPDATE [PreApproval] SET [Contact_ID] = @?, [LoanPurpose_ID] = @?, [OccType_ID] = @?, [DocType_ID] = @?, [BorExperianFICO] = @?, [BorTransUnionFICO] = @?, [BorEquifaxFICO] = @?, [CoExperianFICO] = @?, [CoTransUnionFICO] = @?, [CoExquifaxFICO] = @?, [x30] = @?, [x60] = @?, [x90] = @?, [x120] = @?, [NOD] = @?, [Nod_Seasoning] = @?, [BK] = @?, [Bk_Seasoning] = @?, [Stamp] = @?" 
-						+ "	WHERE [ID] = @? AND [Stamp] = @?";
+					case dbProviderType.dbOdbc : return "UPDATE [PreApproval] SET [Contact_ID] = ?, [LoanPurpose_ID] = ?, [OccType_ID] = ?, [DocType_ID] = ?, [BorExperianFICO] = ?, [BorTransUnionFICO] = ?, [BorEquifaxFICO] = ?, [CoExperianFICO] = ?, [CoTransUnionFICO] = ?, [CoExquifaxFICO] = ?, [x30] = ?, [x60] = ?, [x90] = ?, [x120] = ?, [NOD] = ?, [Nod_Seasoning] = ?, [BK] = ?, [Bk_Seasoning] = ?, [Stamp] = ?" 
+						+ "	WHERE [ID] = ? AND [Stamp] = ?";
 					default : throw new Exception("Invalid command type: Update_PreApproval");
 				}
 			}

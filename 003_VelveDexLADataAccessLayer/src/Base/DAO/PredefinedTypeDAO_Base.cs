@@ -147,7 +147,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [PredefinedType] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [PredefinedType] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [PredefinedType] WHERE( [ID] = ? )";
 					default:	
 						throw new Exception("Invalid command type: Get_PredefinedType_ByID");
 				}
@@ -321,7 +321,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [PredefinedType] WHERE( (([ID] LIKE @ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [PredefinedType] WHERE( (([ID] LIKE @?)) )";
+						return @"SELECT * FROM [PredefinedType] WHERE( (([ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByID_Type");
 				}
@@ -339,7 +339,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [PredefinedType] WHERE( (([ID] LIKE @ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [PredefinedType] WHERE( (([ID] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [PredefinedType] WHERE( (([ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByID_Type_Count");
 				}
@@ -664,7 +664,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (@SystemType, @CSharpType, @ByteSize, @Signed )";
 					case dbProviderType.dbOdbc:
-						return @"INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (@?, @?, @?, @? )";
+						return @"INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (?, ?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_PredefinedType");
 				}
@@ -682,7 +682,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"DELETE FROM [PredefinedType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return @"DELETE FROM [PredefinedType] WHERE [ID] = @?";
+						return @"DELETE FROM [PredefinedType] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_PredefinedType");
 				}
@@ -702,7 +702,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [PredefinedType] SET [SystemType] = @SystemType, [CSharpType] = @CSharpType, [ByteSize] = @ByteSize, [Signed] = @Signed\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [PredefinedType] SET [SystemType] = @?, [CSharpType] = @?, [ByteSize] = @?, [Signed] = @?\tWHERE [ID] = @?";
+						return "UPDATE [PredefinedType] SET [SystemType] = ?, [CSharpType] = ?, [ByteSize] = ?, [Signed] = ?\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_PredefinedType");
 				}

@@ -212,7 +212,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc :
 						// ODBC binds parameters by position, not by name, so the placeholder only
 						// marks where the value goes.
-						return "SELECT * FROM [PropType] WHERE( [ID] = @? )";
+						return "SELECT * FROM [PropType] WHERE( [ID] = ? )";
 					default :
 						throw new Exception("Invalid command type: Get_PropType_ByID");
 				}
@@ -684,7 +684,7 @@ prams[1].Value = row.ID;
 					case dbProviderType.dbOdbc :
 						// ODBC needs only one positional marker, matching the single parameter
 						// built in InsertParameters.
-						return @"INSERT INTO [PropType] ([PropType]) VALUES (@? )";
+						return @"INSERT INTO [PropType] ([PropType]) VALUES (? )";
 					default :
 						throw new Exception("Invalid command type: Insert_PropType");
 				}
@@ -706,7 +706,7 @@ prams[1].Value = row.ID;
 					case dbProviderType.dbOleDb :
 						return @"DELETE FROM [PropType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc :
-						return @"DELETE FROM [PropType] WHERE [ID] = @?";
+						return @"DELETE FROM [PropType] WHERE [ID] = ?";
 					default :
 						throw new Exception("Invalid command type: Delete_PropType");
 				}
@@ -731,7 +731,7 @@ prams[1].Value = row.ID;
 						return "UPDATE [PropType] SET [PropType] = @PropType\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc :
 						// The two markers bind in array order: PropType first, then ID.
-						return "UPDATE [PropType] SET [PropType] = @?\tWHERE [ID] = @?";
+						return "UPDATE [PropType] SET [PropType] = ?\tWHERE [ID] = ?";
 					default :
 						throw new Exception("Invalid command type: Update_PropType");
 				}

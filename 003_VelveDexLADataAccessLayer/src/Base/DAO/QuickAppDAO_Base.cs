@@ -181,11 +181,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
             get { 
 				switch (Config.Provider)
 				{
-					// For ODBC the parameter is positional. The "@?" marker binds by order, not by
+					// For ODBC the parameter is positional. The "?" marker binds by order, not by
 					// name.
 					case dbProviderType.dbSql:	return "SELECT * FROM [QuickApp] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOleDb:	return "SELECT * FROM [QuickApp] WHERE( [ID] = @ID )";
-					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [ID] = @? )";
+					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [ID] = ? )";
 					default:	throw new Exception("Invalid command type: Get_QuickApp_ByID");
 				}
 			}
@@ -384,7 +384,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:	return "SELECT * FROM [QuickApp] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOleDb:	return "SELECT * FROM [QuickApp] WHERE( [Contact_ID] = @Contact_ID)";
-					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [Contact_ID] = @? )";
+					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [Contact_ID] = ? )";
 					default:	throw new Exception("Invalid command type: Get_QuickApps_ByFK_Contact_ID");
 				}
 			}
@@ -399,7 +399,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:						return "SELECT COUNT(*) FROM [QuickApp] WHERE( [Contact_ID] = @Contact_ID )";
 					case dbProviderType.dbOleDb:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [Contact_ID] = @Contact_ID )";
-					case dbProviderType.dbOdbc:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [Contact_ID] = @? )";
+					case dbProviderType.dbOdbc:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [Contact_ID] = ? )";
 					default:						throw new Exception("Invalid command type: Get_QuickApps_ByFK_Contact_ID_Count");
 				}
 			}
@@ -505,7 +505,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:	return "SELECT * FROM [QuickApp] WHERE( [PropType_ID] = @PropType_ID )";
 					case dbProviderType.dbOleDb:	return "SELECT * FROM [QuickApp] WHERE( [PropType_ID] = @PropType_ID)";
-					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [PropType_ID] = @? )";
+					case dbProviderType.dbOdbc:	return "SELECT * FROM [QuickApp] WHERE( [PropType_ID] = ? )";
 					default:	throw new Exception("Invalid command type: Get_QuickApps_ByFK_PropType_ID");
 				}
 			}
@@ -520,7 +520,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:						return "SELECT COUNT(*) FROM [QuickApp] WHERE( [PropType_ID] = @PropType_ID )";
 					case dbProviderType.dbOleDb:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [PropType_ID] = @PropType_ID )";
-					case dbProviderType.dbOdbc:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [PropType_ID] = @? )";
+					case dbProviderType.dbOdbc:					return "SELECT COUNT(*) FROM [QuickApp] WHERE( [PropType_ID] = ? )";
 					default:						throw new Exception("Invalid command type: Get_QuickApps_ByFK_PropType_ID_Count");
 				}
 			}
@@ -1177,7 +1177,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					
 					// ODBC text uses 26 positional "?" markers after "@". Their count must equal
 					// the length of the ODBC InsertParameters array.
-					case dbProviderType.dbOdbc:	return "INSERT INTO [QuickApp] ([Contact_ID], [PropType_ID], [PurchasePrice], [PropYrPur], [PropValue], [Units], [Impounds], [HOA], [TaxAnn], [HazInsAnn], [PMI], [CR], [BK], [BK_Seasoning], [NOD], [NOD_Seasoning], [MTG_Lates], [Cons_Lates], [CashOutSpecificAmt], [LengthOfOwnership], [Term], [Goals], [Notes], [Rush], [ProgramType], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+					case dbProviderType.dbOdbc:	return "INSERT INTO [QuickApp] ([Contact_ID], [PropType_ID], [PurchasePrice], [PropYrPur], [PropValue], [Units], [Impounds], [HOA], [TaxAnn], [HazInsAnn], [PMI], [CR], [BK], [BK_Seasoning], [NOD], [NOD_Seasoning], [MTG_Lates], [Cons_Lates], [CashOutSpecificAmt], [LengthOfOwnership], [Term], [Goals], [Notes], [Rush], [ProgramType], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					
 					default:						throw new Exception("Invalid command type: Insert_QuickApp");
 
@@ -1193,7 +1193,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:						return "DELETE FROM [QuickApp] WHERE [ID] = @ID";
 					case dbProviderType.dbOleDb:						return "DELETE FROM [QuickApp] WHERE [ID] = @ID";
-					case dbProviderType.dbOdbc:						return "DELETE FROM [QuickApp] WHERE [ID] = @?";
+					case dbProviderType.dbOdbc:						return "DELETE FROM [QuickApp] WHERE [ID] = ?";
 					default:						throw new Exception("Invalid command type: Delete_QuickApp");
 				}
 			}
@@ -1210,7 +1210,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{
 					case dbProviderType.dbSql:						return "DELETE FROM [QuickApp] WHERE [ID] = @ID AND [Stamp] = @Stamp";
 					case dbProviderType.dbOleDb:						return "DELETE FROM [QuickApp] WHERE [ID] = @ID AND [Stamp] = @Stamp";
-					case dbProviderType.dbOdbc:						return "DELETE FROM [QuickApp] WHERE [ID] = @? AND [Stamp] = @?";
+					case dbProviderType.dbOdbc:						return "DELETE FROM [QuickApp] WHERE [ID] = ? AND [Stamp] = ?";
 					default:						throw new Exception("Invalid command type: Delete_QuickApp_Stamp");
 
 				}
@@ -1228,7 +1228,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbSql:						return "UPDATE [QuickApp] SET [Contact_ID] = @Contact_ID, [PropType_ID] = @PropType_ID, [PurchasePrice] = @PurchasePrice, [PropYrPur] = @PropYrPur, [PropValue] = @PropValue, [Units] = @Units, [Impounds] = @Impounds, [HOA] = @HOA, [TaxAnn] = @TaxAnn, [HazInsAnn] = @HazInsAnn, [PMI] = @PMI, [CR] = @CR, [BK] = @BK, [BK_Seasoning] = @BK_Seasoning, [NOD] = @NOD, [NOD_Seasoning] = @NOD_Seasoning, [MTG_Lates] = @MTG_Lates, [Cons_Lates] = @Cons_Lates, [CashOutSpecificAmt] = @CashOutSpecificAmt, [LengthOfOwnership] = @LengthOfOwnership, [Term] = @Term, [Goals] = @Goals, [Notes] = @Notes, [Rush] = @Rush, [ProgramType] = @ProgramType, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					case dbProviderType.dbOleDb:						return "UPDATE [QuickApp] SET [Contact_ID] = @Contact_ID, [PropType_ID] = @PropType_ID, [PurchasePrice] = @PurchasePrice, [PropYrPur] = @PropYrPur, [PropValue] = @PropValue, [Units] = @Units, [Impounds] = @Impounds, [HOA] = @HOA, [TaxAnn] = @TaxAnn, [HazInsAnn] = @HazInsAnn, [PMI] = @PMI, [CR] = @CR, [BK] = @BK, [BK_Seasoning] = @BK_Seasoning, [NOD] = @NOD, [NOD_Seasoning] = @NOD_Seasoning, [MTG_Lates] = @MTG_Lates, [Cons_Lates] = @Cons_Lates, [CashOutSpecificAmt] = @CashOutSpecificAmt, [LengthOfOwnership] = @LengthOfOwnership, [Term] = @Term, [Goals] = @Goals, [Notes] = @Notes, [Rush] = @Rush, [ProgramType] = @ProgramType, [Stamp] = @Stamp	WHERE [ID] = @ID AND [Stamp] = @OrigStamp";
 					// This has 28 positional markers: 26 in SET, then ID, then the original Stamp.
-					case dbProviderType.dbOdbc:						return "UPDATE [QuickApp] SET [Contact_ID] = @?, [PropType_ID] = @?, [PurchasePrice] = @?, [PropYrPur] = @?, [PropValue] = @?, [Units] = @?, [Impounds] = @?, [HOA] = @?, [TaxAnn] = @?, [HazInsAnn] = @?, [PMI] = @?, [CR] = @?, [BK] = @?, [BK_Seasoning] = @?, [NOD] = @?, [NOD_Seasoning] = @?, [MTG_Lates] = @?, [Cons_Lates] = @?, [CashOutSpecificAmt] = @?, [LengthOfOwnership] = @?, [Term] = @?, [Goals] = @?, [Notes] = @?, [Rush] = @?, [ProgramType] = @?, [Stamp] = @?	WHERE [ID] = @? AND [Stamp] = @?";
+					case dbProviderType.dbOdbc:						return "UPDATE [QuickApp] SET [Contact_ID] = ?, [PropType_ID] = ?, [PurchasePrice] = ?, [PropYrPur] = ?, [PropValue] = ?, [Units] = ?, [Impounds] = ?, [HOA] = ?, [TaxAnn] = ?, [HazInsAnn] = ?, [PMI] = ?, [CR] = ?, [BK] = ?, [BK_Seasoning] = ?, [NOD] = ?, [NOD_Seasoning] = ?, [MTG_Lates] = ?, [Cons_Lates] = ?, [CashOutSpecificAmt] = ?, [LengthOfOwnership] = ?, [Term] = ?, [Goals] = ?, [Notes] = ?, [Rush] = ?, [ProgramType] = ?, [Stamp] = ?	WHERE [ID] = ? AND [Stamp] = ?";
 					default:						throw new Exception("Invalid command type: Update_QuickApp");
 
 				}

@@ -174,7 +174,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			    case dbProviderType.dbOleDb :
                     return "SELECT * FROM [Source] WHERE( [ID] = @ID )";
 			    case dbProviderType.dbOdbc :
-                    return "SELECT * FROM [Source] WHERE( [ID] = @? )";
+                    return "SELECT * FROM [Source] WHERE( [ID] = ? )";
 			    default :
 				    throw new Exception( "Invalid command type: Get_Source_ByID" );
 			}
@@ -305,7 +305,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb :
                         return "INSERT INTO [Source] ([Source]) VALUES (@Source )";
 					case dbProviderType.dbOdbc :
-                        return "INSERT INTO [Source] ([Source]) VALUES (@? )";
+                        return "INSERT INTO [Source] ([Source]) VALUES (? )";
 					default :
 						throw new Exception( "Invalid command type: Insert_Source" );
 				}
@@ -354,8 +354,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc :
 						// ODBC binds parameters by position. UpdateParameters must list Source
 						// before ID to match this statement.
-						return "UPDATE [Source] SET [Source] = @?"
-							+ "\tWHERE [ID] = @?";
+						return "UPDATE [Source] SET [Source] = ?"
+							+ "\tWHERE [ID] = ?";
 					default :
 						throw new Exception( "Invalid command type: Update_Source" );
 				}
@@ -443,7 +443,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb :
 						return "DELETE FROM [Source] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc :
-						return "DELETE FROM [Source] WHERE [ID] = @?";
+						return "DELETE FROM [Source] WHERE [ID] = ?";
 					default :
 						throw new Exception( "Invalid command type: Delete_Source" );
 				}

@@ -178,7 +178,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [State] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [State] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [State] WHERE( [ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: " +  "Get_State_ByID" );
@@ -393,7 +393,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return @"SELECT * FROM [State] WHERE( [TimeZone_ID] = @TimeZone_ID)";
 						
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [State] WHERE( [TimeZone_ID] = @? )";
+						return @"SELECT * FROM [State] WHERE( [TimeZone_ID] = ? )";
 						
 					
 					default:
@@ -415,7 +415,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return @"SELECT COUNT(*) FROM [State] WHERE( [TimeZone_ID] = @TimeZone_ID )";
 						
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [State] WHERE( [TimeZone_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [State] WHERE( [TimeZone_ID] = ? )";
 						
 					default:
 						throw new Exception("Invalid command type: " +  "Get_States_ByFK_TimeZone_ID_Count" );
@@ -905,7 +905,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"INSERT INTO [State] ([TimeZone_ID], [State], [FullName], [Wet], [Attorney], [PPPAvailable], [Capital], [AdmittedOrder], [AreaSqMiLand], [AreaSqMiLandWater], [AreaSqMiWat], [RankArea], [YearAdmitted]) VALUES (@TimeZone_ID, @State, @FullName, @Wet, @Attorney, @PPPAvailable, @Capital, @AdmittedOrder, @AreaSqMiLand, @AreaSqMiLandWater, @AreaSqMiWat, @RankArea, @YearAdmitted )";					
 					case dbProviderType.dbOdbc:
-						return @"INSERT INTO [State] ([TimeZone_ID], [State], [FullName], [Wet], [Attorney], [PPPAvailable], [Capital], [AdmittedOrder], [AreaSqMiLand], [AreaSqMiLandWater], [AreaSqMiWat], [RankArea], [YearAdmitted]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return @"INSERT INTO [State] ([TimeZone_ID], [State], [FullName], [Wet], [Attorney], [PPPAvailable], [Capital], [AdmittedOrder], [AreaSqMiLand], [AreaSqMiLandWater], [AreaSqMiWat], [RankArea], [YearAdmitted]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 						
 					default:
 						throw new Exception("Invalid command type: " +  "Insert_State" );
@@ -928,7 +928,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return @"DELETE FROM [State] WHERE [ID] = @ID";
 
 					case dbProviderType.dbOdbc:
-						return @"DELETE FROM [State] WHERE [ID] = @?";
+						return @"DELETE FROM [State] WHERE [ID] = ?";
 
 					default:
 						throw new Exception("Invalid command type: " +  "Delete_State" );
@@ -952,7 +952,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						return "UPDATE [State] SET [TimeZone_ID] = @TimeZone_ID, [State] = @State, [FullName] = @FullName, [Wet] = @Wet, [Attorney] = @Attorney, [PPPAvailable] = @PPPAvailable, [Capital] = @Capital, [AdmittedOrder] = @AdmittedOrder, [AreaSqMiLand] = @AreaSqMiLand, [AreaSqMiLandWater] = @AreaSqMiLandWater, [AreaSqMiWat] = @AreaSqMiWat, [RankArea] = @RankArea, [YearAdmitted] = @YearAdmitted\tWHERE [ID] = @ID";
 
 					case dbProviderType.dbOdbc:
-						return "UPDATE [State] SET [TimeZone_ID] = @?, [State] = @?, [FullName] = @?, [Wet] = @?, [Attorney] = @?, [PPPAvailable] = @?, [Capital] = @?, [AdmittedOrder] = @?, [AreaSqMiLand] = @?, [AreaSqMiLandWater] = @?, [AreaSqMiWat] = @?, [RankArea] = @?, [YearAdmitted] = @?\tWHERE [ID] = @?";
+						return "UPDATE [State] SET [TimeZone_ID] = ?, [State] = ?, [FullName] = ?, [Wet] = ?, [Attorney] = ?, [PPPAvailable] = ?, [Capital] = ?, [AdmittedOrder] = ?, [AreaSqMiLand] = ?, [AreaSqMiLandWater] = ?, [AreaSqMiWat] = ?, [RankArea] = ?, [YearAdmitted] = ?\tWHERE [ID] = ?";
 
 					default:
 						throw new Exception("Invalid command type: " +  "Update_State" );

@@ -134,7 +134,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// ODBC binds parameters by position, not by name, so their order must
 						// match the order of the placeholders.
-						return "SELECT * FROM [TimeZone] WHERE( [ID] = @? )";
+						return "SELECT * FROM [TimeZone] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TimeZone_ByID"); 
 				}
@@ -478,7 +478,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [TimeZone] ([TimeZone]) VALUES (@TimeZone )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [TimeZone] ([TimeZone]) VALUES (@? )";
+						return "INSERT INTO [TimeZone] ([TimeZone]) VALUES (? )";
 					default:
 						throw new Exception("Invalid command type: Insert_TimeZone"); 
 				}
@@ -496,7 +496,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [TimeZone] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [TimeZone] WHERE [ID] = @?";
+						return "DELETE FROM [TimeZone] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_TimeZone"); 
 				}
@@ -514,7 +514,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return @"UPDATE [TimeZone] SET [TimeZone] = @TimeZone	WHERE [ID] = @ID"; 
 					case dbProviderType.dbOdbc:
-						return @"UPDATE [TimeZone] SET [TimeZone] = @?	WHERE [ID] = @?"; 
+						return @"UPDATE [TimeZone] SET [TimeZone] = ?	WHERE [ID] = ?"; 
 					default:
 						throw new Exception("Invalid command type: Update_TimeZone"); 
 				}

@@ -152,7 +152,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			}
 		}
 		/// <summary>
-		/// The ODBC form binds parameters by position, so the "@?" marker is matched to the single
+		/// The ODBC form binds parameters by position, so the "?" marker is matched to the single
 		/// parameter by order, not by name.
 		/// </summary>
 		private string Get_TitleFee_ByID
@@ -166,7 +166,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( [ID] = @ID )";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( [ID] = @? )";
+						return "SELECT * FROM [TitleFee] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TitleFee_ByID");
 				}
@@ -331,7 +331,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( [State_ID] = @State_ID)";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( [State_ID] = @? )";
+						return "SELECT * FROM [TitleFee] WHERE( [State_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TitleFees_ByFK_State_ID");
 				}
@@ -348,7 +348,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [State_ID] = @State_ID )";
                     case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [State_ID] = @? )";
+						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [State_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TitleFees_ByFK_State_ID_Count");
 				}
@@ -441,7 +441,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( [Title_ID] = @Title_ID)";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( [Title_ID] = @? )";
+						return "SELECT * FROM [TitleFee] WHERE( [Title_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TitleFees_ByFK_Title_ID");
 				}
@@ -458,7 +458,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [Title_ID] = @Title_ID )";
                     case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [Title_ID] = @? )";
+						return "SELECT COUNT(*) FROM [TitleFee] WHERE( [Title_ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_TitleFees_ByFK_Title_ID_Count");
 				}
@@ -553,7 +553,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE @Title_ID_Match)) AND (([State_ID] LIKE @State_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE @?)) AND (([State_ID] LIKE @?)) )";
+						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE ?)) AND (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByTitleAndState_TitleFee");
 				}
@@ -570,7 +570,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE @Title_ID_Match)) AND (([State_ID] LIKE @State_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE @?)) AND (([State_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE ?)) AND (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByTitleAndState_TitleFee_Count");
 				}
@@ -659,7 +659,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE @Title_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE @?)) )";
+						return "SELECT * FROM [TitleFee] WHERE( (([Title_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByTitle_TitleFee");
 				}
@@ -676,7 +676,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE @Title_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([Title_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByTitle_TitleFee_Count");
 				}
@@ -765,7 +765,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [TitleFee] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT * FROM [TitleFee] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT * FROM [TitleFee] WHERE( (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByState_TitleFee");
 				}
@@ -782,7 +782,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
                     case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [TitleFee] WHERE( (([State_ID] LIKE ?)) )";
 					default:
 						throw new Exception("Invalid command type: QueryByState_TitleFee_Count");
 				}
@@ -1266,7 +1266,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [TitleFee] ([Title_ID], [State_ID], [MinLA], [MaxLA], [MinPrem], [MaxPrem], [ShortTermPercent], [RefinancePercent], [ConcurrentPercent], [la100], [la200], [la300], [la400], [la500], [la600], [la700], [la800], [la900], [la1mil], [Stamp]) VALUES (@Title_ID, @State_ID, @MinLA, @MaxLA, @MinPrem, @MaxPrem, @ShortTermPercent, @RefinancePercent, @ConcurrentPercent, @la100, @la200, @la300, @la400, @la500, @la600, @la700, @la800, @la900, @la1mil, @Stamp )";
                     case dbProviderType.dbOdbc:
-						return "INSERT INTO [TitleFee] ([Title_ID], [State_ID], [MinLA], [MaxLA], [MinPrem], [MaxPrem], [ShortTermPercent], [RefinancePercent], [ConcurrentPercent], [la100], [la200], [la300], [la400], [la500], [la600], [la700], [la800], [la900], [la1mil], [Stamp]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [TitleFee] ([Title_ID], [State_ID], [MinLA], [MaxLA], [MinPrem], [MaxPrem], [ShortTermPercent], [RefinancePercent], [ConcurrentPercent], [la100], [la200], [la300], [la400], [la500], [la600], [la700], [la800], [la900], [la1mil], [Stamp]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_TitleFee");
 				}
@@ -1284,7 +1284,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [TitleFee] WHERE [ID] = @ID";
                     case dbProviderType.dbOdbc:
-						return "DELETE FROM [TitleFee] WHERE [ID] = @?";
+						return "DELETE FROM [TitleFee] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_TitleFee");
 				}
@@ -1305,7 +1305,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [TitleFee] WHERE [ID] = @ID AND [Stamp] = @Stamp";
                     case dbProviderType.dbOdbc:
-						return "DELETE FROM [TitleFee] WHERE [ID] = @? AND [Stamp] = @?";
+						return "DELETE FROM [TitleFee] WHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_TitleFee_Stamp");
 				}
@@ -1326,7 +1326,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [TitleFee] SET [Title_ID] = @Title_ID, [State_ID] = @State_ID, [MinLA] = @MinLA, [MaxLA] = @MaxLA, [MinPrem] = @MinPrem, [MaxPrem] = @MaxPrem, [ShortTermPercent] = @ShortTermPercent, [RefinancePercent] = @RefinancePercent, [ConcurrentPercent] = @ConcurrentPercent, [la100] = @la100, [la200] = @la200, [la300] = @la300, [la400] = @la400, [la500] = @la500, [la600] = @la600, [la700] = @la700, [la800] = @la800, [la900] = @la900, [la1mil] = @la1mil, [Stamp] = @Stamp\tWHERE [ID] = @ID AND [Stamp] = @OrigStamp";
                     case dbProviderType.dbOdbc:
-						return "UPDATE [TitleFee] SET [Title_ID] = @?, [State_ID] = @?, [MinLA] = @?, [MaxLA] = @?, [MinPrem] = @?, [MaxPrem] = @?, [ShortTermPercent] = @?, [RefinancePercent] = @?, [ConcurrentPercent] = @?, [la100] = @?, [la200] = @?, [la300] = @?, [la400] = @?, [la500] = @?, [la600] = @?, [la700] = @?, [la800] = @?, [la900] = @?, [la1mil] = @?, [Stamp] = @?\tWHERE [ID] = @? AND [Stamp] = @?";
+						return "UPDATE [TitleFee] SET [Title_ID] = ?, [State_ID] = ?, [MinLA] = ?, [MaxLA] = ?, [MinPrem] = ?, [MaxPrem] = ?, [ShortTermPercent] = ?, [RefinancePercent] = ?, [ConcurrentPercent] = ?, [la100] = ?, [la200] = ?, [la300] = ?, [la400] = ?, [la500] = ?, [la600] = ?, [la700] = ?, [la800] = ?, [la900] = ?, [la1mil] = ?, [Stamp] = ?\tWHERE [ID] = ? AND [Stamp] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_TitleFee");
 				}

@@ -162,7 +162,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [Title] WHERE( [ID] = @ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [Title] WHERE( [ID] = @? )";
+						return "SELECT * FROM [Title] WHERE( [ID] = ? )";
 					default:
 						throw new Exception("Invalid command type: Get_Title_ByID");
 				}
@@ -549,7 +549,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							"@Company )";
 					case dbProviderType.dbOdbc:
 						return "INSERT INTO [Title] ([Company]) VALUES (" +
-							"@? )";
+							"? )";
 					default:
 						throw new Exception("Invalid command type: Insert_Title");
 				}
@@ -565,7 +565,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [Title] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [Title] WHERE [ID] = @?";
+						return "DELETE FROM [Title] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_Title");
 				}
@@ -581,7 +581,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [Title] SET [Company] = @Company" + 	"\tWHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [Title] SET [Company] = @?" + 	"\tWHERE [ID] = @?";
+						return "UPDATE [Title] SET [Company] = ?" + 	"\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_Title");
 				}

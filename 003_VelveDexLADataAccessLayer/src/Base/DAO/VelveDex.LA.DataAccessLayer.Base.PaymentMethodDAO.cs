@@ -146,7 +146,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 					case dbProviderType.dbOdbc:
 					{
-						return "SELECT * FROM [PaymentMethod] WHERE( [ID] = @? )";
+						return "SELECT * FROM [PaymentMethod] WHERE( [ID] = ? )";
 					}
 
 					default:
@@ -512,7 +512,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 					case dbProviderType.dbOdbc:
 					{
-						return "INSERT INTO [PaymentMethod] ([PaymentMethod]) VALUES (@? )";
+						return "INSERT INTO [PaymentMethod] ([PaymentMethod]) VALUES (? )";
 					}
 
 					default:
@@ -541,7 +541,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 					case dbProviderType.dbOdbc:
 					{
-						return "DELETE FROM [PaymentMethod] WHERE [ID] = @?";
+						return "DELETE FROM [PaymentMethod] WHERE [ID] = ?";
 					}
 
 					default:
@@ -572,7 +572,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					{
 						// Positional placeholders, filled in the order PaymentMethod and then ID,
 						// as UpdateParameters builds them.
-						return "UPDATE [PaymentMethod] SET [PaymentMethod] = @?	WHERE [ID] = @?";
+						return "UPDATE [PaymentMethod] SET [PaymentMethod] = ?	WHERE [ID] = ?";
 					}
 
 					default:

@@ -159,7 +159,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOdbc:
 						// ODBC binds by position, so the placeholder order must match the
 						// parameter array order.
-						return "SELECT * FROM [ZipCode] WHERE( [ID] = @? )";
+						return "SELECT * FROM [ZipCode] WHERE( [ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_ZipCode_ByID");
 				}
@@ -331,7 +331,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [ZipCode] WHERE( [State_ID] = @State_ID)";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [ZipCode] WHERE( [State_ID] = @? )";
+						return "SELECT * FROM [ZipCode] WHERE( [State_ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_ZipCodes_ByFK_State_ID");
 				}
@@ -349,7 +349,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [ZipCode] WHERE( [State_ID] = @State_ID )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [ZipCode] WHERE( [State_ID] = @? )";
+						return "SELECT COUNT(*) FROM [ZipCode] WHERE( [State_ID] = ? )";
                     default:
                         throw new Exception("Invalid command type: Get_ZipCodes_ByFK_State_ID_Count");
 				}
@@ -451,7 +451,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [ZipCode] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [ZipCode] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT * FROM [ZipCode] WHERE( (([State_ID] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByState_ZipCode");
 				}
@@ -468,7 +468,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([State_ID] LIKE @State_ID_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([State_ID] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([State_ID] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByState_ZipCode_Count");
 				}
@@ -567,7 +567,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [ZipCode] WHERE( (([AreaCode] LIKE @AreaCode_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [ZipCode] WHERE( (([AreaCode] LIKE @?)) )";
+						return "SELECT * FROM [ZipCode] WHERE( (([AreaCode] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByAreaCode_ZipCode");
 				}
@@ -584,7 +584,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([AreaCode] LIKE @AreaCode_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([AreaCode] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([AreaCode] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByAreaCode_ZipCode_Count");
 				}
@@ -682,7 +682,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [ZipCode] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [ZipCode] WHERE( (([FIPS] LIKE @?)) )";
+						return "SELECT * FROM [ZipCode] WHERE( (([FIPS] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByFips_ZipCode");
 				}
@@ -699,7 +699,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([FIPS] LIKE @FIPS_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([FIPS] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([FIPS] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByFips_ZipCode_Count");
 				}
@@ -798,7 +798,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT * FROM [ZipCode] WHERE( (([Zip] LIKE @Zip_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT * FROM [ZipCode] WHERE( (([Zip] LIKE @?)) )";
+						return "SELECT * FROM [ZipCode] WHERE( (([Zip] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByZip_ZipCode");
 				}
@@ -815,7 +815,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([Zip] LIKE @Zip_Match)) )";
 					case dbProviderType.dbOdbc:
-						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([Zip] LIKE @?)) )";
+						return "SELECT COUNT(*) FROM [ZipCode] WHERE( (([Zip] LIKE ?)) )";
                     default:
                         throw new Exception("Invalid command type: QueryByZip_ZipCode_Count");
 				}
@@ -1171,7 +1171,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 	 	/// <summary>
 	 	/// The column list, placeholders and InsertParameters must change together. For ODBC this
-	 	/// is the nine "@?" in this same order.
+	 	/// is the nine "?" in this same order.
 	 	/// </summary>
 	 	string Insert_ZipCode
 		{
@@ -1184,7 +1184,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [ZipCode] ([State_ID], [City], [Zip], [AreaCode], [FIPS], [County], [Pref], [Latitude], [Longitude]) VALUES (@State_ID, @City, @Zip, @AreaCode, @FIPS, @County, @Pref, @Latitude, @Longitude )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [ZipCode] ([State_ID], [City], [Zip], [AreaCode], [FIPS], [County], [Pref], [Latitude], [Longitude]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return "INSERT INTO [ZipCode] ([State_ID], [City], [Zip], [AreaCode], [FIPS], [County], [Pref], [Latitude], [Longitude]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ? )";
                     default:
                         throw new Exception("Invalid command type: Insert_ZipCode");
 				}
@@ -1202,7 +1202,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [ZipCode] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [ZipCode] WHERE [ID] = @?";
+						return "DELETE FROM [ZipCode] WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Delete_ZipCode");
 				}
@@ -1224,7 +1224,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					case dbProviderType.dbOleDb:
 						return "UPDATE [ZipCode] SET [State_ID] = @State_ID, [City] = @City, [Zip] = @Zip, [AreaCode] = @AreaCode, [FIPS] = @FIPS, [County] = @County, [Pref] = @Pref, [Latitude] = @Latitude, [Longitude] = @Longitude	WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "UPDATE [ZipCode] SET [State_ID] = @?, [City] = @?, [Zip] = @?, [AreaCode] = @?, [FIPS] = @?, [County] = @?, [Pref] = @?, [Latitude] = @?, [Longitude] = @?	WHERE [ID] = @?";
+						return "UPDATE [ZipCode] SET [State_ID] = ?, [City] = ?, [Zip] = ?, [AreaCode] = ?, [FIPS] = ?, [County] = ?, [Pref] = ?, [Latitude] = ?, [Longitude] = ?	WHERE [ID] = ?";
                     default:
                         throw new Exception("Invalid command type: Update_ZipCode");
 				}

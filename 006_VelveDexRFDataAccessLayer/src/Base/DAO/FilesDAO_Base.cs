@@ -197,9 +197,9 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 						return @"SELECT * FROM [Files] WHERE( [ID] = @ID )";
 
 					case dbProviderType.dbOdbc:
-						// ODBC binds parameters by position. The "@?" marker is matched to the
+						// ODBC binds parameters by position. The "?" marker is matched to the
 						// parameter array in order, not by name.
-						return @"SELECT * FROM [Files] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [Files] WHERE( [ID] = ? )";
 
 					default:
 						throw new Exception("Invalid command type: Get_Files_ByID");
@@ -402,7 +402,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([filename] LIKE @filename_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([filename] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([filename] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFilename");
 				} // end switch
@@ -420,7 +420,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([filename] LIKE @filename_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([filename] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([filename] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFilename_Count");
 				} // end switch
@@ -541,7 +541,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([LastName] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByLname");
 				} // end switch
@@ -559,7 +559,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE @lname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([LastName] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByLname_Count");
 				} // end switch
@@ -679,7 +679,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([FirstName] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFname");
 				} // end switch
@@ -697,7 +697,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE @fname_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([FirstName] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByFname_Count");
 				} // end switch
@@ -817,7 +817,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([agent] LIKE @agent_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([agent] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([agent] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByAgent");
 				} // end switch
@@ -835,7 +835,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([agent] LIKE @agent_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([agent] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([agent] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByAgent_Count");
 				} // end switch
@@ -955,7 +955,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([processor] LIKE @processor_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([processor] LIKE @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([processor] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByProcessor");
 				} // end switch
@@ -973,7 +973,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([processor] LIKE @processor_Match)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([processor] LIKE @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([processor] LIKE ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByProcessor_Count");
 				} // end switch
@@ -1108,7 +1108,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT * FROM [Files] WHERE( (([dateopened] >= @dateopened_Lower) AND ([dateopened] <= @dateopened_Upper)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT * FROM [Files] WHERE( (([dateopened] >= @?) AND ([dateopened] <= @?)) )";
+						return @"SELECT * FROM [Files] WHERE( (([dateopened] >= ?) AND ([dateopened] <= ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByDate");
 				} // end switch
@@ -1126,7 +1126,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"SELECT COUNT(*) FROM [Files] WHERE( (([dateopened] >= @dateopened_Lower) AND ([dateopened] <= @dateopened_Upper)) )";
 					case dbProviderType.dbOdbc:
-						return @"SELECT COUNT(*) FROM [Files] WHERE( (([dateopened] >= @?) AND ([dateopened] <= @?)) )";
+						return @"SELECT COUNT(*) FROM [Files] WHERE( (([dateopened] >= ?) AND ([dateopened] <= ?)) )";
 					default:
 						throw new System.Exception("Invalid command type: QueryByDate_Count");
 				} // end switch
@@ -1532,7 +1532,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 						return @"INSERT INTO [Files] ([Los_ID], [FileName], [LastName], [FirstName], [CoFirstname], [Email], [HomePhone], [WorkPhone], [CellPhone], [FaxPhone], [Agent], [Processor], [DateOpened]) VALUES (@Los_ID, @FileName, @LastName, @FirstName, @CoFirstname, @Email, @HomePhone, @WorkPhone, @CellPhone, @FaxPhone, @Agent, @Processor, @DateOpened )";
 
 					case dbProviderType.dbOdbc:
-						return @"INSERT INTO [Files] ([Los_ID], [FileName], [LastName], [FirstName], [CoFirstname], [Email], [HomePhone], [WorkPhone], [CellPhone], [FaxPhone], [Agent], [Processor], [DateOpened]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+						return @"INSERT INTO [Files] ([Los_ID], [FileName], [LastName], [FirstName], [CoFirstname], [Email], [HomePhone], [WorkPhone], [CellPhone], [FaxPhone], [Agent], [Processor], [DateOpened]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 
 					default:
 						throw new System.Exception("Invalid command type: Insert_Files");
@@ -1551,7 +1551,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return @"DELETE FROM [Files] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return @"DELETE FROM [Files] WHERE [ID] = @?";
+						return @"DELETE FROM [Files] WHERE [ID] = ?";
 					default:
 						throw new System.Exception("Invalid command type: Delete_Files");
 				} // end switch
@@ -1569,7 +1569,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 						return "UPDATE [Files] SET [Los_ID] = @Los_ID, [FileName] = @FileName, [LastName] = @LastName, [FirstName] = @FirstName, [CoFirstname] = @CoFirstname, [Email] = @Email, [HomePhone] = @HomePhone, [WorkPhone] = @WorkPhone, [CellPhone] = @CellPhone, [FaxPhone] = @FaxPhone, [Agent] = @Agent, [Processor] = @Processor, [DateOpened] = @DateOpened	WHERE [ID] = @ID";
 
 					case dbProviderType.dbOdbc:
-						return "UPDATE [Files] SET [Los_ID] = @?, [FileName] = @?, [LastName] = @?, [FirstName] = @?, [CoFirstname] = @?, [Email] = @?, [HomePhone] = @?, [WorkPhone] = @?, [CellPhone] = @?, [FaxPhone] = @?, [Agent] = @?, [Processor] = @?, [DateOpened] = @?	WHERE [ID] = @?";
+						return "UPDATE [Files] SET [Los_ID] = ?, [FileName] = ?, [LastName] = ?, [FirstName] = ?, [CoFirstname] = ?, [Email] = ?, [HomePhone] = ?, [WorkPhone] = ?, [CellPhone] = ?, [FaxPhone] = ?, [Agent] = ?, [Processor] = ?, [DateOpened] = ?	WHERE [ID] = ?";
 
 					default:
 						throw new System.Exception("Invalid command type: Update_Files");

@@ -195,7 +195,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb: return "SELECT * FROM [PredefinedType] WHERE( [ID] = @ID )";
 					// ODBC binds parameters by position, not by name. The placeholder text here
 					// only has to line up with the single parameter built in PKParameters.
-					case dbProviderType.dbOdbc: return "SELECT * FROM [PredefinedType] WHERE( [ID] = @? )";
+					case dbProviderType.dbOdbc: return "SELECT * FROM [PredefinedType] WHERE( [ID] = ? )";
 					default:
 					// Any provider outside the three handled ones fails here, before the database
 					// is touched.
@@ -583,7 +583,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (@SystemType, @CSharpType, @ByteSize, @Signed )";
 					case dbProviderType.dbOdbc:
-						return "INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (@?, @?, @?, @? )";
+						return "INSERT INTO [PredefinedType] ([SystemType], [CSharpType], [ByteSize], [Signed]) VALUES (?, ?, ?, ? )";
 					default:
 						throw new Exception("Invalid command type: Insert_PredefinedType");
 				}	
@@ -598,7 +598,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOleDb:
 						return "DELETE FROM [PredefinedType] WHERE [ID] = @ID";
 					case dbProviderType.dbOdbc:
-						return "DELETE FROM [PredefinedType] WHERE [ID] = @?";
+						return "DELETE FROM [PredefinedType] WHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Delete_PredefinedType");
 				}	
@@ -615,7 +615,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 					case dbProviderType.dbOdbc:
 						// There are five positional placeholders here, in the same order as
 						// UpdateParameters.
-						return "UPDATE [PredefinedType] SET [SystemType] = @?, [CSharpType] = @?, [ByteSize] = @?, [Signed] = @?\tWHERE [ID] = @?";
+						return "UPDATE [PredefinedType] SET [SystemType] = ?, [CSharpType] = ?, [ByteSize] = ?, [Signed] = ?\tWHERE [ID] = ?";
 					default:
 						throw new Exception("Invalid command type: Update_PredefinedType");
 				}	

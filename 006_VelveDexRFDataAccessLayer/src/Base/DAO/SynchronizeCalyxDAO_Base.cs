@@ -183,7 +183,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
 						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [ID] = @ID )";
 
                      case dbProviderType.dbOdbc: 
-						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [ID] = @? )";
+						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [ID] = ? )";
 
                     default:
                         throw new Exception("Invalid command type: Get_SynchronizeCalyx_ByID");
@@ -377,7 +377,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
 						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = @PredefinedType_ID)";
 
                      case dbProviderType.dbOdbc: 
-						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = @? )";
+						return @"SELECT * FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = ? )";
 
                     default:
                         throw new Exception("Invalid command type: Get_SynchronizeCalyxs_ByFK_PredefinedType_ID");
@@ -398,7 +398,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
 						return @"SELECT COUNT(*) FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = @PredefinedType_ID )";
 
                      case dbProviderType.dbOdbc: 
-						return @"SELECT COUNT(*) FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = @? )";
+						return @"SELECT COUNT(*) FROM [SynchronizeCalyx] WHERE( [PredefinedType_ID] = ? )";
 
                     default:
                         throw new Exception("Invalid command type: Get_SynchronizeCalyxs_ByFK_PredefinedType_ID_Count");
@@ -837,7 +837,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
                         return "INSERT INTO [SynchronizeCalyx] ([PredefinedType_ID], [FieldID], [DsTable], [DsColumn], [IsOneToOne], [IsOneToMany], [IsManyToMany], [Wildcard], [IsLookup], [Description]) VALUES (@PredefinedType_ID, @FieldID, @DsTable, @DsColumn, @IsOneToOne, @IsOneToMany, @IsManyToMany, @Wildcard, @IsLookup, @Description )";
 
                     case dbProviderType.dbOdbc:
-                        return "INSERT INTO [SynchronizeCalyx] ([PredefinedType_ID], [FieldID], [DsTable], [DsColumn], [IsOneToOne], [IsOneToMany], [IsManyToMany], [Wildcard], [IsLookup], [Description]) VALUES (@?, @?, @?, @?, @?, @?, @?, @?, @?, @? )";
+                        return "INSERT INTO [SynchronizeCalyx] ([PredefinedType_ID], [FieldID], [DsTable], [DsColumn], [IsOneToOne], [IsOneToMany], [IsManyToMany], [Wildcard], [IsLookup], [Description]) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 
                     default:
                         throw new Exception("Invalid command type: Insert_SynchronizeCalyx");
@@ -858,7 +858,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
                         return @"DELETE FROM [SynchronizeCalyx] WHERE [ID] = @ID";
 
                     case dbProviderType.dbOdbc:
-                        return @"DELETE FROM [SynchronizeCalyx] WHERE [ID] = @?";
+                        return @"DELETE FROM [SynchronizeCalyx] WHERE [ID] = ?";
 
                     default:
                         throw new Exception("Invalid command type: Delete_SynchronizeCalyx");
@@ -879,7 +879,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
                         return "UPDATE [SynchronizeCalyx] SET [PredefinedType_ID] = @PredefinedType_ID, [FieldID] = @FieldID, [DsTable] = @DsTable, [DsColumn] = @DsColumn, [IsOneToOne] = @IsOneToOne, [IsOneToMany] = @IsOneToMany, [IsManyToMany] = @IsManyToMany, [Wildcard] = @Wildcard, [IsLookup] = @IsLookup, [Description] = @Description\tWHERE [ID] = @ID";
 
                     case dbProviderType.dbOdbc:
-                        return "UPDATE [SynchronizeCalyx] SET [PredefinedType_ID] = @?, [FieldID] = @?, [DsTable] = @?, [DsColumn] = @?, [IsOneToOne] = @?, [IsOneToMany] = @?, [IsManyToMany] = @?, [Wildcard] = @?, [IsLookup] = @?, [Description] = @?\tWHERE [ID] = @?"; 
+                        return "UPDATE [SynchronizeCalyx] SET [PredefinedType_ID] = ?, [FieldID] = ?, [DsTable] = ?, [DsColumn] = ?, [IsOneToOne] = ?, [IsOneToMany] = ?, [IsManyToMany] = ?, [Wildcard] = ?, [IsLookup] = ?, [Description] = ?\tWHERE [ID] = ?"; 
 
                     default:
                         throw new Exception("Invalid command type: Update_SynchronizeCalyx");
