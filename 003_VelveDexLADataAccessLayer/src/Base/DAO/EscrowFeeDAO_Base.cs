@@ -1183,6 +1183,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// value is cut to whole seconds the same way as in Insert.
 						parms[17].Value = DateTime.Parse(DateTime.Now.ToString());  //Do not remove, required!
 						int retVal=DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_EscrowFee, parms);
+						if (retVal!=0) dr.Stamp = (DateTime)parms[17].Value;
 
 						// Zero affected rows means the ID no longer exists or its Stamp differs
 						// from the one loaded.
