@@ -14,8 +14,9 @@ namespace VelveDex.Tests
 	public class ConcurrencyTests
 	{
 		/// <summary>
-		/// The first copy changes one column and is saved; the second changes another and is
-		/// saved after it: the second comes back as it was read, with the errors the DAO sets.
+		/// The first copy changes one column and is saved, and comes back with the Stamp stored; the
+		/// second changes another and is saved after it: the second comes back as it was read, with
+		/// the errors the DAO sets.
 		/// </summary>
 		private static void AssertSecondCopyRefused(DataSet first, DataSet second, Func<DataSet, DataSet> persist, Func<DataSet> read,
 			string firstColumn, object firstValue, string secondColumn, object secondValue)
@@ -23,8 +24,9 @@ namespace VelveDex.Tests
 			DataRow asRead = second.Tables[0].Rows[0];
 			object kept = asRead[secondColumn];
 			first.Tables[0].Rows[0][firstColumn] = firstValue;
-			persist(first);
+			DataSet saved = persist(first);
 			Assert.True((DateTime)read().Tables[0].Rows[0]["Stamp"] > (DateTime)asRead["Stamp"]);
+			Assert.Equal(read().Tables[0].Rows[0]["Stamp"], saved.Tables[0].Rows[0]["Stamp"]);
 
 			asRead[secondColumn] = secondValue;
 			DataRow refused = persist(second).Tables[0].Rows[0];

@@ -29,6 +29,8 @@ namespace VelveDex.Tests
 			Assert.Equal("127.0.0.1", NetworkConfig.WebRateServer);
 			Assert.Equal(120, NetworkConfig.WebPageCacheExpiresInSeconds);
 			Assert.Equal("2525", NetworkConfig.WebSmtpPort);
+			// A stored false stays false.
+			Assert.False(NetworkConfig.WebBrowserRedirection);
 			// A missing key takes its default.
 			Assert.Equal("WebSmtpServer", NetworkConfig.WebSmtpServer);
 		}

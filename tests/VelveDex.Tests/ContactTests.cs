@@ -56,18 +56,17 @@ namespace VelveDex.Tests
 		}
 
 		[Fact]
-		public void ContactNumberCounterIsReadAndItsGivenInsertIsRejected()
+		public void ContactNumberCounterIsReadAndAdvanced()
 		{
 			NumContactsBR br = new NumContactsBR();
 			int count = br.GetAll_Count();
 			Assert.Equal(count, br.GetAll().NumContacts.Rows.Count);
-			Assert.Empty(br.GetByLastNumber(count + 1).NumContacts.Rows);
 
-			// The given SQL is "INSERT INTO [NumContacts] () VALUES ( )", which SQL Server rejects.
 			NumContactsDataSet ds = new NumContactsDataSet();
 			ds.NumContacts.AddRow();
-			Assert.Throws<SqlException>(() => br.Persist(ds));
-			Assert.Equal(count, br.GetAll_Count());
+			int number = ((NumContactsRow)br.Persist(ds).NumContacts.Rows[0]).LastNumber;
+			Assert.Equal(count + 1, br.GetAll_Count());
+			Assert.Single(br.GetByLastNumber(number).NumContacts.Rows);
 		}
 	}
 }

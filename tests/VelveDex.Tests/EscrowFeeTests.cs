@@ -140,7 +140,8 @@ namespace VelveDex.Tests
 			EscrowFeeDataSet theirs = m_fees.GetByID(id);
 			Thread.Sleep(1100);
 			((EscrowFeeRow)theirs.EscrowFee.Rows[0]).EscrowFee = 525f;
-			m_fees.Persist(theirs);
+			EscrowFeeDataSet saved = m_fees.Persist(theirs);
+			Assert.Equal(((EscrowFeeRow)m_fees.GetByID(id).EscrowFee.Rows[0]).Stamp.Value, ((EscrowFeeRow)saved.EscrowFee.Rows[0]).Stamp.Value);
 
 			((EscrowFeeRow)mine.EscrowFee.Rows[0]).EscrowFee = 550f;
 			EscrowFeeRow rejected = (EscrowFeeRow)m_fees.Persist(mine).EscrowFee.Rows[0];

@@ -68,12 +68,19 @@ namespace VelveDex.Tests
 		}
 
 		[Fact]
-		public void ByLnameAndByFnameThrowBecauseFilesHasNoSuchColumns()
+		public void ByLnameAndByFnameFindTheFilesByName()
 		{
-			Assert.Throws<SqlException>(() => m_br.ByLname("Adams"));
-			Assert.Throws<SqlException>(() => m_br.ByLname_Count("Adams"));
-			Assert.Throws<SqlException>(() => m_br.ByFname("Pat"));
-			Assert.Throws<SqlException>(() => m_br.ByFname_Count("Pat"));
+			string tag = "n" + Ids.Next();
+			FilesDataSet ds = new FilesDataSet();
+			FilesRow row = AddFile(ds, tag + ".fnm", tag, DateTime.Today);
+			row.LastName = tag + "Adams";
+			row.FirstName = tag + "Pat";
+			int id = ((FilesRow)m_br.Persist(ds).Files.Rows[0]).ID;
+
+			Assert.Equal(id, ((FilesRow)Assert.Single(m_br.ByLname(tag + "Ad%").Files.Rows)).ID);
+			Assert.Equal(1, m_br.ByLname_Count(tag + "%"));
+			Assert.Equal(id, ((FilesRow)Assert.Single(m_br.ByFname(tag + "Pat").Files.Rows)).ID);
+			Assert.Equal(1, m_br.ByFname_Count(tag + "P%"));
 		}
 	}
 }

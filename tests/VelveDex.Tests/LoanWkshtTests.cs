@@ -72,7 +72,9 @@ namespace VelveDex.Tests
 			Assert.Equal(0.06123, options[0].InterestRate.Value);
 			Assert.Equal(2.25F, options[0].Margin.Value);
 			Assert.Equal("5/1 ARM", options[1].ProgramLoan.Value);
-			Assert.Throws<SqlException>(() => m_option.ByOptionNum_LwOption(1));
+			LwOptionRow[] firstOptions = m_option.ByOptionNum_LwOption(1).LwOption.Rows.Cast<LwOptionRow>().ToArray();
+			Assert.Contains(firstOptions, r => r.Contact_ID == contactId && r.ProgramLoan.Value == "30 year fixed");
+			Assert.Equal(firstOptions.Length, m_option.ByOptionNum_LwOption_Count(1));
 
 			LoanWkshtDataSet found = m_wksht.GetByID(wkshtId);
 			found.LoanWksht[0].ChosenOption = 2;
