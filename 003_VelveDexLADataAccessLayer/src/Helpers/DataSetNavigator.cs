@@ -10,8 +10,8 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 		/// <summary>
 		/// For each relation whose parent is parentTableName and whose parent key column is
 		/// foreignKeyName, every child row whose foreign key (the relation's child column) equals
-		/// tempFKID gets newFKID, for example -1 becomes 42. Deleted child rows are skipped.
-		/// int.Parse throws on a DBNull or non-numeric key.
+		/// tempFKID gets newFKID, for example -1 becomes 42. Deleted child rows and child rows
+		/// without a key are skipped. int.Parse throws on a non-numeric key.
 		/// </summary>
 		public static void UpdateChildTableForeignKeys(System.Data.DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
 		{
@@ -23,7 +23,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 					DataRowCollection drs = dr.ChildTable.Rows;
 					foreach(DataRow dtrRow in drs)
 					{
-						if(dtrRow.RowState != DataRowState.Deleted && int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
+						if(dtrRow.RowState != DataRowState.Deleted && !dtrRow.IsNull(childColumn) && int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
 						{
 							dtrRow[childColumn] = newFKID;
 						}
