@@ -35,11 +35,17 @@ namespace VelveDex.LA.DataAccessLayer
 			System.Configuration.ConfigurationSettings.GetConfig("BCLoanTools/DataAccessConfiguration");
 			TestConnection();
 			// Flipping the flag makes the second TestConnection check the other database. The
-			// second flip restores the original selection, so both databases are tested and the
-			// flag ends unchanged.
+			// second flip restores the original selection, also when that test throws, so both
+			// databases are tested and the flag ends unchanged.
 			UsingSystemDataBase = !UsingSystemDataBase;
-			TestConnection();
-			UsingSystemDataBase = !UsingSystemDataBase;
+			try
+			{
+				TestConnection();
+			}
+			finally
+			{
+				UsingSystemDataBase = !UsingSystemDataBase;
+			}
 		}
 
 		// is connected
