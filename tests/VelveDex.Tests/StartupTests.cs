@@ -28,20 +28,20 @@ namespace VelveDex.Tests
 		}
 
 		[Fact]
-		public void OnApplicationStartThrowsWhenNothingListens()
+		public void OnApplicationStartThrowsWhenTheSystemDatabaseIsUnreachableAndKeepsTheSelection()
 		{
 			// Other settings than App.config's: a domain of its own, so the static settings here stay.
 			string config = Path.Combine(Path.GetTempPath(), "VelveDex.Startup." + Guid.NewGuid().ToString("N") + ".config");
 			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-				.Replace("127.0.0.1," + DatabaseFixture.Port, "127.0.0.1," + FreePort() + ";Connect Timeout=2")
+				.Replace("127.0.0.1," + DatabaseFixture.Port + ";Initial Catalog=VelveDexSystem", "127.0.0.1," + FreePort() + ";Connect Timeout=2;Initial Catalog=VelveDexSystem")
 				.Replace("key=\"RetryConnect\" value=\"1\"", "key=\"RetryConnect\" value=\"0\""));
 			AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
 			AppDomain domain = AppDomain.CreateDomain("Startup", null, setup);
 			try
 			{
 				StartupProbe probe = (StartupProbe)domain.CreateInstanceAndUnwrap(typeof(StartupProbe).Assembly.FullName, typeof(StartupProbe).FullName);
-				Assert.Equal("System.Data.SqlClient.SqlException", probe.StartLA());
-				Assert.Equal("System.Data.SqlClient.SqlException", probe.StartRF());
+				Assert.Equal("System.Data.SqlClient.SqlException, user database selected", probe.StartLA());
+				Assert.Equal("System.Data.SqlClient.SqlException, user database selected", probe.StartRF());
 			}
 			finally
 			{
@@ -61,17 +61,20 @@ namespace VelveDex.Tests
 	}
 
 	/// <summary>
-	/// Runs the start-up in another application domain and tells which exception it threw.
+	/// Runs the start-up in another application domain and tells which exception it threw and which
+	/// database is selected after it.
 	/// </summary>
 	public class StartupProbe : MarshalByRefObject
 	{
-		public string StartLA() { return Run(LAConfig.OnApplicationStart); }
-		public string StartRF() { return Run(RFConfig.OnApplicationStart); }
+		public string StartLA() { return Run(LAConfig.OnApplicationStart) + Selected(LAConfig.UsingSystemDataBase); }
+		public string StartRF() { return Run(RFConfig.OnApplicationStart) + Selected(RFConfig.UsingSystemDataBase); }
 
 		private static string Run(Action start)
 		{
 			try { start(); return "connected"; }
 			catch (Exception e) { return e.GetType().FullName; }
 		}
+
+		private static string Selected(bool system) { return system ? ", system database selected" : ", user database selected"; }
 	}
 }
