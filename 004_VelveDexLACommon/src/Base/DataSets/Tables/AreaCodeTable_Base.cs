@@ -140,6 +140,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // Suspends notifications and index upkeep while loading; EndLoadData restores them and
             // checks constraints.
             this.BeginLoadData();
+            try
+            {
             AreaCodeRow newRow;
 
             foreach (DataRow row in dt.Rows)
@@ -201,7 +203,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 // state.
                 this.AddRow(newRow);
             }
+            }
+            finally
+            {
             this.EndLoadData();
+            }
         }
         
         public override DataTable Clone()

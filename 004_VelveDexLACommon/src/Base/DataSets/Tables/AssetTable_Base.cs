@@ -157,8 +157,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
     {
       // BeginLoadData turns off notifications, index upkeep and constraint checks until
       // EndLoadData. A constraint broken during the loop therefore surfaces only when EndLoadData
-      // runs. If a row throws, EndLoadData is never called.
+      // runs. If a row throws, the finally block still calls EndLoadData.
       this.BeginLoadData();
+      try
+      {
 
       // The source table must have every column named below, or the indexer throws. Values are
       // copied through ToString and Parse, so Amount and Stamp are parsed with the current
@@ -189,7 +191,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         // Uses the preserveChanges overload, so merged rows stay in the Added state.
         AddRow( nr );
       }
+      }
+      finally
+      {
       this.EndLoadData();
+      }
     }
 
     public override DataTable Clone()

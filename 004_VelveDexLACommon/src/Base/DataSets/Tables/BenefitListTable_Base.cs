@@ -130,6 +130,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
       // Notifications, indexes and constraints are suspended until EndLoadData, which is where any
       // constraint breach is raised.
       this.BeginLoadData();
+      try
+      {
 
       // The source table needs the columns ID, QuickApp_ID and BenefitType_ID, or the indexer
       // throws.
@@ -156,7 +158,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 
         AddRow( nr );
       }
+      }
+      finally
+      {
       this.EndLoadData();
+      }
     }
 
     public override DataTable Clone()

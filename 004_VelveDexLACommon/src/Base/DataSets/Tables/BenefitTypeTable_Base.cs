@@ -117,6 +117,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
     {
       // Constraint checks and events are deferred until EndLoadData, so a violation appears there.
       this.BeginLoadData();
+      try
+      {
 
       foreach( DataRow dr in dt.Rows )
       {
@@ -138,7 +140,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 
         AddRow( nr );
       }
+      }
+      finally
+      {
       this.EndLoadData();
+      }
     }
 
     public override DataTable Clone()

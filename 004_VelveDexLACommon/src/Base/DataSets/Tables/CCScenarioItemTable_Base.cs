@@ -161,6 +161,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 		{
 			global::VelveDex.LA.Common.DataSets.Rows.CCScenarioItemRow ccscenarioItemRow;
 			this.BeginLoadData();			
+			try
+			{
 			foreach (System.Data.DataRow row in dt.Rows) {
 				ccscenarioItemRow = ((global::VelveDex.LA.Common.DataSets.Rows.CCScenarioItemRow)(this.NewRow()));
 
@@ -234,7 +236,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 
 				this.AddRow(ccscenarioItemRow);
 			}
+			}
+			finally
+			{
             this.EndLoadData();
+			}
 		}
 
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

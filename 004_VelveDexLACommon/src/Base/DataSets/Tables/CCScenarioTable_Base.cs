@@ -106,6 +106,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 		public virtual void MergeTable(global::System.Data.DataTable dt) {
 			global::VelveDex.LA.Common.DataSets.Rows.CCScenarioRow ccscenarioRow;
             this.BeginLoadData();
+			try {
 			foreach (System.Data.DataRow row in dt.Rows) {
 				ccscenarioRow = ((global::VelveDex.LA.Common.DataSets.Rows.CCScenarioRow)(this.NewRow()));
 				if (row["ID"] == System.DBNull.Value) {
@@ -132,7 +133,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 
 				this.AddRow(ccscenarioRow);
 			}
+			}
+			finally {
             this.EndLoadData();
+			}
 		}
 		
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -131,6 +131,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// Suspends notifications, index upkeep and constraint checks during the bulk copy.
 			// EndLoadData applies them again and can throw if the merged rows break the key.
 			this.BeginLoadData();
+            try {
             foreach (System.Data.DataRow dr in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.ContactTypeRow newRow = ((VelveDex.LA.Common.DataSets.Rows.ContactTypeRow)(this.NewRow()));
                 if ((dr["ID"]==System.DBNull.Value)) {
@@ -156,8 +157,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 this.AddRow(newRow);
             }
+            }
+            finally {
 			// Must run even for an empty source, or the table stays in load mode.
 			this.EndLoadData();
+            }
         }
         
         /// <summary>

@@ -129,6 +129,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// Suspends notifications, index upkeep and constraint checks during the bulk copy.
 			// EndLoadData applies them again and can throw if the merged rows break the key.
 			this.BeginLoadData();
+            try {
             foreach (System.Data.DataRow dr in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.CreditRatingRow newRow = ((VelveDex.LA.Common.DataSets.Rows.CreditRatingRow)(this.NewRow()));
                 if ((dr["ID"]==System.DBNull.Value)) {
@@ -154,8 +155,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 this.AddRow(newRow);
             }
+            }
+            finally {
 			// Must run even for an empty source, or the table stays in load mode.
 			this.EndLoadData();
+            }
         }
         
         /// <summary>

@@ -140,6 +140,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// EndLoadData. A duplicate or null key therefore surfaces as an exception from
 			// EndLoadData, not from the loop.
 			this.BeginLoadData();
+			try
+			{
 			// Source columns are read by name, so the source table must have ID, SystemType,
 			// CSharpType, ByteSize and Signed columns, or the indexer throws. Each value is passed
 			// through ToString and parsed again, so the source column types may differ; for
@@ -180,9 +182,13 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				// dropped by AddRow.
 				this.AddRow(newRow);
 			}
+			}
+			finally
+			{
 			// Constraint violations and key indexing are checked here, after all rows have been
 			// added.
 			this.EndLoadData();
+			}
 		}
 
 
@@ -457,6 +463,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// Notifications, index upkeep and constraint checks are suspended until EndLoadData,
 			// which is where key violations are raised.
 			this.BeginLoadData();
+			try
+			{
 			foreach (System.Data.DataRow dr in dt.Rows)
 			{
 				VelveDex.LA.Common.DataSets.Rows.PropTypeRow newRow = ((VelveDex.LA.Common.DataSets.Rows.PropTypeRow)(this.NewRow()));
@@ -479,7 +487,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 
 				this.AddRow(newRow);
 			}
+			}
+			finally
+			{
 			this.EndLoadData();
+			}
 		}
 
 

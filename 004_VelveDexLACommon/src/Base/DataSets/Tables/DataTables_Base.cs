@@ -155,6 +155,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			// EndLoadData turns them back on and can throw ConstraintException if the merged rows
 			// break a constraint.
 			BeginLoadData();
+			try {
 			VelveDex.LA.Common.DataSets.Rows.SynchronizeCalyxRow dr ;
 			foreach (DataRow _dr in dt.Rows) {						
 				dr = (VelveDex.LA.Common.DataSets.Rows.SynchronizeCalyxRow)this.NewRow();
@@ -194,7 +195,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 				// rather than merged, and new rows keep the Added state.
 				this.AddRow(dr);
 			}
+			}
+			finally {
 			EndLoadData();
+			}
 		}
 		public override DataTable Clone() {
 			VelveDex.LA.Common.DataSets.Tables.SynchronizeCalyxTable cln = ((VelveDex.LA.Common.DataSets.Tables.SynchronizeCalyxTable)(base.Clone()));
@@ -394,6 +398,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 		}
 		public virtual void MergeTable(DataTable dt) {
 			BeginLoadData();
+			try {
 			VelveDex.LA.Common.DataSets.Rows.TimeZoneRow dr ;
 			foreach (DataRow _dr in dt.Rows) {						
 				dr = (VelveDex.LA.Common.DataSets.Rows.TimeZoneRow)this.NewRow();
@@ -415,7 +420,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 				// Existing IDs are dropped, not updated.
 				this.AddRow(dr);
 			}
+			}
+			finally {
 			EndLoadData();
+			}
 		}
 		public override DataTable Clone() {
 			VelveDex.LA.Common.DataSets.Tables.TimeZoneTable cln = ((VelveDex.LA.Common.DataSets.Tables.TimeZoneTable)(base.Clone()));

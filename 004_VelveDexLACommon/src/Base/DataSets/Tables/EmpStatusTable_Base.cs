@@ -94,6 +94,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Constraint checks wait until EndLoadData, and that call can throw for the whole
             // batch.
             this.BeginLoadData();
+            try {
             EmpStatusRow rowItem;
             foreach (DataRow row in dt.Rows) {
                 rowItem = (EmpStatusRow)(this.NewRow());
@@ -122,7 +123,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Duplicate IDs are skipped through AddRow. Merged rows remain Added.
                 this.AddRow(rowItem);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         
         public override DataTable Clone() {

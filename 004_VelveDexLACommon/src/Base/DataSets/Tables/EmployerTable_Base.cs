@@ -167,6 +167,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // BeginLoadData suspends notifications, index upkeep and constraint checks until
             // EndLoadData. EndLoadData then checks the whole table and can throw on a violation.
             this.BeginLoadData();
+            try {
             EmployerRow rowItem;
             foreach (DataRow row in dt.Rows) {
                 rowItem = (EmployerRow)(this.NewRow());
@@ -245,7 +246,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Merged rows stay in the Added state.
                 this.AddRow(rowItem);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         
         /// <summary>

@@ -120,6 +120,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Notifications, index upkeep and constraint checks are held until EndLoadData, which
             // is where a constraint error would surface.
             this.BeginLoadData();
+            try {
             Rows.EscrowRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (Rows.EscrowRow)this.NewRow();
@@ -140,7 +141,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 }
                 this.AddRow(row);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         #endregion
 

@@ -118,6 +118,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Index and constraint work waits until EndLoadData, so a violation is raised there
             // rather than per row.
             this.BeginLoadData();
+            try {
             Rows.GfeTypeRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (Rows.GfeTypeRow)this.NewRow();
@@ -138,7 +139,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 }
                 this.AddRow(row);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         #endregion
 

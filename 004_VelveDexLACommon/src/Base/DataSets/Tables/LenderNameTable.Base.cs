@@ -117,6 +117,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // Constraint and index checks are deferred, and EndLoadData is where any violation is
             // reported.
             this.BeginLoadData();
+            try {
             LenderNameRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (LenderNameRow)this.NewRow();
@@ -137,7 +138,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 }
                 this.AddRow(row);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         #endregion
 

@@ -105,6 +105,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
     public virtual void MergeTable(DataTable dt)
     {
       BeginLoadData();
+      try
+      {
       VelveDex.LA.Common.DataSets.Rows.LiabilityBorCobJointRow nr;
       foreach (DataRow dr in dt.Rows)
       {
@@ -137,7 +139,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         }
         this.AddRow(nr);
       }
+      }
+      finally
+      {
       EndLoadData();
+      }
     }
 
     public override DataTable Clone()

@@ -93,6 +93,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
     public virtual void MergeTable(DataTable dt)
     {
       BeginLoadData();
+      try
+      {
       VelveDex.LA.Common.DataSets.Rows.LiabilityLoanTypeRow nr;
       foreach (DataRow dr in dt.Rows)
       {
@@ -120,7 +122,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         }
         this.AddRow(nr);
       }
+      }
+      finally
+      {
       EndLoadData();
+      }
     }
 
     public override DataTable Clone()

@@ -366,6 +366,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// BeginLoadData suspends notifications, index upkeep and constraint checks while the
 			// rows are copied. EndLoadData turns them back on and checks the constraints again.
 			this.BeginLoadData();
+			try
+			{
 			// Each source row is rebuilt column by column by name, so the source table must have
 			// every column listed below. A column it lacks makes the indexer throw.
 			foreach (DataRow thisRow in dt.Rows)
@@ -503,7 +505,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				// Merged rows are added with their changes kept, so they stay in the Added state.
 				this.AddRow(rowLiability);
 			}
+			}
+			finally
+			{
 			this.EndLoadData();
+			}
 		}
 		
 		public override System.Data.DataTable Clone()

@@ -86,6 +86,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // Notifications, index upkeep and constraint checks are suspended until EndLoadData.
             // Constraints are checked again then.
             base.BeginLoadData();
+            try
+            {
             foreach (DataRow row in dt.Rows)
             {
                 VelveDex.LA.Common.DataSets.Rows.LiabilityTypeRow dr = (VelveDex.LA.Common.DataSets.Rows.LiabilityTypeRow) this.NewRow();
@@ -124,7 +126,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 this.AddRow(dr);
             }
+            }
+            finally
+            {
             base.EndLoadData();
+            }
         }
 
         public override DataTable Clone()

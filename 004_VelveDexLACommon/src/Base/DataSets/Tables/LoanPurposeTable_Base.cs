@@ -82,6 +82,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         {
             // Suspends notifications, index upkeep and constraint checks until EndLoadData.
             base.BeginLoadData();
+            try
+            {
             foreach (DataRow row in dt.Rows)
             {
                 VelveDex.LA.Common.DataSets.Rows.LoanPurposeRow dr = (VelveDex.LA.Common.DataSets.Rows.LoanPurposeRow) this.NewRow();
@@ -113,7 +115,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 this.AddRow(dr);
             }
+            }
+            finally
+            {
             base.EndLoadData();
+            }
         }
 
         public override DataTable Clone()

@@ -81,6 +81,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             // Suspends notifications, index upkeep and constraint checks until EndLoadData, where
             // the constraints are checked again.
             base.BeginLoadData();
+            try
+            {
             foreach (DataRow row in dt.Rows)
             {
                 VelveDex.LA.Common.DataSets.Rows.LoanTypeRow dr = (VelveDex.LA.Common.DataSets.Rows.LoanTypeRow) this.NewRow();
@@ -111,7 +113,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 this.AddRow(dr);
             }
+            }
+            finally
+            {
             base.EndLoadData();
+            }
         }
 
         public override DataTable Clone()

@@ -244,6 +244,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // the rows are loaded. EndLoadData turns them back on, and can throw if the loaded
             // rows break a constraint.
             this.BeginLoadData();
+            try {
             LwGfeRRow myRow;
             // The source table must have every column named below. A missing name throws when it
             // is indexed. Columns outside this list are ignored.
@@ -357,7 +358,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Duplicates are skipped by ID.
                 AddRow(myRow);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
         
         /// <summary>

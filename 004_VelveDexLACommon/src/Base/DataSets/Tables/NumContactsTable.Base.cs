@@ -118,6 +118,7 @@ public class NumContactsTable_Base : System.Data.DataTable, IEnumerable {
     /// </summary>
     public virtual void MergeTable(DataTable dt) {
 	    BeginLoadData();
+	    try {
 	    foreach (DataRow row in dt.Rows)
 	    {
 	    	NumContactsRow localrow = (NumContactsRow)this.NewRow();
@@ -140,8 +141,11 @@ public class NumContactsTable_Base : System.Data.DataTable, IEnumerable {
 	    	// Added; a key already present is skipped and its copied errors go with it.
 	    	this.AddRow(localrow);
 	    }
+	    }
+	    finally {
         // Constraints are checked again here, after the whole batch has been loaded.
         EndLoadData();
+	    }
     }
 
     public override DataTable Clone() {

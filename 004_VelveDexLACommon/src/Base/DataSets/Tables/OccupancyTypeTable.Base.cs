@@ -122,6 +122,7 @@ public class OccupancyTypeTable_Base : System.Data.DataTable, IEnumerable {
     /// </summary>
     public virtual void MergeTable(DataTable dt) {
 	    BeginLoadData();
+	    try {
 	    foreach (DataRow row in dt.Rows)
 	    {
 	    	OccupancyTypeRow localrow = (OccupancyTypeRow)this.NewRow();
@@ -146,8 +147,11 @@ public class OccupancyTypeTable_Base : System.Data.DataTable, IEnumerable {
 	    	// Merged rows are kept as Added; a duplicate ID is skipped along with its errors.
 	    	this.AddRow(localrow);
 	    }
+	    }
+	    finally {
         // Constraints suspended by BeginLoadData are checked again here across the whole batch.
         EndLoadData();
+	    }
     }
 
     public override DataTable Clone() {

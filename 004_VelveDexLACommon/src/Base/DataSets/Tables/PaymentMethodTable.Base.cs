@@ -122,6 +122,7 @@ public class PaymentMethodTable_Base : System.Data.DataTable, IEnumerable {
     /// </summary>
     public virtual void MergeTable(DataTable dt) {
 	    BeginLoadData();
+	    try {
 	    foreach (DataRow row in dt.Rows)
 	    {
 	    	PaymentMethodRow localrow = (PaymentMethodRow)this.NewRow();
@@ -147,7 +148,10 @@ public class PaymentMethodTable_Base : System.Data.DataTable, IEnumerable {
 	    	// errors.
 	    	this.AddRow(localrow);
 	    }
+	    }
+	    finally {
         EndLoadData();
+	    }
     }
 
     public override DataTable Clone() {

@@ -315,6 +315,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // copied. EndLoadData turns them back on and checks constraints over everything
             // loaded.
             this.BeginLoadData();
+            try {
             VelveDex.LA.Common.DataSets.Rows.PreApprovalRow row;
             foreach (DataRow dr in dt.Rows) {
                 row = (VelveDex.LA.Common.DataSets.Rows.PreApprovalRow)(this.NewRow());
@@ -442,7 +443,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // happens to merged rows.
                 AddRow(row);
             }
+            } finally {
             this.EndLoadData();
+            }
         }
 
         public override DataTable Clone() {

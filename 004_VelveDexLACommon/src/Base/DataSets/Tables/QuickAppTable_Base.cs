@@ -350,6 +350,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			// EndLoadData, which re-checks them all. A constraint violation created during the
 			// loop is reported there rather than at the offending row.
 			this.BeginLoadData();
+			try {
 			foreach (DataRow dr in dt.Rows) {
 				VelveDex.LA.Common.DataSets.Rows.QuickAppRow el = (VelveDex.LA.Common.DataSets.Rows.QuickAppRow)this.NewRow();
 				// ID is read-only, so writing el.ID works only because the row is detached and not
@@ -396,9 +397,12 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 				// with the errors just copied to it.
 				this.AddRow(el);
 			}
-			// If any parse above throws, this line is never reached and the table stays in load
-			// mode with constraints off.
+			}
+			finally {
+			// Runs in the finally block, so the table leaves load mode even if a parse above
+			// throws.
 			this.EndLoadData();
+			}
 		}
 		
         public override DataTable Clone() {

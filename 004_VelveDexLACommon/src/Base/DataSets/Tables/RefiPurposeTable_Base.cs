@@ -135,6 +135,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			// Suspends notifications, index upkeep and constraints while rows are loaded;
 			// EndLoadData re-enables them and throws if the loaded rows break a constraint.
 			this.BeginLoadData();
+			try
+			{
 			
 			foreach( DataRow dr in dt.Rows )
 			{
@@ -177,7 +179,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				// skipped silently, and added rows stay in the Added state.
 				this.AddRow(row);
 			}
+			}
+			finally
+			{
 			this.EndLoadData();
+			}
 		}
 
 		/// <summary>

@@ -217,8 +217,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
         public virtual void MergeTable(System.Data.DataTable dt) {
           // BeginLoadData turns off notifications, index upkeep and constraint checks for the
           // loop. EndLoadData turns them back on and can throw ConstraintException then. If a
-          // parse below throws, EndLoadData is never reached and the table stays in load mode.
+          // parse below throws, the finally block still calls EndLoadData.
           this.BeginLoadData();
+          try {
           // The source table must contain every column named below, or the indexer throws
           // ArgumentException. Values are copied as text and re-parsed, so any source type whose
           // ToString parses will do. Text that does not parse throws FormatException.
@@ -324,7 +325,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             // true.
             this.AddRow(newRow);
           }
+          }
+          finally {
           this.EndLoadData();
+          }
         }
         
         public override System.Data.DataTable Clone() {

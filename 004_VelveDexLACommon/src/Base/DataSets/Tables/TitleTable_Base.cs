@@ -99,6 +99,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
         public virtual void MergeTable(DataTable dt) {
             // copy over all rows
             this.BeginLoadData();
+            try {
             TitleRow tRow;
             foreach (DataRow drow in dt.Rows) {
                 tRow = (TitleRow)this.NewRow();
@@ -130,7 +131,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // duplicated.
                 this.AddRow(tRow);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
 
         public override DataTable Clone() {

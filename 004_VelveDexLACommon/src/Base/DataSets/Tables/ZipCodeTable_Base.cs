@@ -148,6 +148,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
         public virtual void MergeTable(DataTable dt) {
             // copy over all rows
             this.BeginLoadData();
+            try {
             ZipCodeRow tRow;
             foreach (DataRow drow in dt.Rows) {
                 tRow = (ZipCodeRow)this.NewRow();
@@ -213,7 +214,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // existing row unchanged.
                 this.AddRow(tRow);
             }
+            }
+            finally {
             this.EndLoadData();
+            }
         }
 
         public override DataTable Clone() {

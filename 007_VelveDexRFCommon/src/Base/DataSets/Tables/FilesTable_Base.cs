@@ -211,6 +211,8 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 			// Suspends notifications, index upkeep and constraint checks for the batch;
 			// EndLoadData checks them again and may throw then.
 			this.BeginLoadData();
+			try
+			{
 			// The source must contain every column named below; a missing column throws
 			// ArgumentException.
 			foreach ( DataRow drow in dt.Rows ) //FERMETURE-AUTOMATIQUE-DES-foreach 
@@ -248,9 +250,13 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 				// with a given ID wins.
 				this.AddRow(row);
 			}
-			// Required to restore constraint checks; if parsing throws above this never runs and
-			// the table stays in load mode.
+			}
+			finally
+			{
+			// Required to restore constraint checks; it sits in the finally block, so it runs
+			// even if parsing throws above.
 			this.EndLoadData();
+			}
 		}
 
 		/// <summary>

@@ -168,6 +168,8 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 		public virtual void MergeTable(DataTable dt)
 		{
 			this.BeginLoadData();
+			try
+			{
 			foreach ( DataRow drow in dt.Rows ) //FERMETURE-AUTOMATIQUE-DES-foreach 
 			{
 				VelveDex.RF.Common.DataSets.Rows.SynchronizeCalyxRow row;
@@ -193,7 +195,11 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 				}
 				this.AddRow(row);
 			}
+			}
+			finally
+			{
 			this.EndLoadData();
+			}
 		}
 
 		/// <summary>
