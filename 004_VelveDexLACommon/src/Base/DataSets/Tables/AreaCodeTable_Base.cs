@@ -179,7 +179,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 else
                 {
-                    newRow.Effective = ((NullableDateTime)(DateTime.Parse(row["Effective"].ToString())));
+                    newRow.Effective = ((NullableDateTime)(Convert.ToDateTime(row["Effective"])));
                 }
                 if ((row["AreasCovered"] == DBNull.Value))
                 {

@@ -163,8 +163,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
       {
 
       // The source table must have every column named below, or the indexer throws. Values are
-      // copied through ToString and Parse, so Amount and Stamp are parsed with the current
-      // culture.
+      // copied through ToString and Parse, so Amount is parsed with the current culture. Stamp
+      // is copied with Convert.ToDateTime, which keeps a source DateTime as it is.
       foreach( DataRow dr in dt.Rows )
       {
         AssetRow nr = ( AssetRow )NewRow();
@@ -176,7 +176,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         if( dr[ "Name" ] == System.DBNull.Value ) nr[ "Name" ] = DBNull.Value; else nr.Name = ( NullableString )dr[ "Name" ].ToString();
         if( dr[ "Type" ] == System.DBNull.Value ) nr[ "Type" ] = DBNull.Value; else nr.Type = ( NullableString )dr[ "Type" ].ToString();
         if( dr[ "Amount" ] == System.DBNull.Value ) nr[ "Amount" ] = DBNull.Value; else nr.Amount = ( NullableDecimal )decimal.Parse( dr[ "Amount" ].ToString() );
-        if( dr[ "Stamp" ] == System.DBNull.Value ) nr[ "Stamp" ] = DBNull.Value; else nr.Stamp = ( NullableDateTime )DateTime.Parse( dr[ "Stamp" ].ToString() );
+        if( dr[ "Stamp" ] == System.DBNull.Value ) nr[ "Stamp" ] = DBNull.Value; else nr.Stamp = ( NullableDateTime )Convert.ToDateTime( dr[ "Stamp" ] );
         // Row and column errors are copied so that validation messages survive the merge. They are
         // dropped together with the row when AddRow finds its ID already present.
         if( dr.HasErrors )

@@ -607,9 +607,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     row["DateApplied"] = System.DBNull.Value;
                 }
                 else {
-                    // DateTime.Parse reads the current-culture text that ToString produced, so a
-                    // source DateTime survives the round trip to the second.
-                    row.DateApplied = ((NullableTypes.NullableDateTime)(global::System.DateTime.Parse(dr["DateApplied"].ToString())));
+                    // Convert.ToDateTime takes a source DateTime as it is, fractions of a second
+                    // included; only a text value is parsed, in the current culture.
+                    row.DateApplied = ((NullableTypes.NullableDateTime)(global::System.Convert.ToDateTime(dr["DateApplied"])));
                 }
                 if (dr["Source_ID"] == System.DBNull.Value) {
                     row["Source_ID"] = System.DBNull.Value;
@@ -681,7 +681,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     row["Stamp"] = System.DBNull.Value;
                 }
                 else {
-                    row.Stamp = ((NullableTypes.NullableDateTime)(global::System.DateTime.Parse(dr["Stamp"].ToString())));
+                    row.Stamp = ((NullableTypes.NullableDateTime)(global::System.Convert.ToDateTime(dr["Stamp"])));
                 }
                 // Row and column error text is carried over so that validation messages from the
                 // source still show after the merge.

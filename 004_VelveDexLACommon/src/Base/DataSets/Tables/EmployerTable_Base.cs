@@ -229,10 +229,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     rowItem["Stamp"] = DBNull.Value;
                 }
                 else {
-                    // The value round-trips through ToString and DateTime.Parse in the current
-                    // culture. Stamp is ReadOnly, so it can be set only here, while the row is
+                    // Convert.ToDateTime copies a source DateTime as it is, with no text round
+                    // trip. Stamp is ReadOnly, so it can be set only here, while the row is
                     // detached.
-                    rowItem.Stamp = ((NullableTypes.NullableDateTime)(DateTime.Parse(row["Stamp"].ToString())));
+                    rowItem.Stamp = ((NullableTypes.NullableDateTime)(Convert.ToDateTime(row["Stamp"])));
                 }
                 // Carries row and column error text across so that validation messages survive the
                 // merge.

@@ -382,7 +382,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 if (origRow["OtherAmount"] == DBNull.Value) { newRow["OtherAmount"] = DBNull.Value; }
                 else { newRow.OtherAmount = (NullableTypes.NullableSingle)Single.Parse(origRow["OtherAmount"].ToString()); }
                 if (origRow["Stamp"] == DBNull.Value) { newRow["Stamp"] = DBNull.Value; }
-                else { newRow.Stamp = DateTime.Parse(origRow["Stamp"].ToString()); }
+                else { newRow.Stamp = Convert.ToDateTime(origRow["Stamp"]); }
 
                 // Column and row error texts are copied so that validation messages made on the
                 // source survive the merge.

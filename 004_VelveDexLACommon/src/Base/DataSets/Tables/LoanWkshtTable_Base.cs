@@ -231,7 +231,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     newRow["DateCreated"] = System.DBNull.Value;
                 }
                 else {
-                    newRow.DateCreated = (NullableDateTime)System.DateTime.Parse((dr["DateCreated"].ToString()));
+                    newRow.DateCreated = (NullableDateTime)System.Convert.ToDateTime(dr["DateCreated"]);
                 }
                 if (dr["PaymentCap"] == System.DBNull.Value) {
                     newRow["PaymentCap"] = System.DBNull.Value;
@@ -279,7 +279,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     newRow["Stamp"] = System.DBNull.Value;
                 }
                 else {
-                    newRow.Stamp = (NullableDateTime)System.DateTime.Parse((dr["Stamp"].ToString()));
+                    newRow.Stamp = (NullableDateTime)System.Convert.ToDateTime(dr["Stamp"]);
                 }
 
                 // Column and row error text is copied so that validation messages shown on the

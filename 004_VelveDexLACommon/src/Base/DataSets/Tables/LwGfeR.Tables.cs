@@ -344,7 +344,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                     myRow["Stamp"] = System.DBNull.Value;
                 }
                 else {
-                    myRow.Stamp = DateTime.Parse(row["Stamp"].ToString());
+                    myRow.Stamp = Convert.ToDateTime(row["Stamp"]);
                 }
                 // Column and row errors are copied before the row is added, so they come across
                 // with the data. If the ID already exists, AddRow skips the row and its errors are

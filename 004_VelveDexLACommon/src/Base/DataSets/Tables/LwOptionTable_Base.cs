@@ -697,9 +697,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 else
                 {
-                    // DateTime.Parse reads the text in the current culture, and the round trip
-                    // through ToString drops fractions of a second.
-                    rowNew.Stamp = ((NullableTypes.NullableDateTime)(DateTime.Parse(rowSet["Stamp"].ToString())));
+                    // Convert.ToDateTime copies a source DateTime as it is, fractions of a second
+                    // included, with no round trip through ToString.
+                    rowNew.Stamp = ((NullableTypes.NullableDateTime)(Convert.ToDateTime(rowSet["Stamp"])));
                 }
                 // Column errors and the row error are copied over, so validation messages on the
                 // source rows still show after the merge.

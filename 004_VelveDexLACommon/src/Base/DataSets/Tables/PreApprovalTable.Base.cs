@@ -425,10 +425,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 if ((dr["Stamp"] == System.DBNull.Value)) {
                     row["Stamp"] = System.DBNull.Value;
                 } else {
-                    // The date is formatted and reparsed in the current culture. Both sides of the
-                    // round trip use the same culture, so the value keeps its text form but any
-                    // fraction of a second below what ToString prints is lost.
-                    row.Stamp = ((NullableDateTime)(System.DateTime.Parse(dr["Stamp"].ToString())));
+                    // Convert.ToDateTime copies a source DateTime as it is, so fractions of a
+                    // second are kept; only a text value is parsed, in the current culture.
+                    row.Stamp = ((NullableDateTime)(System.Convert.ToDateTime(dr["Stamp"])));
                 }
                 // Column and row error text from the source row is carried over, so validation
                 // messages survive the merge.

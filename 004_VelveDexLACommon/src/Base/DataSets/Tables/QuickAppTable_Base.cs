@@ -384,7 +384,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 				if (dr["Notes"] == DBNull.Value) el["Notes"] = DBNull.Value; else el.Notes = dr["Notes"].ToString();
 				if (dr["Rush"] == DBNull.Value) el["Rush"] = DBNull.Value; else el.Rush = dr["Rush"].ToString();
 				if (dr["ProgramType"] == DBNull.Value) el["ProgramType"] = DBNull.Value; else el.ProgramType = dr["ProgramType"].ToString();
-				if (dr["Stamp"] == DBNull.Value) el["Stamp"] = DBNull.Value; else el.Stamp = DateTime.Parse(dr["Stamp"].ToString());
+				if (dr["Stamp"] == DBNull.Value) el["Stamp"] = DBNull.Value; else el.Stamp = Convert.ToDateTime(dr["Stamp"]);
 				// Column and row errors are copied onto the new row before it is added, so they
 				// survive the merge. Only columns the source reports as in error are copied,
 				// matched by column name, so the source must carry columns with the same names.

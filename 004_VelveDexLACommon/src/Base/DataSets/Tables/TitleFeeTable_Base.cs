@@ -335,9 +335,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 if (dr["la800"] == DBNull.Value) { row["la800"] = DBNull.Value; } else { row.la800 = (NullableTypes.NullableSingle)float.Parse(dr["la800"].ToString()); }
                 if (dr["la900"] == DBNull.Value) { row["la900"] = DBNull.Value; } else { row.la900 = (NullableTypes.NullableSingle)float.Parse(dr["la900"].ToString()); }
                 if (dr["la1mil"] == DBNull.Value) { row["la1mil"] = DBNull.Value; } else { row.la1mil = (NullableTypes.NullableSingle)float.Parse(dr["la1mil"].ToString()); }
-                // Stamp is parsed from its string form, so the result depends on the culture used
-                // to write and to read it.
-                if (dr["Stamp"] == DBNull.Value) { row["Stamp"] = DBNull.Value; } else { row.Stamp = (NullableTypes.NullableDateTime)DateTime.Parse(dr["Stamp"].ToString()); }
+                // Stamp is copied with Convert.ToDateTime, so a source DateTime keeps its fractions
+                // of a second; only a text value is parsed, in the current culture.
+                if (dr["Stamp"] == DBNull.Value) { row["Stamp"] = DBNull.Value; } else { row.Stamp = (NullableTypes.NullableDateTime)Convert.ToDateTime(dr["Stamp"]); }
                 // Row-level and column-level error text is carried over so that validation
                 // messages on the source row survive the copy.
                 if (dr.HasErrors)

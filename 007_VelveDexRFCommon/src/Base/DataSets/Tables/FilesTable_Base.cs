@@ -234,9 +234,9 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 				if (drow["FaxPhone"] == System.DBNull.Value) row["FaxPhone"] = System.DBNull.Value; else row.FaxPhone = drow["FaxPhone"].ToString();
 				if (drow["Agent"] == System.DBNull.Value) row["Agent"] = System.DBNull.Value; else row.Agent = drow["Agent"].ToString();
 				if (drow["Processor"] == System.DBNull.Value) row["Processor"] = System.DBNull.Value; else row.Processor = drow["Processor"].ToString();
-				// DateTime.Parse uses the current culture, so a date written under another culture
-				// can be misread or rejected.
-				if (drow["DateOpened"] == System.DBNull.Value) row["DateOpened"] = System.DBNull.Value; else row.DateOpened = DateTime.Parse(drow["DateOpened"].ToString());
+				// Convert.ToDateTime copies a source DateTime as it is. A text value is parsed in the
+				// current culture, so a date written under another culture can be misread or rejected.
+				if (drow["DateOpened"] == System.DBNull.Value) row["DateOpened"] = System.DBNull.Value; else row.DateOpened = Convert.ToDateTime(drow["DateOpened"]);
 				// Column and row errors are copied so a merged row keeps its validation messages.
 				if (drow.HasErrors) 
 				{
