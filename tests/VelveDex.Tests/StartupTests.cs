@@ -28,20 +28,37 @@ namespace VelveDex.Tests
 		}
 
 		[Fact]
+		public void OnApplicationStartThrowsWhenNothingListens()
+		{
+			string[] started = StartInOtherDomain("127.0.0.1," + DatabaseFixture.Port, "127.0.0.1," + FreePort() + ";Connect Timeout=2");
+			Assert.Equal("System.Data.SqlClient.SqlException, user database selected", started[0]);
+			Assert.Equal("System.Data.SqlClient.SqlException, user database selected", started[1]);
+		}
+
+		[Fact]
 		public void OnApplicationStartThrowsWhenTheSystemDatabaseIsUnreachableAndKeepsTheSelection()
 		{
-			// Other settings than App.config's: a domain of its own, so the static settings here stay.
+			string[] started = StartInOtherDomain("127.0.0.1," + DatabaseFixture.Port + ";Initial Catalog=VelveDexSystem", "127.0.0.1," + FreePort() + ";Connect Timeout=2;Initial Catalog=VelveDexSystem");
+			Assert.Equal("System.Data.SqlClient.SqlException, user database selected", started[0]);
+			Assert.Equal("System.Data.SqlClient.SqlException, user database selected", started[1]);
+		}
+
+		/// <summary>
+		/// Starts LA and RF with App.config's settings, the given text replaced and no retries, in a
+		/// domain of its own, so the static settings here stay.
+		/// </summary>
+		private static string[] StartInOtherDomain(string from, string to)
+		{
 			string config = Path.Combine(Path.GetTempPath(), "VelveDex.Startup." + Guid.NewGuid().ToString("N") + ".config");
 			File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-				.Replace("127.0.0.1," + DatabaseFixture.Port + ";Initial Catalog=VelveDexSystem", "127.0.0.1," + FreePort() + ";Connect Timeout=2;Initial Catalog=VelveDexSystem")
+				.Replace(from, to)
 				.Replace("key=\"RetryConnect\" value=\"1\"", "key=\"RetryConnect\" value=\"0\""));
 			AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
 			AppDomain domain = AppDomain.CreateDomain("Startup", null, setup);
 			try
 			{
 				StartupProbe probe = (StartupProbe)domain.CreateInstanceAndUnwrap(typeof(StartupProbe).Assembly.FullName, typeof(StartupProbe).FullName);
-				Assert.Equal("System.Data.SqlClient.SqlException, user database selected", probe.StartLA());
-				Assert.Equal("System.Data.SqlClient.SqlException, user database selected", probe.StartRF());
+				return new[] { probe.StartLA(), probe.StartRF() };
 			}
 			finally
 			{
