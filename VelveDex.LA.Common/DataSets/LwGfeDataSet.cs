@@ -11,14 +11,13 @@ namespace VelveDex.LA.Common.DataSets
         {
         }
         /// <summary>
-        /// Matches GfeType_ID 3, the value GfeRowType.reserves also has, so this filter selects the
-        /// same rows as a reserves filter.
+        /// Matches GfeType_ID 3, GfeTypeDataSet.GfeTypeEnum.Total.
         /// </summary>
-        private readonly string m_Total = "GfeType_ID = " + 3.ToString();
+        private readonly string m_Total = "GfeType_ID = " + ((int)GfeTypeDataSet.GfeTypeEnum.Total).ToString();
         /// <summary>
-        /// Matches GfeType_ID 4, which GfeRowType gives to titlegovfees.
+        /// Matches GfeType_ID 4, GfeTypeDataSet.GfeTypeEnum.Monthly.
         /// </summary>
-        private readonly string m_Monthly = "GfeType_ID = " + 4.ToString();
+        private readonly string m_Monthly = "GfeType_ID = " + ((int)GfeTypeDataSet.GfeTypeEnum.Monthly).ToString();
 
         public string FilterGfeTotal
         {

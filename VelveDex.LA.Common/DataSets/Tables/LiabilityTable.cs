@@ -16,7 +16,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 		/// Filter text is "LiabilityType_ID = 3". It matches the two mortgage rows that
 		/// AddDefaultData adds with type 3.
 		/// </summary>
-		private readonly string m_Mortgage = "LiabilityType_ID = " + 3.ToString();
+		private readonly string m_Mortgage = "LiabilityType_ID = " + ((int)LiabilityTypeDataSet.LiabilityTypeEnum.Mortgage).ToString();
 
 
 		// Constructors
@@ -67,7 +67,7 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			// rate round(3/100,3)=0.03.
 			for (int idx = 1; idx < 12; idx++)
 			{
-				AddRow(primarykey, 1, NullableInt32.Null, NullableInt32.Null, NullableInt32.Null, false, "Revolving " + idx.ToString(), NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, idx * 15D, idx + 5, idx * 1000D, idx * 1500D, (Single)Math.Round(idx / 100.0, 3), NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
+				AddRow(primarykey, (int)LiabilityTypeDataSet.LiabilityTypeEnum.Revolving, NullableInt32.Null, NullableInt32.Null, NullableInt32.Null, false, "Revolving " + idx.ToString(), NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, idx * 15D, idx + 5, idx * 1000D, idx * 1500D, (Single)Math.Round(idx / 100.0, 3), NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
 			}
 			#endregion
 
@@ -76,14 +76,14 @@ namespace VelveDex.LA.Common.DataSets.Tables
 			// rate round(2/150,3)=0.013.
 			for (int idx = 1; idx < 4; idx++)
 			{
-				AddRow(primarykey, 2, NullableInt32.Null, NullableInt32.Null, NullableInt32.Null, false, "Installment " + idx.ToString(), NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, idx * 15D, idx + 5, idx * 2000D, idx * 3000D, (Single)Math.Round(idx / 150.0, 3), NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
+				AddRow(primarykey, (int)LiabilityTypeDataSet.LiabilityTypeEnum.Installment, NullableInt32.Null, NullableInt32.Null, NullableInt32.Null, false, "Installment " + idx.ToString(), NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, idx * 15D, idx + 5, idx * 2000D, idx * 3000D, (Single)Math.Round(idx / 150.0, 3), NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
 			}
 			#endregion
 
 			// The two type 3 rows are the only ones FilterMortgage selects. This gives 16 rows in
 			// all, with 11+3+2.
-			AddRow(primarykey, 3, NullableInt32.Null, NullableInt32.Null, 1, true, "Existing 1st Mortgage", NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, 1856D, 1, 385000D, 450000D, 0.06375F, NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
-			AddRow(primarykey, 3, NullableInt32.Null, NullableInt32.Null, 2, true, "Existing 2nd Mortgage ", NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, 652D, 1, 100000D, 100000D, 0.0825F, NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
+			AddRow(primarykey, (int)LiabilityTypeDataSet.LiabilityTypeEnum.Mortgage, NullableInt32.Null, NullableInt32.Null, 1, true, "Existing 1st Mortgage", NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, 1856D, 1, 385000D, 450000D, 0.06375F, NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
+			AddRow(primarykey, (int)LiabilityTypeDataSet.LiabilityTypeEnum.Mortgage, NullableInt32.Null, NullableInt32.Null, 2, true, "Existing 2nd Mortgage ", NullableString.Null, NullableString.Null, NullableString.Null, NullableString.Null, 652D, 1, 100000D, 100000D, 0.0825F, NullableDateTime.Null, NullableDateTime.Null, NullableDateTime.Null, NullableString.Null, NullableString.Null, NullableDateTime.Null);
 		}
 
 		protected override DataTable CreateInstance()

@@ -46,10 +46,10 @@ namespace VelveDex.LA.Common.DataSets.Tables {
 			int gfeTypePointAndFee = (int)GfeType.PointAndFees;
 			// Goes through the overload that computes the balance, so 1001 gets 2 * 25 = 50 and
 			// 1004 gets 2 * 50 = 100.
-			AddRow(fKeyID, gfeTypePointAndFee, 1001, LwGfeDataSet.GfeDescription[10], 2, 25, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypePointAndFee, 1002, LwGfeDataSet.GfeDescription[11], 0, 0, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypePointAndFee, 1003, LwGfeDataSet.GfeDescription[12], 0, 0, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypePointAndFee, 1004, LwGfeDataSet.GfeDescription[13], 2, 50, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypePointAndFee, 1001, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.resInsurance], 2, 25, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypePointAndFee, 1002, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.resFlood], 0, 0, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypePointAndFee, 1003, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.resPmi], 0, 0, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypePointAndFee, 1004, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.resTaxes], 2, 50, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
 		}
 		
 		/// <summary>

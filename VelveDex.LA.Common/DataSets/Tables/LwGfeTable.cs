@@ -74,17 +74,17 @@ namespace VelveDex.LA.Common.DataSets.Tables {
 			int gfeTypeEstimatedClosingCostTotal = (int)GfeType.EstimatedClosingCostTotal;
 			// GfeDescription entries 0-4 label the closing cost totals and 5-9 label the closing
 			// totals. Entries 10-13 are used by LwGfeRTable, so the array needs at least 14 items.
-			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[0], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[1], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[2], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[3], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[4], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.downPayment], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.estClosing], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.prepaids], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.reserves], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeEstimatedClosingCostTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.titlegovfees], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
 			int gfeTypeClosingTotal = (int)GfeType.ClosingOrEscrowFeesTotal;
-			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[5], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[6], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[7], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[8], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
-			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[9], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.payment], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.taxes], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.insurance], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.flood], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
+			AddRow(fKeyID, gfeTypeClosingTotal, 0, 0, 0, LwGfeDataSet.GfeDescription[(int)LwGfeDataSet.GfeRowType.pmi], NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableBoolean.Null, NullableDateTime.Null);
 		}
 		
 		protected override DataTable CreateInstance()
