@@ -205,46 +205,46 @@ namespace VelveDex.Configuration
 		/// </summary>
 		public class AppPropertyEnumerator: IEnumerator
 		{
-			private IEnumerator Base;
-			private IEnumerable Local;
+			private IEnumerator m_inner;
+			private IEnumerable m_collection;
 
-			public AppPropertyEnumerator(AppPropertyCollection Mappings)
+			public AppPropertyEnumerator(AppPropertyCollection collection)
 			{
-				Local = Mappings;
-				Base = Local.GetEnumerator();
+				m_collection = collection;
+				m_inner = m_collection.GetEnumerator();
 			}
 
 			public AppProperty Current
 			{
 				get 
 				{
-					return (AppProperty)Base.Current;
+					return (AppProperty)m_inner.Current;
 				}
 			}
 			object System.Collections.IEnumerator.Current
 			{
 				get
 				{
-					return Base.Current;
+					return m_inner.Current;
 				}
 			}
 
 			public bool MoveNext()
 			{
-				return Base.MoveNext();
+				return m_inner.MoveNext();
 			}
 			bool System.Collections.IEnumerator.MoveNext()
 			{
-				return Base.MoveNext();
+				return m_inner.MoveNext();
 			}
 
 			public void Reset()
 			{
-				Base.Reset();
+				m_inner.Reset();
 			}
 			void System.Collections.IEnumerator.Reset()
 			{
-				Base.Reset();
+				m_inner.Reset();
 			}
 		}
 		#endregion

@@ -29,8 +29,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
 				// A new data access object is created for every call and is disposed when the
 				// using block ends, even when the call throws, so nothing carries over between
 				// calls.
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.Persist(updates);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.Persist(updates);
             }
             catch (Exception ex)
             {
@@ -48,8 +48,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.GetByID(ID);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.GetByID(ID);
             }
             catch (Exception ex)
             {
@@ -64,8 +64,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.GetAll();
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.GetAll();
             }
             catch (Exception ex)
             {
@@ -81,8 +81,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.GetAll_Count();
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.GetAll_Count();
             }
             catch (Exception ex)
             {
@@ -98,8 +98,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.GetAllByState_ID(State_ID);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.GetAllByState_ID(State_ID);
             }
             catch (Exception ex)
             {
@@ -111,8 +111,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.GetAllByState_ID_Count(State_ID);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.GetAllByState_ID_Count(State_ID);
             }
             catch (Exception ex)
             {
@@ -130,8 +130,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByState_ZipCode(State_ID_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByState_ZipCode(State_ID_Match);
             }
             catch (Exception ex)
             {
@@ -143,8 +143,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByState_ZipCode_Count(State_ID_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByState_ZipCode_Count(State_ID_Match);
             }
             catch (Exception ex)
             {
@@ -156,8 +156,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByAreaCode_ZipCode(AreaCode_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByAreaCode_ZipCode(AreaCode_Match);
             }
             catch (Exception ex)
             {
@@ -169,8 +169,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByAreaCode_ZipCode_Count(AreaCode_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByAreaCode_ZipCode_Count(AreaCode_Match);
             }
             catch (Exception ex)
             {
@@ -182,8 +182,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByFips_ZipCode(FIPS_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByFips_ZipCode(FIPS_Match);
             }
             catch (Exception ex)
             {
@@ -195,8 +195,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByFips_ZipCode_Count(FIPS_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByFips_ZipCode_Count(FIPS_Match);
             }
             catch (Exception ex)
             {
@@ -208,8 +208,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByZip_ZipCode(Zip_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByZip_ZipCode(Zip_Match);
             }
             catch (Exception ex)
             {
@@ -221,8 +221,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  return _setDAO.ByZip_ZipCode_Count(Zip_Match);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  return dao.ByZip_ZipCode_Count(Zip_Match);
             }
             catch (Exception ex)
             {
@@ -237,8 +237,8 @@ namespace VelveDex.LA.BusinessRulesLayer.Base
         {
             try
             {                
-				using(ZipCodeDAO _setDAO = new ZipCodeDAO())
-                  _setDAO.DeleteByID(ID);
+				using(ZipCodeDAO dao = new ZipCodeDAO())
+                  dao.DeleteByID(ID);
             }
             catch (Exception ex)
             {

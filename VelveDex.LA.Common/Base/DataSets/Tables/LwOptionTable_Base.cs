@@ -445,12 +445,12 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             this.BeginLoadData();
             try
             {
-            foreach (DataRow rowSet in dt.Rows)
+            foreach (DataRow sourceRow in dt.Rows)
             {
                 LwOptionRow rowNew = (LwOptionRow)NewRow();
                 // A DBNull in the source cell stays DBNull here; any other value goes through its
                 // text form.
-                if (rowSet["ID"] == DBNull.Value)
+                if (sourceRow["ID"] == DBNull.Value)
                 {
                     rowNew["ID"] = DBNull.Value;
                 }
@@ -459,41 +459,41 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                     // Values are copied by formatting with ToString and parsing back, so the
                     // source column can be of any type whose text parses as the target type. A
                     // value that does not parse throws FormatException and stops the merge.
-                    rowNew.ID = int.Parse(rowSet["ID"].ToString());
+                    rowNew.ID = int.Parse(sourceRow["ID"].ToString());
                 }
-                if (rowSet["Contact_ID"] == DBNull.Value)
+                if (sourceRow["Contact_ID"] == DBNull.Value)
                 {
                     rowNew["Contact_ID"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Contact_ID = int.Parse(rowSet["Contact_ID"].ToString());
+                    rowNew.Contact_ID = int.Parse(sourceRow["Contact_ID"].ToString());
                 }
-                if (rowSet["OptionNum"] == DBNull.Value)
+                if (sourceRow["OptionNum"] == DBNull.Value)
                 {
                     rowNew["OptionNum"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.OptionNum = int.Parse(rowSet["OptionNum"].ToString());
+                    rowNew.OptionNum = int.Parse(sourceRow["OptionNum"].ToString());
                 }
-                if (rowSet["ProgramLoan"] == DBNull.Value)
+                if (sourceRow["ProgramLoan"] == DBNull.Value)
                 {
                     rowNew["ProgramLoan"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.ProgramLoan = ((NullableTypes.NullableString)(rowSet["ProgramLoan"].ToString()));
+                    rowNew.ProgramLoan = ((NullableTypes.NullableString)(sourceRow["ProgramLoan"].ToString()));
                 }
-                if (rowSet["PaymentMethod_ID"] == DBNull.Value)
+                if (sourceRow["PaymentMethod_ID"] == DBNull.Value)
                 {
                     rowNew["PaymentMethod_ID"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.PaymentMethod_ID = int.Parse(rowSet["PaymentMethod_ID"].ToString());
+                    rowNew.PaymentMethod_ID = int.Parse(sourceRow["PaymentMethod_ID"].ToString());
                 }
-                if (rowSet["LTV"] == DBNull.Value)
+                if (sourceRow["LTV"] == DBNull.Value)
                 {
                     rowNew["LTV"] = DBNull.Value;
                 }
@@ -501,33 +501,33 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 {
                     // float.Parse and double.Parse use the current culture, so the source text
                     // must use the same decimal separator.
-                    rowNew.LTV = ((NullableTypes.NullableSingle)(float.Parse(rowSet["LTV"].ToString())));
+                    rowNew.LTV = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["LTV"].ToString())));
                 }
-                if (rowSet["LoanAmount"] == DBNull.Value)
+                if (sourceRow["LoanAmount"] == DBNull.Value)
                 {
                     rowNew["LoanAmount"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.LoanAmount = ((NullableTypes.NullableDouble)(double.Parse(rowSet["LoanAmount"].ToString())));
+                    rowNew.LoanAmount = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["LoanAmount"].ToString())));
                 }
-                if (rowSet["SettlementCharges"] == DBNull.Value)
+                if (sourceRow["SettlementCharges"] == DBNull.Value)
                 {
                     rowNew["SettlementCharges"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.SettlementCharges = ((NullableTypes.NullableDouble)(double.Parse(rowSet["SettlementCharges"].ToString())));
+                    rowNew.SettlementCharges = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["SettlementCharges"].ToString())));
                 }
-                if (rowSet["InterestRate"] == DBNull.Value)
+                if (sourceRow["InterestRate"] == DBNull.Value)
                 {
                     rowNew["InterestRate"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.InterestRate = ((NullableTypes.NullableDouble)(double.Parse(rowSet["InterestRate"].ToString())));
+                    rowNew.InterestRate = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["InterestRate"].ToString())));
                 }
-                if (rowSet["LoanTerm"] == DBNull.Value)
+                if (sourceRow["LoanTerm"] == DBNull.Value)
                 {
                     rowNew["LoanTerm"] = DBNull.Value;
                 }
@@ -535,73 +535,73 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 {
                     // LoanTerm is parsed as a short, so a value above 32767 throws
                     // OverflowException.
-                    rowNew.LoanTerm = ((NullableTypes.NullableInt16)(short.Parse(rowSet["LoanTerm"].ToString())));
+                    rowNew.LoanTerm = ((NullableTypes.NullableInt16)(short.Parse(sourceRow["LoanTerm"].ToString())));
                 }
-                if (rowSet["MonthPayment"] == DBNull.Value)
+                if (sourceRow["MonthPayment"] == DBNull.Value)
                 {
                     rowNew["MonthPayment"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.MonthPayment = ((NullableTypes.NullableDouble)(double.Parse(rowSet["MonthPayment"].ToString())));
+                    rowNew.MonthPayment = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["MonthPayment"].ToString())));
                 }
-                if (rowSet["HazardInsurance"] == DBNull.Value)
+                if (sourceRow["HazardInsurance"] == DBNull.Value)
                 {
                     rowNew["HazardInsurance"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.HazardInsurance = ((NullableTypes.NullableSingle)(float.Parse(rowSet["HazardInsurance"].ToString())));
+                    rowNew.HazardInsurance = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["HazardInsurance"].ToString())));
                 }
-                if (rowSet["PropertyTaxes"] == DBNull.Value)
+                if (sourceRow["PropertyTaxes"] == DBNull.Value)
                 {
                     rowNew["PropertyTaxes"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.PropertyTaxes = ((NullableTypes.NullableSingle)(float.Parse(rowSet["PropertyTaxes"].ToString())));
+                    rowNew.PropertyTaxes = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["PropertyTaxes"].ToString())));
                 }
-                if (rowSet["MortgageInsurance"] == DBNull.Value)
+                if (sourceRow["MortgageInsurance"] == DBNull.Value)
                 {
                     rowNew["MortgageInsurance"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.MortgageInsurance = ((NullableTypes.NullableSingle)(float.Parse(rowSet["MortgageInsurance"].ToString())));
+                    rowNew.MortgageInsurance = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["MortgageInsurance"].ToString())));
                 }
-                if (rowSet["Origination"] == DBNull.Value)
+                if (sourceRow["Origination"] == DBNull.Value)
                 {
                     rowNew["Origination"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Origination = ((NullableTypes.NullableSingle)(float.Parse(rowSet["Origination"].ToString())));
+                    rowNew.Origination = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["Origination"].ToString())));
                 }
-                if (rowSet["Discount"] == DBNull.Value)
+                if (sourceRow["Discount"] == DBNull.Value)
                 {
                     rowNew["Discount"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Discount = ((NullableTypes.NullableSingle)(float.Parse(rowSet["Discount"].ToString())));
+                    rowNew.Discount = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["Discount"].ToString())));
                 }
-                if (rowSet["Rebate"] == DBNull.Value)
+                if (sourceRow["Rebate"] == DBNull.Value)
                 {
                     rowNew["Rebate"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Rebate = ((NullableTypes.NullableSingle)(float.Parse(rowSet["Rebate"].ToString())));
+                    rowNew.Rebate = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["Rebate"].ToString())));
                 }
-                if (rowSet["ProposedLender"] == DBNull.Value)
+                if (sourceRow["ProposedLender"] == DBNull.Value)
                 {
                     rowNew["ProposedLender"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.ProposedLender = ((NullableTypes.NullableInt32)(int.Parse(rowSet["ProposedLender"].ToString())));
+                    rowNew.ProposedLender = ((NullableTypes.NullableInt32)(int.Parse(sourceRow["ProposedLender"].ToString())));
                 }
-                if (rowSet["HasIOPayment"] == DBNull.Value)
+                if (sourceRow["HasIOPayment"] == DBNull.Value)
                 {
                     rowNew["HasIOPayment"] = DBNull.Value;
                 }
@@ -609,89 +609,89 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 {
                     // bool.Parse accepts only "True" or "False" in any case, and a boolean source
                     // column formats its values that way. Text such as "1" or "yes" throws.
-                    rowNew.HasIOPayment = ((NullableTypes.NullableBoolean)(bool.Parse(rowSet["HasIOPayment"].ToString())));
+                    rowNew.HasIOPayment = ((NullableTypes.NullableBoolean)(bool.Parse(sourceRow["HasIOPayment"].ToString())));
                 }
-                if (rowSet["Margin"] == DBNull.Value)
+                if (sourceRow["Margin"] == DBNull.Value)
                 {
                     rowNew["Margin"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Margin = ((NullableTypes.NullableSingle)(float.Parse(rowSet["Margin"].ToString())));
+                    rowNew.Margin = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["Margin"].ToString())));
                 }
-                if (rowSet["IndexRate"] == DBNull.Value)
+                if (sourceRow["IndexRate"] == DBNull.Value)
                 {
                     rowNew["IndexRate"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.IndexRate = ((NullableTypes.NullableSingle)(float.Parse(rowSet["IndexRate"].ToString())));
+                    rowNew.IndexRate = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["IndexRate"].ToString())));
                 }
-                if (rowSet["MinPayRate"] == DBNull.Value)
+                if (sourceRow["MinPayRate"] == DBNull.Value)
                 {
                     rowNew["MinPayRate"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.MinPayRate = ((NullableTypes.NullableSingle)(float.Parse(rowSet["MinPayRate"].ToString())));
+                    rowNew.MinPayRate = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["MinPayRate"].ToString())));
                 }
-                if (rowSet["HasSecond"] == DBNull.Value)
+                if (sourceRow["HasSecond"] == DBNull.Value)
                 {
                     rowNew["HasSecond"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.HasSecond = ((NullableTypes.NullableBoolean)(bool.Parse(rowSet["HasSecond"].ToString())));
+                    rowNew.HasSecond = ((NullableTypes.NullableBoolean)(bool.Parse(sourceRow["HasSecond"].ToString())));
                 }
-                if (rowSet["LoanAmount2nd"] == DBNull.Value)
+                if (sourceRow["LoanAmount2nd"] == DBNull.Value)
                 {
                     rowNew["LoanAmount2nd"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.LoanAmount2nd = ((NullableTypes.NullableDouble)(double.Parse(rowSet["LoanAmount2nd"].ToString())));
+                    rowNew.LoanAmount2nd = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["LoanAmount2nd"].ToString())));
                 }
-                if (rowSet["CombinedLTV"] == DBNull.Value)
+                if (sourceRow["CombinedLTV"] == DBNull.Value)
                 {
                     rowNew["CombinedLTV"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.CombinedLTV = ((NullableTypes.NullableSingle)(float.Parse(rowSet["CombinedLTV"].ToString())));
+                    rowNew.CombinedLTV = ((NullableTypes.NullableSingle)(float.Parse(sourceRow["CombinedLTV"].ToString())));
                 }
-                if (rowSet["InterestRate2nd"] == DBNull.Value)
+                if (sourceRow["InterestRate2nd"] == DBNull.Value)
                 {
                     rowNew["InterestRate2nd"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.InterestRate2nd = ((NullableTypes.NullableDouble)(double.Parse(rowSet["InterestRate2nd"].ToString())));
+                    rowNew.InterestRate2nd = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["InterestRate2nd"].ToString())));
                 }
-                if (rowSet["HasIOPayment2nd"] == DBNull.Value)
+                if (sourceRow["HasIOPayment2nd"] == DBNull.Value)
                 {
                     rowNew["HasIOPayment2nd"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.HasIOPayment2nd = ((NullableTypes.NullableBoolean)(bool.Parse(rowSet["HasIOPayment2nd"].ToString())));
+                    rowNew.HasIOPayment2nd = ((NullableTypes.NullableBoolean)(bool.Parse(sourceRow["HasIOPayment2nd"].ToString())));
                 }
-                if (rowSet["MonthPayment2nd"] == DBNull.Value)
+                if (sourceRow["MonthPayment2nd"] == DBNull.Value)
                 {
                     rowNew["MonthPayment2nd"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.MonthPayment2nd = ((NullableTypes.NullableDouble)(double.Parse(rowSet["MonthPayment2nd"].ToString())));
+                    rowNew.MonthPayment2nd = ((NullableTypes.NullableDouble)(double.Parse(sourceRow["MonthPayment2nd"].ToString())));
                 }
-                if (rowSet["Chosen"] == DBNull.Value)
+                if (sourceRow["Chosen"] == DBNull.Value)
                 {
                     rowNew["Chosen"] = DBNull.Value;
                 }
                 else
                 {
-                    rowNew.Chosen = ((NullableTypes.NullableBoolean)(bool.Parse(rowSet["Chosen"].ToString())));
+                    rowNew.Chosen = ((NullableTypes.NullableBoolean)(bool.Parse(sourceRow["Chosen"].ToString())));
                 }
-                if (rowSet["Stamp"] == DBNull.Value)
+                if (sourceRow["Stamp"] == DBNull.Value)
                 {
                     rowNew["Stamp"] = DBNull.Value;
                 }
@@ -699,16 +699,16 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 {
                     // Convert.ToDateTime copies a source DateTime as it is, fractions of a second
                     // included, with no round trip through ToString.
-                    rowNew.Stamp = ((NullableTypes.NullableDateTime)(Convert.ToDateTime(rowSet["Stamp"])));
+                    rowNew.Stamp = ((NullableTypes.NullableDateTime)(Convert.ToDateTime(sourceRow["Stamp"])));
                 }
                 // Column errors and the row error are copied over, so validation messages on the
                 // source rows still show after the merge.
-                if (rowSet.HasErrors)
+                if (sourceRow.HasErrors)
                 {
-                    foreach (DataColumn dc in rowSet.GetColumnsInError())
-                        rowNew.SetColumnError(dc.ColumnName, rowSet.GetColumnError(dc));
+                    foreach (DataColumn dc in sourceRow.GetColumnsInError())
+                        rowNew.SetColumnError(dc.ColumnName, sourceRow.GetColumnError(dc));
 
-                    rowNew.RowError = rowSet.RowError;
+                    rowNew.RowError = sourceRow.RowError;
 
                 }
                 // Goes through AddRow, so a source row whose ID is already in this table is

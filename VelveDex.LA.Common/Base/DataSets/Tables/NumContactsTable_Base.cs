@@ -97,12 +97,12 @@ public class NumContactsTable_Base : System.Data.DataTable, IEnumerable {
 		// be autocalculated.
 		object[] o = new object[] {null};
 		
-		// Create a new NumContactsRow (NewClientRow)
-		NumContactsRow rowClientRow = (NumContactsRow)this.NewRow();
+		// Create a new NumContactsRow (newRow)
+		NumContactsRow newRow = (NumContactsRow)this.NewRow();
 		// Initialize with the array
-		rowClientRow.ItemArray = o;
-        this.Rows.Add(rowClientRow);
-        return rowClientRow;
+		newRow.ItemArray = o;
+        this.Rows.Add(newRow);
+        return newRow;
     }
     
 	// Returns a specific NumContactsRow based on it's primary key or null.

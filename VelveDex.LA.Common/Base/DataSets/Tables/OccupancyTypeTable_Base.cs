@@ -101,12 +101,12 @@ public class OccupancyTypeTable_Base : System.Data.DataTable, IEnumerable {
 		// be autocalculated.
 		object[] o = new object[] {null, NullableTypes.HelperFunctions.DBNullConvert.From(OccType)};
 		
-		// Create a new OccupancyTypeRow (NewClientRow)
-		OccupancyTypeRow rowClientRow = (OccupancyTypeRow)this.NewRow();
+		// Create a new OccupancyTypeRow (newRow)
+		OccupancyTypeRow newRow = (OccupancyTypeRow)this.NewRow();
 		// Initialize with the array
-		rowClientRow.ItemArray = o;
-        this.Rows.Add(rowClientRow);
-        return rowClientRow;
+		newRow.ItemArray = o;
+        this.Rows.Add(newRow);
+        return newRow;
     }
     
 	// Returns a specific OccupancyTypeRow based on it's primary key or null.

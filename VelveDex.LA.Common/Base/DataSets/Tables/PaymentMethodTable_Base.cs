@@ -101,12 +101,12 @@ public class PaymentMethodTable_Base : System.Data.DataTable, IEnumerable {
 		// be autocalculated.
 		object[] o = new object[] {null, PaymentMethod};
 		
-		// Create a new PaymentMethodRow (NewClientRow)
-		PaymentMethodRow rowClientRow = (PaymentMethodRow)this.NewRow();
+		// Create a new PaymentMethodRow (newRow)
+		PaymentMethodRow newRow = (PaymentMethodRow)this.NewRow();
 		// Initialize with the array
-		rowClientRow.ItemArray = o;
-        this.Rows.Add(rowClientRow);
-        return rowClientRow;
+		newRow.ItemArray = o;
+        this.Rows.Add(newRow);
+        return newRow;
     }
     
 	// Returns a specific PaymentMethodRow based on it's primary key or null.

@@ -432,9 +432,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Column and row error text from the source row is carried over, so validation
                 // messages survive the merge.
                 if (dr.HasErrors) {
-                    DataColumn[] drError = dr.GetColumnsInError();
-                    foreach (DataColumn de in drError) {
-                        row.SetColumnError(de.ColumnName, dr.GetColumnError(de));
+                    DataColumn[] columnsInError = dr.GetColumnsInError();
+                    foreach (DataColumn column in columnsInError) {
+                        row.SetColumnError(column.ColumnName, dr.GetColumnError(column));
                     }
                     row.RowError = dr.RowError;
                 }

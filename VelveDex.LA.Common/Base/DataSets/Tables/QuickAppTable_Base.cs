@@ -352,50 +352,50 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			this.BeginLoadData();
 			try {
 			foreach (DataRow dr in dt.Rows) {
-				VelveDex.LA.Common.DataSets.Rows.QuickAppRow el = (VelveDex.LA.Common.DataSets.Rows.QuickAppRow)this.NewRow();
-				// ID is read-only, so writing el.ID works only because the row is detached and not
+				VelveDex.LA.Common.DataSets.Rows.QuickAppRow newRow = (VelveDex.LA.Common.DataSets.Rows.QuickAppRow)this.NewRow();
+				// ID is read-only, so writing newRow.ID works only because the row is detached and not
 				// yet in the table; attaching first would make this assignment throw. Every
 				// non-null source value is turned into text and parsed back, so a value whose text
 				// form does not parse (for example a bool stored as "1") throws a FormatException
 				// and stops the whole merge.
-				if (dr["ID"] == DBNull.Value) el["ID"] = DBNull.Value; else el.ID = int.Parse(dr["ID"].ToString());
-				if (dr["Contact_ID"] == DBNull.Value) el["Contact_ID"] = DBNull.Value; else el.Contact_ID = int.Parse(dr["Contact_ID"].ToString());
-				if (dr["PropType_ID"] == DBNull.Value) el["PropType_ID"] = DBNull.Value; else el.PropType_ID = int.Parse(dr["PropType_ID"].ToString());
-				if (dr["PurchasePrice"] == DBNull.Value) el["PurchasePrice"] = DBNull.Value; else el.PurchasePrice = double.Parse(dr["PurchasePrice"].ToString());
-				if (dr["PropYrPur"] == DBNull.Value) el["PropYrPur"] = DBNull.Value; else el.PropYrPur = short.Parse(dr["PropYrPur"].ToString());
-				if (dr["PropValue"] == DBNull.Value) el["PropValue"] = DBNull.Value; else el.PropValue = int.Parse(dr["PropValue"].ToString());
-				if (dr["Units"] == DBNull.Value) el["Units"] = DBNull.Value; else el.Units = short.Parse(dr["Units"].ToString());
-				if (dr["Impounds"] == DBNull.Value) el["Impounds"] = DBNull.Value; else el.Impounds = bool.Parse(dr["Impounds"].ToString());
-				if (dr["HOA"] == DBNull.Value) el["HOA"] = DBNull.Value; else el.HOA = float.Parse(dr["HOA"].ToString());
-				if (dr["TaxAnn"] == DBNull.Value) el["TaxAnn"] = DBNull.Value; else el.TaxAnn = float.Parse(dr["TaxAnn"].ToString());
-				if (dr["HazInsAnn"] == DBNull.Value) el["HazInsAnn"] = DBNull.Value; else el.HazInsAnn = float.Parse(dr["HazInsAnn"].ToString());
-				if (dr["PMI"] == DBNull.Value) el["PMI"] = DBNull.Value; else el.PMI = float.Parse(dr["PMI"].ToString());
-				if (dr["CR"] == DBNull.Value) el["CR"] = DBNull.Value; else el.CR = dr["CR"].ToString();
-				if (dr["BK"] == DBNull.Value) el["BK"] = DBNull.Value; else el.BK = bool.Parse(dr["BK"].ToString());
-				if (dr["BK_Seasoning"] == DBNull.Value) el["BK_Seasoning"] = DBNull.Value; else el.BK_Seasoning = dr["BK_Seasoning"].ToString();
-				if (dr["NOD"] == DBNull.Value) el["NOD"] = DBNull.Value; else el.NOD = bool.Parse(dr["NOD"].ToString());
-				if (dr["NOD_Seasoning"] == DBNull.Value) el["NOD_Seasoning"] = DBNull.Value; else el.NOD_Seasoning = dr["NOD_Seasoning"].ToString();
-				if (dr["MTG_Lates"] == DBNull.Value) el["MTG_Lates"] = DBNull.Value; else el.MTG_Lates = dr["MTG_Lates"].ToString();
-				if (dr["Cons_Lates"] == DBNull.Value) el["Cons_Lates"] = DBNull.Value; else el.Cons_Lates = dr["Cons_Lates"].ToString();
-				if (dr["CashOutSpecificAmt"] == DBNull.Value) el["CashOutSpecificAmt"] = DBNull.Value; else el.CashOutSpecificAmt = dr["CashOutSpecificAmt"].ToString();
-				if (dr["LengthOfOwnership"] == DBNull.Value) el["LengthOfOwnership"] = DBNull.Value; else el.LengthOfOwnership = dr["LengthOfOwnership"].ToString();
-				if (dr["Term"] == DBNull.Value) el["Term"] = DBNull.Value; else el.Term = dr["Term"].ToString();
-				if (dr["Goals"] == DBNull.Value) el["Goals"] = DBNull.Value; else el.Goals = dr["Goals"].ToString();
-				if (dr["Notes"] == DBNull.Value) el["Notes"] = DBNull.Value; else el.Notes = dr["Notes"].ToString();
-				if (dr["Rush"] == DBNull.Value) el["Rush"] = DBNull.Value; else el.Rush = dr["Rush"].ToString();
-				if (dr["ProgramType"] == DBNull.Value) el["ProgramType"] = DBNull.Value; else el.ProgramType = dr["ProgramType"].ToString();
-				if (dr["Stamp"] == DBNull.Value) el["Stamp"] = DBNull.Value; else el.Stamp = Convert.ToDateTime(dr["Stamp"]);
+				if (dr["ID"] == DBNull.Value) newRow["ID"] = DBNull.Value; else newRow.ID = int.Parse(dr["ID"].ToString());
+				if (dr["Contact_ID"] == DBNull.Value) newRow["Contact_ID"] = DBNull.Value; else newRow.Contact_ID = int.Parse(dr["Contact_ID"].ToString());
+				if (dr["PropType_ID"] == DBNull.Value) newRow["PropType_ID"] = DBNull.Value; else newRow.PropType_ID = int.Parse(dr["PropType_ID"].ToString());
+				if (dr["PurchasePrice"] == DBNull.Value) newRow["PurchasePrice"] = DBNull.Value; else newRow.PurchasePrice = double.Parse(dr["PurchasePrice"].ToString());
+				if (dr["PropYrPur"] == DBNull.Value) newRow["PropYrPur"] = DBNull.Value; else newRow.PropYrPur = short.Parse(dr["PropYrPur"].ToString());
+				if (dr["PropValue"] == DBNull.Value) newRow["PropValue"] = DBNull.Value; else newRow.PropValue = int.Parse(dr["PropValue"].ToString());
+				if (dr["Units"] == DBNull.Value) newRow["Units"] = DBNull.Value; else newRow.Units = short.Parse(dr["Units"].ToString());
+				if (dr["Impounds"] == DBNull.Value) newRow["Impounds"] = DBNull.Value; else newRow.Impounds = bool.Parse(dr["Impounds"].ToString());
+				if (dr["HOA"] == DBNull.Value) newRow["HOA"] = DBNull.Value; else newRow.HOA = float.Parse(dr["HOA"].ToString());
+				if (dr["TaxAnn"] == DBNull.Value) newRow["TaxAnn"] = DBNull.Value; else newRow.TaxAnn = float.Parse(dr["TaxAnn"].ToString());
+				if (dr["HazInsAnn"] == DBNull.Value) newRow["HazInsAnn"] = DBNull.Value; else newRow.HazInsAnn = float.Parse(dr["HazInsAnn"].ToString());
+				if (dr["PMI"] == DBNull.Value) newRow["PMI"] = DBNull.Value; else newRow.PMI = float.Parse(dr["PMI"].ToString());
+				if (dr["CR"] == DBNull.Value) newRow["CR"] = DBNull.Value; else newRow.CR = dr["CR"].ToString();
+				if (dr["BK"] == DBNull.Value) newRow["BK"] = DBNull.Value; else newRow.BK = bool.Parse(dr["BK"].ToString());
+				if (dr["BK_Seasoning"] == DBNull.Value) newRow["BK_Seasoning"] = DBNull.Value; else newRow.BK_Seasoning = dr["BK_Seasoning"].ToString();
+				if (dr["NOD"] == DBNull.Value) newRow["NOD"] = DBNull.Value; else newRow.NOD = bool.Parse(dr["NOD"].ToString());
+				if (dr["NOD_Seasoning"] == DBNull.Value) newRow["NOD_Seasoning"] = DBNull.Value; else newRow.NOD_Seasoning = dr["NOD_Seasoning"].ToString();
+				if (dr["MTG_Lates"] == DBNull.Value) newRow["MTG_Lates"] = DBNull.Value; else newRow.MTG_Lates = dr["MTG_Lates"].ToString();
+				if (dr["Cons_Lates"] == DBNull.Value) newRow["Cons_Lates"] = DBNull.Value; else newRow.Cons_Lates = dr["Cons_Lates"].ToString();
+				if (dr["CashOutSpecificAmt"] == DBNull.Value) newRow["CashOutSpecificAmt"] = DBNull.Value; else newRow.CashOutSpecificAmt = dr["CashOutSpecificAmt"].ToString();
+				if (dr["LengthOfOwnership"] == DBNull.Value) newRow["LengthOfOwnership"] = DBNull.Value; else newRow.LengthOfOwnership = dr["LengthOfOwnership"].ToString();
+				if (dr["Term"] == DBNull.Value) newRow["Term"] = DBNull.Value; else newRow.Term = dr["Term"].ToString();
+				if (dr["Goals"] == DBNull.Value) newRow["Goals"] = DBNull.Value; else newRow.Goals = dr["Goals"].ToString();
+				if (dr["Notes"] == DBNull.Value) newRow["Notes"] = DBNull.Value; else newRow.Notes = dr["Notes"].ToString();
+				if (dr["Rush"] == DBNull.Value) newRow["Rush"] = DBNull.Value; else newRow.Rush = dr["Rush"].ToString();
+				if (dr["ProgramType"] == DBNull.Value) newRow["ProgramType"] = DBNull.Value; else newRow.ProgramType = dr["ProgramType"].ToString();
+				if (dr["Stamp"] == DBNull.Value) newRow["Stamp"] = DBNull.Value; else newRow.Stamp = Convert.ToDateTime(dr["Stamp"]);
 				// Column and row errors are copied onto the new row before it is added, so they
 				// survive the merge. Only columns the source reports as in error are copied,
 				// matched by column name, so the source must carry columns with the same names.
 				if (dr.HasErrors) {
-					foreach (DataColumn dc in dr.GetColumnsInError()) { el.SetColumnError(dc.ColumnName,dr.GetColumnError(dc)); }
-					el.RowError = dr.RowError;
+					foreach (DataColumn dc in dr.GetColumnsInError()) { newRow.SetColumnError(dc.ColumnName,dr.GetColumnError(dc)); }
+					newRow.RowError = dr.RowError;
 				}
 				// The single-argument AddRow keeps changes, so merged rows arrive with state
 				// Added. A source row whose ID already exists here is silently dropped, together
 				// with the errors just copied to it.
-				this.AddRow(el);
+				this.AddRow(newRow);
 			}
 			}
 			finally {
