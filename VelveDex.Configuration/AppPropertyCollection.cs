@@ -28,9 +28,9 @@ namespace VelveDex.Configuration
 				AppProperty newAP = new AppProperty();
 				if(childNode.NodeType!=XmlNodeType.Comment)
 				{
-					newAP.Key = ((XmlNode)childNode.Attributes["key"]).Value;
-					newAP.Value = ((XmlNode)childNode.Attributes["value"]).Value;
-					newAP.Description = ((XmlNode)childNode.Attributes["description"]).Value;
+					newAP.Key = childNode.Attributes["key"].Value;
+					newAP.Value = childNode.Attributes["value"].Value;
+					newAP.Description = childNode.Attributes["description"].Value;
 					// Sorted insertion keeps the invariant the string indexer's binary search
 					// depends on.
 					AddSorted(newAP);

@@ -61,19 +61,18 @@ namespace VelveDex.Configuration
 		public override object Create(Object parent, Object configContext, XmlNode section)
 		{
 			base.Create(parent, configContext, section);
-			AppPropertyCollection a = this;
 			// The type of each default decides which ReadSetting overload is chosen; a missing
 			// key takes the default.
-			m_UsingSystemDataBase = ReadSetting(a, DA_USINGSYSTEMDATABASE, DEFAULT_DA_USINGSYSTEMDATABASE);
-			m_UserProvider = ReadSetting(a, DA_USERPROVIDER, DEFAULT_DA_USERPROVIDER);
-			m_SystemProvider = ReadSetting(a, DA_SYSTEMPROVIDER, DEFAULT_DA_SYSTEMPROVIDER);
-			m_CommandTimeout = ReadSetting(a, DA_COMMANDTIMEOUT, DEFAULT_DA_COMMANDTIMEOUT);
-			m_RetryConnect = ReadSetting(a, DA_RETRYCONNECT, DEFAULT_DA_RETRYCONNECT);
-			m_ProviderAssembly = ReadSetting(a, DA_PROVIDERASSEMBLY, DEFAULT_DA_PROVIDERASSEMBLY);
-			m_ProviderConnectionClass = ReadSetting(a, DA_PROVIDERCONNECTIONCLASS, DEFAULT_DA_PROVIDERCONNECTIONCLASS);
-			m_ProviderCommandBuilderClass = ReadSetting(a, DA_PROVIDERCOMMANDBUILDERCLASS, DEFAULT_DA_PROVIDERCOMMANDBUILDERCLASS);
-			m_UserConnectionString = ReadSetting(a, DA_USERCONNECTIONSTRING, DEFAULT_DA_USERCONNECTIONSTRING);
-			m_SystemConnectionString = ReadSetting(a, DA_SYSTEMCONNECTIONSTRING, DEFAULT_DA_SYSTEMCONNECTIONSTRING);
+			m_UsingSystemDataBase = ReadSetting(this, DA_USINGSYSTEMDATABASE, DEFAULT_DA_USINGSYSTEMDATABASE);
+			m_UserProvider = ReadSetting(this, DA_USERPROVIDER, DEFAULT_DA_USERPROVIDER);
+			m_SystemProvider = ReadSetting(this, DA_SYSTEMPROVIDER, DEFAULT_DA_SYSTEMPROVIDER);
+			m_CommandTimeout = ReadSetting(this, DA_COMMANDTIMEOUT, DEFAULT_DA_COMMANDTIMEOUT);
+			m_RetryConnect = ReadSetting(this, DA_RETRYCONNECT, DEFAULT_DA_RETRYCONNECT);
+			m_ProviderAssembly = ReadSetting(this, DA_PROVIDERASSEMBLY, DEFAULT_DA_PROVIDERASSEMBLY);
+			m_ProviderConnectionClass = ReadSetting(this, DA_PROVIDERCONNECTIONCLASS, DEFAULT_DA_PROVIDERCONNECTIONCLASS);
+			m_ProviderCommandBuilderClass = ReadSetting(this, DA_PROVIDERCOMMANDBUILDERCLASS, DEFAULT_DA_PROVIDERCOMMANDBUILDERCLASS);
+			m_UserConnectionString = ReadSetting(this, DA_USERCONNECTIONSTRING, DEFAULT_DA_USERCONNECTIONSTRING);
+			m_SystemConnectionString = ReadSetting(this, DA_SYSTEMCONNECTIONSTRING, DEFAULT_DA_SYSTEMCONNECTIONSTRING);
 			return this;
 		}
 

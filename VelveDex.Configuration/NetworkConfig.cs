@@ -161,8 +161,6 @@ namespace VelveDex.Configuration
 			// The base handler must fill the collection from the section before Count is checked
 			// below, or every run would take the all-defaults branch.
 			base.Create(parent, configContext, section);
-			// The collection itself is passed to ReadSetting as the source of the settings.
-			AppPropertyCollection a = this;
 			// An empty or absent section gives no entries, so every value takes its default
 			// without any lookups.
 			if (base.Count == 0)
@@ -189,23 +187,23 @@ namespace VelveDex.Configuration
 				// The type of each default (string, bool or int) decides which ReadSetting
 				// overload is chosen and so the type of the value returned. The default is also
 				// the fallback for that key.
-				m_WebUpdateXMLString = ReadSetting(a, LA_WEBUPDATEXMLSTRING, DEFAULT_LA_WEBUPDATEXMLSTRING);
-				m_WebUpdateLocation = ReadSetting(a, LA_WEBUPDATELOCATION, DEFAULT_LA_WEBUPDATELOCATION);
-				m_WebRateServer = ReadSetting(a, LA_WEBRATESERVER, DEFAULT_LA_WEBRATESERVER);
-				m_WebRateUser = ReadSetting(a, LA_WEBRATEUSER, DEFAULT_LA_WEBRATEUSER);
-				m_WebRatePass = ReadSetting(a, LA_WEBRATEPASS, DEFAULT_LA_WEBRATEPASS);
-				m_WebBrowserRedirection = ReadSetting(a, LA_WEBBROWSERREDIRECTION, DEFAULT_LA_WEBBROWSERREDIRECTION);
-				m_WebEnablePageCache = ReadSetting(a, LA_WEBENABLEPAGECACHE, DEFAULT_LA_WEBENABLEPAGECACHE);
-				m_WebPageCacheExpiresInSeconds = ReadSetting(a, LA_WEBPAGECACHEEXPIRESINSECONDS, DEFAULT_LA_WEBPAGECACHEEXPIRESINSECONDS);
-				m_WebEnableSsl = ReadSetting(a, LA_WEBENABLESSL, DEFAULT_LA_WEBENABLESSL);
-				m_WebInvoiceDirectory = ReadSetting(a, LA_WEBINVOICEDIRECTORY, DEFAULT_LA_WEBINVOICEDIRECTORY);
-				m_WebSmtpServer = ReadSetting(a, LA_WEBSMTPSERVER, DEFAULT_LA_WEBSMTPSERVER);
-				m_WebSmtpUser = ReadSetting(a, LA_WEBSMTPUSER, DEFAULT_LA_WEBSMTPUSER);
+				m_WebUpdateXMLString = ReadSetting(this, LA_WEBUPDATEXMLSTRING, DEFAULT_LA_WEBUPDATEXMLSTRING);
+				m_WebUpdateLocation = ReadSetting(this, LA_WEBUPDATELOCATION, DEFAULT_LA_WEBUPDATELOCATION);
+				m_WebRateServer = ReadSetting(this, LA_WEBRATESERVER, DEFAULT_LA_WEBRATESERVER);
+				m_WebRateUser = ReadSetting(this, LA_WEBRATEUSER, DEFAULT_LA_WEBRATEUSER);
+				m_WebRatePass = ReadSetting(this, LA_WEBRATEPASS, DEFAULT_LA_WEBRATEPASS);
+				m_WebBrowserRedirection = ReadSetting(this, LA_WEBBROWSERREDIRECTION, DEFAULT_LA_WEBBROWSERREDIRECTION);
+				m_WebEnablePageCache = ReadSetting(this, LA_WEBENABLEPAGECACHE, DEFAULT_LA_WEBENABLEPAGECACHE);
+				m_WebPageCacheExpiresInSeconds = ReadSetting(this, LA_WEBPAGECACHEEXPIRESINSECONDS, DEFAULT_LA_WEBPAGECACHEEXPIRESINSECONDS);
+				m_WebEnableSsl = ReadSetting(this, LA_WEBENABLESSL, DEFAULT_LA_WEBENABLESSL);
+				m_WebInvoiceDirectory = ReadSetting(this, LA_WEBINVOICEDIRECTORY, DEFAULT_LA_WEBINVOICEDIRECTORY);
+				m_WebSmtpServer = ReadSetting(this, LA_WEBSMTPSERVER, DEFAULT_LA_WEBSMTPSERVER);
+				m_WebSmtpUser = ReadSetting(this, LA_WEBSMTPUSER, DEFAULT_LA_WEBSMTPUSER);
 				// The password is kept as the string read from the file, with no change applied
 				// here.
-				m_WebSmtpPass = ReadSetting(a, LA_WEBSMTPPASS, DEFAULT_LA_WEBSMTPPASS);
+				m_WebSmtpPass = ReadSetting(this, LA_WEBSMTPPASS, DEFAULT_LA_WEBSMTPPASS);
 				// The port is held as a string. Any conversion to a number is left to the caller.
-				m_WebSmtpPort = ReadSetting(a, LA_WEBSMTPPORT, DEFAULT_LA_WEBSMTPPORT);
+				m_WebSmtpPort = ReadSetting(this, LA_WEBSMTPPORT, DEFAULT_LA_WEBSMTPPORT);
 			}
 			// Returning this instance lets the configuration system cache it as the section
 			// object.
