@@ -81,9 +81,9 @@ namespace SqlServer
 					if((length = r.ReadByte()) == 0)
 						return DBNull.Value;
 					bool negative = r.ReadByte() == 0;
-					byte[] m = new byte[16];
-					r.Read(m, 0, length - 1);
-					return (double)new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), negative, scale);
+					byte[] mantissa = new byte[16];
+					r.Read(mantissa, 0, length - 1);
+					return (double)new decimal(BitConverter.ToInt32(mantissa, 0), BitConverter.ToInt32(mantissa, 4), BitConverter.ToInt32(mantissa, 8), negative, scale);
 				case 0xA7:	// BIGVARCHAR
 				case 0xAF:	// BIGCHAR
 				case 0xE7:	// NVARCHAR

@@ -50,9 +50,9 @@ namespace SqlServer
 		/// </summary>
 		public void Token(byte token, Action<BinaryWriter> body)
 		{
-			TdsWriter b = new TdsWriter();
-			body(b);
-			byte[] data = b.ToArray();
+			TdsWriter bodyWriter = new TdsWriter();
+			body(bodyWriter);
+			byte[] data = bodyWriter.ToArray();
 			Write(token);
 			Write((ushort)data.Length);
 			Write(data);

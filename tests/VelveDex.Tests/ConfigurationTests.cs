@@ -4,7 +4,7 @@ using Xunit;
 namespace VelveDex.Tests
 {
 	/// <summary>
-	/// The start-up job: the settings written in App.config come back through the section handlers.
+	/// Start-up: the settings written in App.config come back through the section handlers.
 	/// </summary>
 	public class ConfigurationTests
 	{

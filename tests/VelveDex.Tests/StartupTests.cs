@@ -9,7 +9,7 @@ using RFConfig = VelveDex.RF.DataAccessLayer.Config;
 namespace VelveDex.Tests
 {
 	/// <summary>
-	/// The start-up job: each Config reads the settings and connects to the user and the system database.
+	/// Start-up: each Config reads the settings and connects to the user and the system database.
 	/// </summary>
 	[Collection("Database")]
 	public class StartupTests
