@@ -146,11 +146,11 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 		public static DataSet ExecuteDataset(IDbConnection connection, IDbCommand command)
 		{			
 			if (connection == null) throw new ArgumentNullException("connection");
-			Boolean x = false;
+			bool mustCloseConnection = false;
 			switch (Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					PrepareCommand((SqlCommand)command, (SqlConnection)connection, (IDbTransaction)null, out x);
+					PrepareCommand((SqlCommand)command, (SqlConnection)connection, null, out mustCloseConnection);
 					// Execute the command & return the dataset
 					using (SqlDataAdapter da = new SqlDataAdapter((SqlCommand)command))
 					{
@@ -159,31 +159,31 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 						// Clearing the parameters lets the caller attach the same parameter
 						// objects to another command.
 						command.Parameters.Clear();
-						if(x)connection.Close();
+						if(mustCloseConnection)connection.Close();
 						return ds; 
 					}
 				
 				case dbProviderType.dbOleDb:
-					PrepareCommand((OleDbCommand)command, connection, (IDbTransaction)null, out x);
+					PrepareCommand((OleDbCommand)command, connection, null, out mustCloseConnection);
 					// Execute the command & return the dataset
 					using (OleDbDataAdapter da = new OleDbDataAdapter((OleDbCommand)command))
 					{
 						System.Data.DataSet ds = new System.Data.DataSet();
 						da.Fill(ds);
 						command.Parameters.Clear();
-						if(x)connection.Close();
+						if(mustCloseConnection)connection.Close();
 						return ds; 
 					}
 				
 				case dbProviderType.dbOdbc:
-					PrepareCommand((OdbcCommand)command, connection, (IDbTransaction)null, out x);
+					PrepareCommand((OdbcCommand)command, connection, null, out mustCloseConnection);
 					// Execute the command & return the dataset
 					using (OdbcDataAdapter da = new OdbcDataAdapter((OdbcCommand)command))
 					{
 						System.Data.DataSet ds = new System.Data.DataSet();
 						da.Fill(ds);
 						command.Parameters.Clear();
-						if(x)connection.Close();
+						if(mustCloseConnection)connection.Close();
 						return ds; 
 					}
 				default:
@@ -213,7 +213,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
             
 				case dbProviderType.dbSql:
 					cmd = new System.Data.SqlClient.SqlCommand();
-					PrepareCommand((System.Data.SqlClient.SqlCommand)cmd, connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+					PrepareCommand((System.Data.SqlClient.SqlCommand)cmd, connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					// Create the DataAdapter & DataSet
 					using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter((System.Data.SqlClient.SqlCommand)cmd)) 
 					{
@@ -225,7 +225,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
                 
 				case dbProviderType.dbOleDb:
 					cmd = new System.Data.OleDb.OleDbCommand();
-					PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+					PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					// Create the DataAdapter & DataSet
 					using (System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter((System.Data.OleDb.OleDbCommand)cmd)) 
 					{
@@ -236,7 +236,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
                 
 				case dbProviderType.dbOdbc:
 					cmd = new System.Data.Odbc.OdbcCommand();
-					PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+					PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					// Create the DataAdapter & DataSet
 					using (System.Data.Odbc.OdbcDataAdapter da = new System.Data.Odbc.OdbcDataAdapter((System.Data.Odbc.OdbcCommand)cmd)) 
 					{
@@ -272,7 +272,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 				case dbProviderType.dbSql:
 					cmd = new SqlCommand();
 					PrepareCommand((System.Data.SqlClient.SqlCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
                 
 					// Returns the number of rows affected as reported by the provider.
 					retValue = ((System.Data.SqlClient.SqlCommand)cmd).ExecuteNonQuery();
@@ -280,14 +280,14 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 				case dbProviderType.dbOleDb:
 					cmd = new OleDbCommand();
 					PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
                 
 					retValue = ((System.Data.OleDb.OleDbCommand)cmd).ExecuteNonQuery();
 					break;
 				case dbProviderType.dbOdbc:
 					cmd = new OdbcCommand();
 					PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
                 
 					retValue = ((System.Data.Odbc.OdbcCommand)cmd).ExecuteNonQuery();
 					break;
@@ -375,7 +375,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 		public static IDataReader ExecuteReader(IDbConnection connection, CommandType commandType, string commandText, params IDbDataParameter [] commandParameters) 
 		{     
 			// Pass through the call to the private overload using a null transaction value and an externally owned connection
-			return ExecuteReader(connection, (IDbTransaction)null, commandType, commandText, commandParameters, DAOConnectionOwnership.External);
+			return ExecuteReader(connection, null, commandType, commandText, commandParameters, DAOConnectionOwnership.External);
 		}
 
 		/// <summary>
@@ -483,19 +483,19 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 				case dbProviderType.dbSql:
 					cmd = new SqlCommand();
 					PrepareCommand((System.Data.SqlClient.SqlCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					retValue = ((System.Data.SqlClient.SqlCommand)cmd).ExecuteScalar();
 					break;
 				case dbProviderType.dbOleDb:
 					cmd = new OleDbCommand();
 					PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					retValue = ((System.Data.OleDb.OleDbCommand)cmd).ExecuteScalar();
 					break;
 				case dbProviderType.dbOdbc:
 					cmd = new OdbcCommand();
 					PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, 
-						connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+						connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 					retValue = ((System.Data.Odbc.OdbcCommand)cmd).ExecuteScalar();
 					break;
 				default:
@@ -533,18 +533,18 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 					case dbProviderType.dbSql:
 						cmd = new SqlCommand();
 						PrepareCommand((System.Data.SqlClient.SqlCommand)cmd, 
-							connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+							connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 						retValue = ((System.Data.SqlClient.SqlCommand)cmd).ExecuteXmlReader();
 						break;
 					case dbProviderType.dbOleDb:
 						cmd = new OleDbCommand();
 						PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, 
-							connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+							connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 						break;
 					case dbProviderType.dbOdbc:
 						cmd = new OdbcCommand();
 						PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, 
-							connection, (IDbTransaction)null, commandType, commandText, commandParameters, out mustCloseConnection);
+							connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
 						break;
 					default:
 						throw new System.Exception("Invalid command type");
