@@ -301,17 +301,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@State_ID", State_ID)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@State_ID", State_ID)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@State_ID", State_ID)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@State_ID", State_ID)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", State_ID)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", State_ID)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -415,17 +415,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", Title_ID)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", Title_ID)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", Title_ID)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", Title_ID)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -523,17 +523,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@Title_ID_Match", Title_ID_Match), new System.Data.SqlClient.SqlParameter("@State_ID_Match", State_ID_Match)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@Title_ID_Match", Title_ID_Match), new System.Data.SqlClient.SqlParameter("@State_ID_Match", State_ID_Match)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@Title_ID_Match", Title_ID_Match), new System.Data.OleDb.OleDbParameter("@State_ID_Match", State_ID_Match)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@Title_ID_Match", Title_ID_Match), new System.Data.OleDb.OleDbParameter("@State_ID_Match", State_ID_Match)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID_Match), new System.Data.Odbc.OdbcParameter("@?", State_ID_Match)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID_Match), new System.Data.Odbc.OdbcParameter("@?", State_ID_Match)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -633,17 +633,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@Title_ID_Match", Title_ID_Match)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@Title_ID_Match", Title_ID_Match)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@Title_ID_Match", Title_ID_Match)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@Title_ID_Match", Title_ID_Match)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID_Match)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", Title_ID_Match)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -739,17 +739,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@State_ID_Match", State_ID_Match)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@State_ID_Match", State_ID_Match)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@State_ID_Match", State_ID_Match)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@State_ID_Match", State_ID_Match)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", State_ID_Match)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", State_ID_Match)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -1067,77 +1067,77 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				case dbProviderType.dbSql:
 					// Title_ID and State_ID are assigned directly below. The other columns pass
 					// through DBNullConvert so that null values are stored as database NULL.
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@State_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MaxLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@MaxPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ShortTermPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@RefinancePercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ConcurrentPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la100", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la200", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la300", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la400", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la500", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la600", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la700", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la800", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la900", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la1mil", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@Stamp", SqlDbType.DateTime, 0)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					spParms[0].Value = row.Title_ID;
-					spParms[1].Value = row.State_ID;
-					spParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					spParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					spParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					spParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					spParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					spParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					spParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					spParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					spParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					spParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					spParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					spParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					spParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					spParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					spParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					spParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					spParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					spParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@State_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MaxLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@MaxPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ShortTermPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@RefinancePercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ConcurrentPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la100", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la200", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la300", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la400", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la500", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la600", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la700", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la800", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la900", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la1mil", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@Stamp", SqlDbType.DateTime, 0)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					sqlParms[0].Value = row.Title_ID;
+					sqlParms[1].Value = row.State_ID;
+					sqlParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					sqlParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					sqlParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					sqlParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					sqlParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					sqlParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					sqlParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					sqlParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					sqlParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					sqlParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					sqlParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					sqlParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					sqlParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					sqlParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					sqlParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					sqlParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					sqlParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					sqlParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@State_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MaxLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@MaxPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ShortTermPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@RefinancePercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ConcurrentPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la100", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la200", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la300", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la400", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la500", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la600", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la700", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la800", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la900", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la1mil", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@Stamp", System.Data.OleDb.OleDbType.Date)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					opParms[0].Value = row.Title_ID;
-					opParms[1].Value = row.State_ID;
-					opParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					opParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					opParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					opParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					opParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					opParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					opParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					opParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					opParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					opParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					opParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					opParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					opParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					opParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					opParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					opParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					opParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					opParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@State_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MaxLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@MaxPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ShortTermPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@RefinancePercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ConcurrentPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la100", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la200", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la300", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la400", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la500", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la600", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la700", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la800", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la900", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la1mil", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@Stamp", System.Data.OleDb.OleDbType.Date)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					oleDbParms[0].Value = row.Title_ID;
+					oleDbParms[1].Value = row.State_ID;
+					oleDbParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					oleDbParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					oleDbParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					oleDbParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					oleDbParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					oleDbParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					oleDbParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					oleDbParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					oleDbParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					oleDbParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					oleDbParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					oleDbParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					oleDbParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					oleDbParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					oleDbParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					oleDbParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					oleDbParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					oleDbParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.DateTime)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					ozParms[0].Value = row.Title_ID;
-					ozParms[1].Value = row.State_ID;
-					ozParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					ozParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					ozParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					ozParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					ozParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					ozParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					ozParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					ozParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					ozParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					ozParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					ozParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					ozParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					ozParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					ozParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					ozParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					ozParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					ozParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					ozParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@?", System.Data.Odbc.OdbcType.DateTime)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					odbcParms[0].Value = row.Title_ID;
+					odbcParms[1].Value = row.State_ID;
+					odbcParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					odbcParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					odbcParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					odbcParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					odbcParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					odbcParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					odbcParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					odbcParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					odbcParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					odbcParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					odbcParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					odbcParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					odbcParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					odbcParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					odbcParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					odbcParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					odbcParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					odbcParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -1147,85 +1147,85 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@State_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MaxLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@MaxPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ShortTermPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@RefinancePercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ConcurrentPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la100", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la200", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la300", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la400", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la500", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la600", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la700", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la800", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la900", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la1mil", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@Stamp", SqlDbType.DateTime, 0),new System.Data.SqlClient.SqlParameter("@ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@OrigStamp", SqlDbType.DateTime, 0)};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					spParms[0].Value = row.Title_ID;
-					spParms[1].Value = row.State_ID;
-					spParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					spParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					spParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					spParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					spParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					spParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					spParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					spParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					spParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					spParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					spParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					spParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					spParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					spParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					spParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					spParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					spParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					spParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					spParms[20].Value = row.ID;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@Title_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@State_ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MaxLA", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@MinPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@MaxPrem", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ShortTermPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@RefinancePercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@ConcurrentPercent", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la100", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la200", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la300", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la400", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la500", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la600", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la700", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la800", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la900", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@la1mil", SqlDbType.Real, 0),new System.Data.SqlClient.SqlParameter("@Stamp", SqlDbType.DateTime, 0),new System.Data.SqlClient.SqlParameter("@ID", SqlDbType.Int, 0),new System.Data.SqlClient.SqlParameter("@OrigStamp", SqlDbType.DateTime, 0)};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					sqlParms[0].Value = row.Title_ID;
+					sqlParms[1].Value = row.State_ID;
+					sqlParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					sqlParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					sqlParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					sqlParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					sqlParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					sqlParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					sqlParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					sqlParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					sqlParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					sqlParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					sqlParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					sqlParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					sqlParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					sqlParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					sqlParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					sqlParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					sqlParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					sqlParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					sqlParms[20].Value = row.ID;
 					// At build time @OrigStamp takes the same row Stamp as index 19. Only index 19
 					// is replaced by Update, so this one keeps the value the row was loaded with.
-					spParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return spParms;
+					sqlParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@State_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MaxLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@MaxPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ShortTermPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@RefinancePercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ConcurrentPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la100", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la200", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la300", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la400", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la500", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la600", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la700", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la800", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la900", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la1mil", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@Stamp", System.Data.OleDb.OleDbType.Date),new System.Data.OleDb.OleDbParameter("@ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@OrigStamp", System.Data.OleDb.OleDbType.Date)};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					opParms[0].Value = row.Title_ID;
-					opParms[1].Value = row.State_ID;
-					opParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					opParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					opParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					opParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					opParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					opParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					opParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					opParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					opParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					opParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					opParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					opParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					opParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					opParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					opParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					opParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					opParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					opParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					opParms[20].Value = row.ID;
-					opParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@Title_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@State_ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MaxLA", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@MinPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@MaxPrem", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ShortTermPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@RefinancePercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@ConcurrentPercent", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la100", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la200", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la300", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la400", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la500", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la600", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la700", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la800", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la900", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@la1mil", System.Data.OleDb.OleDbType.Single),new System.Data.OleDb.OleDbParameter("@Stamp", System.Data.OleDb.OleDbType.Date),new System.Data.OleDb.OleDbParameter("@ID", System.Data.OleDb.OleDbType.Integer),new System.Data.OleDb.OleDbParameter("@OrigStamp", System.Data.OleDb.OleDbType.Date)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					oleDbParms[0].Value = row.Title_ID;
+					oleDbParms[1].Value = row.State_ID;
+					oleDbParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					oleDbParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					oleDbParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					oleDbParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					oleDbParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					oleDbParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					oleDbParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					oleDbParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					oleDbParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					oleDbParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					oleDbParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					oleDbParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					oleDbParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					oleDbParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					oleDbParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					oleDbParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					oleDbParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					oleDbParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					oleDbParms[20].Value = row.ID;
+					oleDbParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@Title_ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@State_ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MinLA", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MaxLA", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MinPrem", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@MaxPrem", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@ShortTermPercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@RefinancePercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@ConcurrentPercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la100", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la200", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la300", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la400", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la500", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la600", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la700", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la800", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la900", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la1mil", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@Stamp", System.Data.Odbc.OdbcType.DateTime),new System.Data.Odbc.OdbcParameter("@ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@OrigStamp", System.Data.Odbc.OdbcType.DateTime)};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					ozParms[0].Value = row.Title_ID;
-					ozParms[1].Value = row.State_ID;
-					ozParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
-					ozParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
-					ozParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
-					ozParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
-					ozParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
-					ozParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
-					ozParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
-					ozParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
-					ozParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
-					ozParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
-					ozParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
-					ozParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
-					ozParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
-					ozParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
-					ozParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
-					ozParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
-					ozParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
-					ozParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					ozParms[20].Value = row.ID;
-					ozParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@Title_ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@State_ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MinLA", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MaxLA", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@MinPrem", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@MaxPrem", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@ShortTermPercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@RefinancePercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@ConcurrentPercent", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la100", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la200", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la300", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la400", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la500", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la600", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la700", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la800", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la900", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@la1mil", System.Data.Odbc.OdbcType.Real),new System.Data.Odbc.OdbcParameter("@Stamp", System.Data.Odbc.OdbcType.DateTime),new System.Data.Odbc.OdbcParameter("@ID", System.Data.Odbc.OdbcType.Int),new System.Data.Odbc.OdbcParameter("@OrigStamp", System.Data.Odbc.OdbcType.DateTime)};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					odbcParms[0].Value = row.Title_ID;
+					odbcParms[1].Value = row.State_ID;
+					odbcParms[2].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinLA);
+					odbcParms[3].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxLA);
+					odbcParms[4].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MinPrem);
+					odbcParms[5].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.MaxPrem);
+					odbcParms[6].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ShortTermPercent);
+					odbcParms[7].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.RefinancePercent);
+					odbcParms[8].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.ConcurrentPercent);
+					odbcParms[9].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la100);
+					odbcParms[10].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la200);
+					odbcParms[11].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la300);
+					odbcParms[12].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la400);
+					odbcParms[13].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la500);
+					odbcParms[14].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la600);
+					odbcParms[15].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la700);
+					odbcParms[16].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la800);
+					odbcParms[17].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la900);
+					odbcParms[18].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.la1mil);
+					odbcParms[19].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					odbcParms[20].Value = row.ID;
+					odbcParms[21].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
@@ -1239,17 +1239,17 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			switch(Config.Provider)
 			{
 				case dbProviderType.dbSql:
-					IDbDataParameter[] spParms = {new System.Data.SqlClient.SqlParameter("@ID", row.ID), new System.Data.SqlClient.SqlParameter("@Stamp", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
-					if (spParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return spParms;
+					IDbDataParameter[] sqlParms = {new System.Data.SqlClient.SqlParameter("@ID", row.ID), new System.Data.SqlClient.SqlParameter("@Stamp", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
+					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] opParms = {new System.Data.OleDb.OleDbParameter("@ID", row.ID), new System.Data.OleDb.OleDbParameter("@Stamp", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
-					if (opParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return opParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@ID", row.ID), new System.Data.OleDb.OleDbParameter("@Stamp", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
-					IDbDataParameter[] ozParms = {new System.Data.Odbc.OdbcParameter("@?", row.ID), new System.Data.Odbc.OdbcParameter("@?", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
-					if (ozParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return ozParms;
+					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", row.ID), new System.Data.Odbc.OdbcParameter("@?", NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp))};
+					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return odbcParms;
 				default:
 					throw new Exception("Invalid provider type");
 			}
