@@ -9,23 +9,22 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 	{
 		/// <summary>
 		/// For each relation whose parent is parentTableName and whose parent key column is
-		/// foreignKeyName, every child row whose foreign key (the relation's child column) equals
+		/// parentKeyColumnName, every child row whose foreign key (the relation's child column) equals
 		/// tempFKID gets newFKID, for example -1 becomes 42. Deleted child rows and child rows
 		/// without a key are skipped. int.Parse throws on a non-numeric key.
 		/// </summary>
-		public static void UpdateChildTableForeignKeys(System.Data.DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
+		public static void UpdateChildTableForeignKeys(System.Data.DataSet data, string parentTableName, string parentKeyColumnName, int tempFKID, int newFKID)
 		{
-			foreach(DataRelation dr in data.Relations)
+			foreach(DataRelation relation in data.Relations)
 			{
-				if(dr.ParentTable.TableName == parentTableName && dr.ParentColumns[0].ColumnName == foreignKeyName)
+				if(relation.ParentTable.TableName == parentTableName && relation.ParentColumns[0].ColumnName == parentKeyColumnName)
 				{
-					DataColumn childColumn = dr.ChildColumns[0];
-					DataRowCollection drs = dr.ChildTable.Rows;
-					foreach(DataRow dtrRow in drs)
+					DataColumn childColumn = relation.ChildColumns[0];
+					foreach(DataRow childRow in relation.ChildTable.Rows)
 					{
-						if(dtrRow.RowState != DataRowState.Deleted && !dtrRow.IsNull(childColumn) && int.Parse(dtrRow[childColumn].ToString()) == tempFKID)
+						if(childRow.RowState != DataRowState.Deleted && !childRow.IsNull(childColumn) && int.Parse(childRow[childColumn].ToString()) == tempFKID)
 						{
-							dtrRow[childColumn] = newFKID;
+							childRow[childColumn] = newFKID;
 						}
 					}
 				}

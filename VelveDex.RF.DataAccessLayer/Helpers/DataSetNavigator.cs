@@ -9,28 +9,28 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
     {
         /// <summary>
         /// Replaces a temporary parent key with the real one in every child table related to the
-        /// named parent through its key column foreignKeyName: the relation's child column holds
+        /// named parent through its key column parentKeyColumnName: the relation's child column holds
         /// the foreign key, e.g. tempFKID -1 becomes newFKID 42.
         /// </summary>
-        public static void UpdateChildTableForeignKeys(DataSet data, string parentTableName, string foreignKeyName, int tempFKID, int newFKID)
+        public static void UpdateChildTableForeignKeys(DataSet data, string parentTableName, string parentKeyColumnName, int tempFKID, int newFKID)
         {
-            foreach (DataRelation dr in data.Relations)
+            foreach (DataRelation relation in data.Relations)
             {
-                if (dr.ParentTable.TableName == parentTableName && dr.ParentColumns[0].ColumnName == foreignKeyName)
+                if (relation.ParentTable.TableName == parentTableName && relation.ParentColumns[0].ColumnName == parentKeyColumnName)
                 {
-                    DataColumn childColumn = dr.ChildColumns[0];
-                    foreach (DataRow drChild in dr.ChildTable.Rows)
+                    DataColumn childColumn = relation.ChildColumns[0];
+                    foreach (DataRow childRow in relation.ChildTable.Rows)
                     {
-                        if (drChild.RowState == DataRowState.Deleted || drChild.IsNull(childColumn))
+                        if (childRow.RowState == DataRowState.Deleted || childRow.IsNull(childColumn))
                         {
                             continue;
                         }
 
                         // The child value is parsed as an int, so a non-numeric value
                         // throws FormatException.
-                        if (drChild.RowState != DataRowState.Deleted && int.Parse(drChild[childColumn].ToString()) == tempFKID)
+                        if (childRow.RowState != DataRowState.Deleted && int.Parse(childRow[childColumn].ToString()) == tempFKID)
                         {
-                            drChild[childColumn] = newFKID;
+                            childRow[childColumn] = newFKID;
                         }
                     }
                 }
