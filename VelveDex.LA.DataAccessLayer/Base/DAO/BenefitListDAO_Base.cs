@@ -31,7 +31,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{			
 			BenefitListTable Inserts;
 			BenefitListTable Updates;
-			BenefitListTable NoChanges;
+			BenefitListTable unchanged;
 
 			BenefitListTable updatedBenefitList = (BenefitListTable)updates.Tables["BenefitList"];
 			// The ID column is made writable so that Insert can overwrite each added row's ID with
@@ -47,9 +47,9 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			Updates = Update(updates, tx);
 
 			if (RetainUnchangedRows)
-				NoChanges = (BenefitListTable)updates.Tables["BenefitList"].GetChanges(DataRowState.Unchanged);
+				unchanged = (BenefitListTable)updates.Tables["BenefitList"].GetChanges(DataRowState.Unchanged);
 			else
-				NoChanges = null;
+				unchanged = null;
 
 			// The result is a new data set built from the merged copies. The caller's data set is
 			// never returned, and the rows in it keep their pending states.
@@ -63,8 +63,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			if (Updates != null)
 				result.BenefitList.MergeTable(Updates);
 
-			if (NoChanges != null)
-				result.BenefitList.MergeTable(NoChanges);
+			if (unchanged != null)
+				result.BenefitList.MergeTable(unchanged);
 
 			updatedBenefitList.ID.ReadOnly = true;
 

@@ -1646,15 +1646,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 							// Re-reads the stored row through GetByID, which opens a connection of
 							// its own.
-							ContactDataSet currentRow = GetByID(row.ID);
-							ContactTable currentTable = currentRow.Contact;
-							if (currentTable.Rows.Count == 1)
+							ContactDataSet storedDataSet = GetByID(row.ID);
+							ContactTable storedTable = storedDataSet.Contact;
+							if (storedTable.Rows.Count == 1)
 							{
-								ContactRow current = currentTable[0];
+								ContactRow storedRow = storedTable[0];
 								
 								// The stamp comparison only words the message. Both branches leave
 								// the row unsaved.
-								if (row.Stamp < current.Stamp)
+								if (row.Stamp < storedRow.Stamp)
 									row.RowError = "Row has been changed in the database.  Version in data store is Newer.";
 								else
 									row.RowError = "Row has been changed in the database. Version in data store is Older.";
@@ -1662,14 +1662,14 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 								// Compares column by column in the shared column order. Differing
 								// values are compared as text, and each gets a column error
 								// showing the stored value.
-								for (int i=0; i < currentTable.Columns.Count; ++i)
+								for (int i=0; i < storedTable.Columns.Count; ++i)
 								{
-									if (current[i] == System.DBNull.Value && row[i] != System.DBNull.Value)
+									if (storedRow[i] == System.DBNull.Value && row[i] != System.DBNull.Value)
 										row.SetColumnError(i, "Value in data store is Null, yours isn't Null.");
-									else if (row[i] == System.DBNull.Value && current[i] != System.DBNull.Value)
+									else if (row[i] == System.DBNull.Value && storedRow[i] != System.DBNull.Value)
 										row.SetColumnError(i, "Value in data store isn't Null, yours is Null.");
-									else if (row[i].ToString() != current[i].ToString())
-										row.SetColumnError(i, "Value in data store is [" + current[i] + "]");
+									else if (row[i].ToString() != storedRow[i].ToString())
+										row.SetColumnError(i, "Value in data store is [" + storedRow[i] + "]");
 								}
 							}
 							else

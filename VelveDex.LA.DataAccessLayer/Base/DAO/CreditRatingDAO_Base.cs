@@ -40,11 +40,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			CreditRatingTable updated_CreditRating;
 			CreditRatingTable unchanged_CreditRating;
 
-			CreditRatingTable changes = (CreditRatingTable)updates.Tables["CreditRating"];
+			CreditRatingTable table = (CreditRatingTable)updates.Tables["CreditRating"];
 			// The column is made writable on the source table before any GetChanges call, because
 			// the copies take on this setting and Insert must write the generated key into row.ID.
 			// It is set back to read-only further down only when no exception escapes.
-			changes.ID.ReadOnly = false;
+			table.ID.ReadOnly = false;
 			// Delete all rows that are marked for deletion.
             Delete(updates, tx);
 			// Insert all rows that are marked for insertion, bubble foreign key values.
@@ -66,18 +66,18 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			// The result is a fresh dataset built from the copies returned by Insert and Update.
 			// Those copies hold the generated keys, while the caller's own rows are left in their
 			// Added or Modified state.
-			CreditRatingDataSet status = new CreditRatingDataSet();
+			CreditRatingDataSet result = new CreditRatingDataSet();
 			if(inserted_CreditRating != null)
-				status.CreditRating.MergeTable(inserted_CreditRating);
+				result.CreditRating.MergeTable(inserted_CreditRating);
 			if(updated_CreditRating != null)
-				status.CreditRating.MergeTable(updated_CreditRating);
+				result.CreditRating.MergeTable(updated_CreditRating);
 			if(unchanged_CreditRating != null)
-				status.CreditRating.MergeTable(unchanged_CreditRating);
-			changes.ID.ReadOnly = true;
+				result.CreditRating.MergeTable(unchanged_CreditRating);
+			table.ID.ReadOnly = true;
 			// Every merged row is marked Unchanged, so the returned dataset holds no pending
 			// changes.
-			status.AcceptChanges();
-			return status;
+			result.AcceptChanges();
+			return result;
 		}
 
         /// <summary>

@@ -54,8 +54,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
             // The ID column is made writable here because Insert assigns the database-generated
             // identity back into each added row; it is set read-only again only after all three
             // writes, so an exception in between leaves it writable.
-            EscrowTable extended = (EscrowTable) updates.Tables["Escrow"];
-            extended.ID.ReadOnly = false;
+            EscrowTable escrowTable = (EscrowTable) updates.Tables["Escrow"];
+            escrowTable.ID.ReadOnly = false;
 
             #region delete
 			// Deletes run first, then inserts, then updates. Each step reads its rows from the
@@ -100,7 +100,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
             if ( unchanged != null )
                 ds.Escrow.MergeTable(unchanged);
 
-            extended.ID.ReadOnly = true;
+            escrowTable.ID.ReadOnly = true;
             
             // Accepting changes leaves every returned row Unchanged, so passing the result
             // straight back to Persist writes nothing.

@@ -133,10 +133,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			try
 			{
-				GfeTypeDataSet deGfeType = new GfeTypeDataSet();
-				((GfeTypeTable) deGfeType.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_GfeType_ByID, PKParameters(ID)).Tables[0]);
-				deGfeType.AcceptChanges();
-				return deGfeType;
+				GfeTypeDataSet ds = new GfeTypeDataSet();
+				((GfeTypeTable) ds.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_GfeType_ByID, PKParameters(ID)).Tables[0]);
+				ds.AcceptChanges();
+				return ds;
 			}
 			catch (Exception e)
 			{
@@ -178,10 +178,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			try
 			{
-				GfeTypeDataSet deGfeType = new GfeTypeDataSet();
-				((GfeTypeTable) deGfeType.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_GfeTypes, (IDbDataParameter[]) null).Tables[0]);
-				deGfeType.AcceptChanges();
-				return deGfeType;
+				GfeTypeDataSet ds = new GfeTypeDataSet();
+				((GfeTypeTable) ds.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_GfeTypes, (IDbDataParameter[]) null).Tables[0]);
+				ds.AcceptChanges();
+				return ds;
 			}
 			catch (Exception e)
 			{

@@ -470,15 +470,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							}
 							
 							// Test for Modified rows
-							LoanWkshtDataSet retryDataset = this.GetByID(row.ID);
-							if(retryDataset.LoanWksht.Rows.Count == 1)
+							LoanWkshtDataSet storedDataSet = this.GetByID(row.ID);
+							if(storedDataSet.LoanWksht.Rows.Count == 1)
 							{
 								// The table is filtered by primary key, so at most one row can
 								// come back.
-								LoanWkshtRow correctRow = retryDataset.LoanWksht[0];
+								LoanWkshtRow storedRow = storedDataSet.LoanWksht[0];
 								
-								// Match stamps against the retry data and note conflict
-									if(row.Stamp < correctRow.Stamp)
+								// Match stamps against the stored data and note conflict
+									if(row.Stamp < storedRow.Stamp)
 										row.RowError = "Row has been changed in the database.  Version in data store is Newer.";
 									else
 										row.RowError = "Row has been changed in the database. Version in data store is Older.";
@@ -486,13 +486,13 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 									// The columns are compared by their string form. Values that
 									// print the same, such as equal numbers, are not flagged, and
 									// a null on either side gets its own message.
-									for(int j =0; j < retryDataset.LoanWksht.Columns.Count; j++){
-										if(correctRow[j] == System.DBNull.Value && row[j] != System.DBNull.Value)
+									for(int j =0; j < storedDataSet.LoanWksht.Columns.Count; j++){
+										if(storedRow[j] == System.DBNull.Value && row[j] != System.DBNull.Value)
 											row.SetColumnError(j,"Value in data store is Null, yours isn't Null.");
-										else if(row[j] == System.DBNull.Value && correctRow[j] != System.DBNull.Value)
+										else if(row[j] == System.DBNull.Value && storedRow[j] != System.DBNull.Value)
 											row.SetColumnError(j,"Value in data store isn't Null, yours is Null.");
-										else if(row[j].ToString() != correctRow[j].ToString())
-											row.SetColumnError(j,"Value in data store is [" + correctRow[j] + "]");
+										else if(row[j].ToString() != storedRow[j].ToString())
+											row.SetColumnError(j,"Value in data store is [" + storedRow[j] + "]");
 									}
 			
 							}

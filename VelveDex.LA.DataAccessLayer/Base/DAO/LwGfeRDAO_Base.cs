@@ -690,11 +690,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						updParams[13].Value = DateTime.Parse(DateTime.Now.ToString());
 						
 						// now execute the update
-						int ra = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, this.Update_LwGfeR, updParams );
-						if (ra > 0) { r.Stamp = (NullableDateTime)(DateTime)updParams[13].Value; }
+						int rowsAffected = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, this.Update_LwGfeR, updParams );
+						if (rowsAffected > 0) { r.Stamp = (NullableDateTime)(DateTime)updParams[13].Value; }
 						
 						// If it was an update then reject the change						
-						if (ra == 0) 
+						if (rowsAffected == 0) 
 						{
 							// if the current row was the one affected 
 							// reject the change since it isn't applied
@@ -706,15 +706,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							// Pull the database version to show they
 							// differences in the row
 							LwGfeRDataSet tempds = this.GetByID(r.ID);
-							LwGfeRTable temp = tempds.LwGfeR;
+							LwGfeRTable storedTable = tempds.LwGfeR;
 							
-							if (temp.Rows.Count == 1) 
+							if (storedTable.Rows.Count == 1) 
 							{
-								LwGfeRRow tr = temp[0];
+								LwGfeRRow storedRow = storedTable[0];
 								
 								// compare time stamps to see if the 
 								// row in the database is newer
-								if (NullableBoolean.op_True(r.Stamp < tr.Stamp)) 
+								if (NullableBoolean.op_True(r.Stamp < storedRow.Stamp)) 
 								{
 									r.RowError = "Row has been changed in the database.  Version in data store is Newer.";
 								} 
@@ -725,21 +725,21 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 								
 								// display column level information on which columns
 								// has different values
-								for (int i = 0; i < temp.Columns.Count; i++) 
+								for (int i = 0; i < storedTable.Columns.Count; i++) 
 								{
-									if (tr[i] == System.DBNull.Value 
+									if (storedRow[i] == System.DBNull.Value 
 										&& r[i] != System.DBNull.Value) 
 									{
 										r.SetColumnError(i,"Value in data store is Null, yours isn't Null.");
 									} 
 									else if (r[i] == System.DBNull.Value 
-										&& tr[i] != System.DBNull.Value) 
+										&& storedRow[i] != System.DBNull.Value) 
 									{
 										r.SetColumnError(i,"Value in data store isn't Null, yours is Null.");
 									} 
-									else if (r[i].ToString() != tr[i].ToString()) 
+									else if (r[i].ToString() != storedRow[i].ToString()) 
 									{
-										r.SetColumnError(i,"Value in data store is [" + tr[i] + "]");
+										r.SetColumnError(i,"Value in data store is [" + storedRow[i] + "]");
 									}
 								}
 							} 

@@ -810,8 +810,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                             if (temptable.Rows.Count == 1)
                             {
                                 //The row, was Updated with an invalid orig stamp, set the error
-                                LwOptionRow newdbvalue = temptable[0];
-                                if (row.Stamp < newdbvalue.Stamp)
+                                LwOptionRow storedRow = temptable[0];
+                                if (row.Stamp < storedRow.Stamp)
                                     row.RowError = "Row has been changed in the database.  Version in data store is Newer.";
                                 else
                                     row.RowError = "Row has been changed in the database. Version in data store is Older.";
@@ -819,12 +819,12 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                                 //Determine which column caused the error  DBNull is taken into consideration
                                 for (int i = 0; i < temptable.Columns.Count; i++)
                                 {
-                                    if (newdbvalue[i] == DBNull.Value && row[i] != DBNull.Value)
+                                    if (storedRow[i] == DBNull.Value && row[i] != DBNull.Value)
                                         row.SetColumnError(i, "Value in data store is Null, yours isn't Null.");
-                                    else if (row[i] == DBNull.Value && newdbvalue[i] != DBNull.Value)
+                                    else if (row[i] == DBNull.Value && storedRow[i] != DBNull.Value)
                                         row.SetColumnError(i, "Value in data store isn't Null, yours is Null.");
-                                    else if (row[i].ToString() != newdbvalue[i].ToString())
-                                        row.SetColumnError(i, "Value in data store is [" + newdbvalue[i] + "]");
+                                    else if (row[i].ToString() != storedRow[i].ToString())
+                                        row.SetColumnError(i, "Value in data store is [" + storedRow[i] + "]");
                                 }
                             }
                             else

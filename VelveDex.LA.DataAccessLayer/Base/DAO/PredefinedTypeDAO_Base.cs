@@ -369,14 +369,14 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// The new key is read back through the same transaction right after its
 						// own insert, so the identity query sees this row's value; moving any
 						// other statement between the two would return the wrong key.
-						int contraintID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
+						int newID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 						// The row gets the database key in place of its temporary one, and
 						// children in the dataset are repointed from oldPK to the new key so their
 						// own inserts carry a valid foreign key.
-						row.ID = contraintID;
+						row.ID = newID;
 
 						//Update all child tables that have FK's pointing to this table
-						DataSetNavigator.UpdateChildTableForeignKeys(ds, "PredefinedType", "ID", oldPK, contraintID);
+						DataSetNavigator.UpdateChildTableForeignKeys(ds, "PredefinedType", "ID", oldPK, newID);
 					}
 					catch(Exception exc)
 					{

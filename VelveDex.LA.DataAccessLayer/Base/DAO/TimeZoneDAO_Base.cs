@@ -98,12 +98,12 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			try
 			{
-				TimeZoneDataSet eds = new TimeZoneDataSet();
+				TimeZoneDataSet ds = new TimeZoneDataSet();
 	      // Only the first result table is merged, so the query is expected to return a single
 	      // result set with zero or one row for the key.
-	      eds.TimeZone.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_TimeZone_ByID, PKParameters(ID)).Tables[0]); 
-				eds.AcceptChanges();
-				return (eds);
+	      ds.TimeZone.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_TimeZone_ByID, PKParameters(ID)).Tables[0]); 
+				ds.AcceptChanges();
+				return (ds);
 			}
 			catch (Exception e) 
 			{
@@ -145,10 +145,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			try
 			{
-				TimeZoneDataSet eds = new TimeZoneDataSet();
-	      eds.TimeZone.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_TimeZones, null).Tables[0]); 
-				eds.AcceptChanges();
-				return (eds);
+				TimeZoneDataSet ds = new TimeZoneDataSet();
+	      ds.TimeZone.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_TimeZones, null).Tables[0]); 
+				ds.AcceptChanges();
+				return (ds);
 			}
 			catch (Exception e) 
 			{

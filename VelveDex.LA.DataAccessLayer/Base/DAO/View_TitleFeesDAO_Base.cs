@@ -69,20 +69,20 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
     
 		public virtual View_TitleFeesDataSet GetBlankWithLookupData()
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
-				StateDAO StateDAO = new StateDAO();
+				StateDAO stateDAO = new StateDAO();
 				cn.Open();
-				TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetAll(cn).Tables[0]);
+				result.State.MergeTable(stateDAO.GetAll(cn).Tables[0]);
 				
 			}
-			catch(Exception dalex)
+			catch(Exception ex)
 			{
-				throw dalex;
+				throw ex;
 			}
 			finally
 			{
@@ -91,45 +91,45 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			
 			// Accepting changes marks the loaded state rows as unchanged, so a later Persist of
 			// this set sends only the caller's own edits.
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		/// GetByID method 
 		/// <param name="ID"> A ID of required </param>
 		public virtual View_TitleFeesDataSet GetByID(int ID)
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
-				TitleDAO TitleDAO = new TitleDAO();
-				StateDAO StateDAO = new StateDAO();
-				TitleFeeDAO TitleFeeDAO = new TitleFeeDAO();
+				TitleDAO titleDAO = new TitleDAO();
+				StateDAO stateDAO = new StateDAO();
+				TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
 				cn.Open();
 				// If no title has this ID, Title stays empty, no fees load, and the set holds only
 				// the full state list.
-				TheView_TitleFeesDataSet.Title.MergeTable(TitleDAO.GetByID(ID, cn).Tables[0]);
-				foreach (TitleRow TitleRow in TheView_TitleFeesDataSet.Title.Rows)
+				result.Title.MergeTable(titleDAO.GetByID(ID, cn).Tables[0]);
+				foreach (TitleRow titleRow in result.Title.Rows)
 				{
 					// Fees are loaded per title row, so only fees of the loaded titles appear.
-					TheView_TitleFeesDataSet.TitleFee.MergeTable(TitleFeeDAO.GetAllByTitle_ID(TitleRow.ID, cn).Tables[0]);
+					result.TitleFee.MergeTable(titleFeeDAO.GetAllByTitle_ID(titleRow.ID, cn).Tables[0]);
 				}
-				foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+				foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 				{
 					// Each fee's state is loaded by the fee's State_ID, which is cast to int for
 					// the lookup.
-					TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetByID((int)TitleFeeRow.State_ID, cn).Tables[0]);
+					result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
 				}
 				// The full state list is merged in as well, so State holds every state and not
 				// only the ones the fees use.
-				TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetAll(cn).Tables[0]);
+				result.State.MergeTable(stateDAO.GetAll(cn).Tables[0]);
 				
 			}
-			catch(Exception dalex)
+			catch(Exception ex)
 			{
-				throw dalex;
+				throw ex;
 			}
 			finally
 			{
@@ -138,84 +138,84 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			
 			// Loaded rows are marked unchanged here, so persisting this set back writes only later
 			// edits.
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		/// GetAllTitles method 
     
 		public virtual View_TitleFeesDataSet GetAllTitles()
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection();
 			try
 			{
-				TitleDAO TitleDAO = new TitleDAO();
-				StateDAO StateDAO = new StateDAO();
-				TitleFeeDAO TitleFeeDAO = new TitleFeeDAO();
+				TitleDAO titleDAO = new TitleDAO();
+				StateDAO stateDAO = new StateDAO();
+				TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
 				cn.Open();
 				// Every title is loaded, then the fees of each title, then their states, with one
 				// query per title and per fee.
-				TheView_TitleFeesDataSet.Title.MergeTable(TitleDAO.GetAll(cn).Tables[0]);
-				foreach (TitleRow TitleRow in TheView_TitleFeesDataSet.Title.Rows)
+				result.Title.MergeTable(titleDAO.GetAll(cn).Tables[0]);
+				foreach (TitleRow titleRow in result.Title.Rows)
 				{
-					TheView_TitleFeesDataSet.TitleFee.MergeTable(TitleFeeDAO.GetAllByTitle_ID(TitleRow.ID, cn).Tables[0]);
+					result.TitleFee.MergeTable(titleFeeDAO.GetAllByTitle_ID(titleRow.ID, cn).Tables[0]);
 				}
-				foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+				foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 				{
-					TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetByID((int)TitleFeeRow.State_ID, cn).Tables[0]);
+					result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
 				}
-				TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetAll(cn).Tables[0]);
+				result.State.MergeTable(stateDAO.GetAll(cn).Tables[0]);
 				
 			}
-			catch(Exception dalex)
+			catch(Exception ex)
 			{
-				throw dalex;
+				throw ex;
 			}
 			finally
 			{
 				cn.Close();
 			}
 			
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		/// ByTitleAndState_TitleFee method 
 		/// <param name="Title_ID_Match"> A int of required </param>
 		/// <param name="State_ID_Match"> A int of required </param>
 		public virtual View_TitleFeesDataSet ByTitleAndState_TitleFee(int Title_ID_Match, int State_ID_Match)
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{
-					StateDAO StateDAO = new StateDAO();
-					TitleDAO TitleDAO = new TitleDAO();
-					TitleFeeDAO TitleFeeDAO = new TitleFeeDAO();
+					StateDAO stateDAO = new StateDAO();
+					TitleDAO titleDAO = new TitleDAO();
+					TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
 					cn.Open();
 					// The filtered fee query runs without the open connection passed in here,
 					// while the state and title lookups below use it.
-					TheView_TitleFeesDataSet.TitleFee.MergeTable(TitleFeeDAO.ByTitleAndState_TitleFee(Title_ID_Match, State_ID_Match).TitleFee);
+					result.TitleFee.MergeTable(titleFeeDAO.ByTitleAndState_TitleFee(Title_ID_Match, State_ID_Match).TitleFee);
 					// States are loaded for each matching fee. If no fee matches, State and Title
 					// both stay empty.
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetByID((int)TitleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
 					}
 					// Titles are loaded from each fee's Title_ID, so only titles that have a
 					// matching fee appear.
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.Title.MergeTable(TitleDAO.GetByID((int)TitleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
-				catch(Exception dalex)
+				catch(Exception ex)
 				{
-					throw dalex;
+					throw ex;
 				}
 				finally
 				{
@@ -223,88 +223,88 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				}
 			}
 			// Loaded rows are marked unchanged, so persisting this set writes only later edits.
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		
 		/// ByTitle_TitleFee method 
 		/// <param name="Title_ID_Match"> A int of required </param>
 		public virtual View_TitleFeesDataSet ByTitle_TitleFee(int Title_ID_Match)
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{
-					StateDAO StateDAO = new StateDAO();
-					TitleDAO TitleDAO = new TitleDAO();
-					TitleFeeDAO TitleFeeDAO = new TitleFeeDAO();
+					StateDAO stateDAO = new StateDAO();
+					TitleDAO titleDAO = new TitleDAO();
+					TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
 					cn.Open();
 					// Only fees of the given title are loaded, and their titles and states are
 					// looked up from them.
-					TheView_TitleFeesDataSet.TitleFee.MergeTable(TitleFeeDAO.ByTitle_TitleFee(Title_ID_Match).TitleFee);
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					result.TitleFee.MergeTable(titleFeeDAO.ByTitle_TitleFee(Title_ID_Match).TitleFee);
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetByID((int)TitleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
 					}
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.Title.MergeTable(TitleDAO.GetByID((int)TitleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
-				catch(Exception dalex)
+				catch(Exception ex)
 				{
-					throw dalex;
+					throw ex;
 				}
 				finally
 				{
 					cn.Close();
 				}
 			}
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		
 		/// ByState_TitleFee method 
 		/// <param name="State_ID_Match"> A int of required </param>
 		public virtual View_TitleFeesDataSet ByState_TitleFee(int State_ID_Match)
 		{
-			View_TitleFeesDataSet TheView_TitleFeesDataSet = new View_TitleFeesDataSet();
-			TheView_TitleFeesDataSet.EnforceConstraints = false;
+			View_TitleFeesDataSet result = new View_TitleFeesDataSet();
+			result.EnforceConstraints = false;
 			
 			using(IDbConnection cn = VelveDex.LA.DataAccessLayer.Config.GetConnection())
 			{
 				try
 				{
-					StateDAO StateDAO = new StateDAO();
-					TitleDAO TitleDAO = new TitleDAO();
-					TitleFeeDAO TitleFeeDAO = new TitleFeeDAO();
+					StateDAO stateDAO = new StateDAO();
+					TitleDAO titleDAO = new TitleDAO();
+					TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
 					cn.Open();
 					// Only fees in the given state are loaded. Titles come from those fees, so
 					// titles with no fee in that state are left out.
-					TheView_TitleFeesDataSet.TitleFee.MergeTable(TitleFeeDAO.ByState_TitleFee(State_ID_Match).TitleFee);
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					result.TitleFee.MergeTable(titleFeeDAO.ByState_TitleFee(State_ID_Match).TitleFee);
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.State.MergeTable(StateDAO.GetByID((int)TitleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
 					}
-					foreach (TitleFeeRow TitleFeeRow in TheView_TitleFeesDataSet.TitleFee.Rows)
+					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						TheView_TitleFeesDataSet.Title.MergeTable(TitleDAO.GetByID((int)TitleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
-				catch(Exception dalex)
+				catch(Exception ex)
 				{
-					throw dalex;
+					throw ex;
 				}
 				finally
 				{
 					cn.Close();
 				}
 			}
-			TheView_TitleFeesDataSet.AcceptChanges();
-			return TheView_TitleFeesDataSet;
+			result.AcceptChanges();
+			return result;
 		}
 		
 		/// Dispose method 

@@ -31,10 +31,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		public virtual VelveDex.LA.Common.DataSets.ZipCodeDataSet Persist(System.Data.DataSet updates, IDbTransaction tx, bool RetainUnchangedRows)
 		{
 			VelveDex.LA.Common.DataSets.Tables.ZipCodeTable insertedRows, updatedRows, retainedRows;
-			VelveDex.LA.Common.DataSets.Tables.ZipCodeTable touched = (VelveDex.LA.Common.DataSets.Tables.ZipCodeTable) updates.Tables["ZipCode"];
+			VelveDex.LA.Common.DataSets.Tables.ZipCodeTable zipCodeTable = (VelveDex.LA.Common.DataSets.Tables.ZipCodeTable) updates.Tables["ZipCode"];
 			// Insert writes the new identity back into row.ID on a GetChanges copy. That copy
 			// inherits the column schema, so ID must be writable before Insert runs.
-			touched.ID.ReadOnly = false;
+			zipCodeTable.ID.ReadOnly = false;
 
 			// delete rows first to minimize the likelihood of exceeding transactionlog
 			Delete( updates, tx);
@@ -59,7 +59,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			if ( retainedRows != null) insertedSet.ZipCode.MergeTable( retainedRows);
  
 			// Puts back the read-only ID column once every new key has been assigned.
-			touched.ID.ReadOnly = true;
+			zipCodeTable.ID.ReadOnly = true;
 
 			// Marks every returned row unchanged, so the result can be used as a fresh baseline.
 			insertedSet.AcceptChanges();

@@ -34,11 +34,11 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 		public virtual FilesDataSet Persist(DataSet updates, IDbTransaction tx, bool RetainUnchangedRows)
 		{
 			// Make sure ID readonly/identity property isn't set.
-			FilesTable _filestable_ = (FilesTable) updates.Tables["Files"];
+			FilesTable filesTable = (FilesTable) updates.Tables["Files"];
 			// The identity column is made writable for the duration of the save, so that Insert
 			// can copy each database-generated key back into its row. It is set read-only again
 			// once the results have been merged.
-			_filestable_.ID.ReadOnly = false;
+			filesTable.ID.ReadOnly = false;
 
 			// Do all of our deletes first.
 			this.Delete(updates, tx);
@@ -71,7 +71,7 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO {
 			}
 
 			// Make sure ID readonly/identity property is set again.
-			_filestable_.ID.ReadOnly = true;
+			filesTable.ID.ReadOnly = true;
 
 			// Every row in the result is marked Unchanged, so the returned data set carries no
 			// pending changes back to the caller.
