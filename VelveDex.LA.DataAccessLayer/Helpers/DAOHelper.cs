@@ -349,7 +349,7 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 		/// </summary>
 		public static IDataReader ExecuteReader(IDbTransaction transaction, CommandType commandType, string commandText)
 		{
-			return ExecuteReader(transaction, commandType, commandText, (IDbDataParameter[])null);
+			return ExecuteReader(transaction, commandType, commandText, null);
 		}
 		/// <summary>
 		/// The transaction's connection is passed as externally owned, so the reader does not close

@@ -1009,7 +1009,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			parameters[0].Value = row.QuickApp_ID;
             parameters[1].Value = row.BenefitType_ID;
             // ID goes last because it fills the WHERE placeholder.
-            parameters[2].Value = (int) row.ID;
+            parameters[2].Value = row.ID;
 			
             return parameters;
 		}

@@ -160,7 +160,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
                 DocumentListDataSet results = new DocumentListDataSet();
-                results.DocumentList.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_DocumentLists, (IDbDataParameter[])null).Tables[0]);
+                results.DocumentList.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_DocumentLists, null).Tables[0]);
                 results.AcceptChanges();
                 return results;
 			}
@@ -191,7 +191,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
             try
             {
                 // Convert.ToInt32 accepts whatever numeric type the provider returns for COUNT(*).
-                return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_DocumentLists_Count, (IDbDataParameter[])null));
+                return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_DocumentLists_Count, null));
             }
             catch (Exception e)
             {
@@ -253,7 +253,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                         // Config.GetIdentityColumn supplies the command text that reads the
                         // identity just generated. It runs on the same transaction so that it sees
                         // this insert. The cast assumes the scalar comes back as an int.
-                        newID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text,Config.GetIdentityColumn(), (IDbDataParameter[])null);
+                        newID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text,Config.GetIdentityColumn(), null);
                         r.ID = newID;
                         // Child rows in ds that still hold the old key are moved to the new key.
                         // Example: a new row held ID -1 and the database assigned 57. Children

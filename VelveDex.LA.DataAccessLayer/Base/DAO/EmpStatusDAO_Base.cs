@@ -327,7 +327,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					{
 						// The temporary key the DataSet gave the new row, needed below to find
 						// child rows that point at it.
-						oldIdentity = (int) row.ID;
+						oldIdentity = row.ID;
 						// Build arguments
 						DAOHelper.ExecuteNonQuery(tx,
 							CommandType.Text,

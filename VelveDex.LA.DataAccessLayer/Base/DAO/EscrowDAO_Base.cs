@@ -231,7 +231,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
         {
             try {
 				EscrowDataSet ds = new EscrowDataSet();
-				ds.Escrow.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_Escrows, (IDbDataParameter[])null).Tables[0]);
+				ds.Escrow.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_Escrows, null).Tables[0]);
 				ds.AcceptChanges();
 				return ds;
 
@@ -258,7 +258,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                 // Convert.ToInt32 raises OverflowException if COUNT(*) ever returns a value above
                 // Int32.MaxValue.
                 int result = Convert.ToInt32(
-					DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_Escrows_Count, (IDbDataParameter[])null));
+					DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_Escrows_Count, null));
 
                 return result;
             }
@@ -319,7 +319,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					        DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Insert_Escrow, InsertParameters(dataRow));
 					        
                             // Get any newly assigned identities
-                            dataRow.ID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null );
+                            dataRow.ID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null );
 
                             // propagate the new values to any child tables in the data set
 							DataSetNavigator.UpdateChildTableForeignKeys( ds, "Escrow", "ID", pk, dataRow.ID );

@@ -254,7 +254,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				//Initialize
 				EscrowFeeDataSet ds = new EscrowFeeDataSet();
 				//Pulling in Rows
-				ds.EscrowFee.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_EscrowFees, (IDbDataParameter[])null).Tables[0]);
+				ds.EscrowFee.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_EscrowFees, null).Tables[0]);
 
 				//AcceptChanges
 				ds.AcceptChanges();
@@ -288,7 +288,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
 				//Return
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_EscrowFees_Count, (IDbDataParameter[])null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_EscrowFees_Count, null));
 			}
 			catch(Exception ex)
 			{
@@ -1131,7 +1131,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Insert_EscrowFee, InsertParameters(dr));
 						
 						//Retrieve current ID for table column
-						NewID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null);
+						NewID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 
 						// This write needs ID to be writable, which Persist arranges before
 						// calling Insert.

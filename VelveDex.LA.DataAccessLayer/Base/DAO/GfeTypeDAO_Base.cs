@@ -179,7 +179,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
 				GfeTypeDataSet ds = new GfeTypeDataSet();
-				((GfeTypeTable) ds.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_GfeTypes, (IDbDataParameter[]) null).Tables[0]);
+				((GfeTypeTable) ds.GfeType).MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_GfeTypes, null).Tables[0]);
 				ds.AcceptChanges();
 				return ds;
 			}
@@ -204,7 +204,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				// Convert.ToInt32 handles the count whether the provider returns it as int or as
 				// another numeric type.
-				int cnt = Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_GfeTypes_Count, (IDbDataParameter[]) null));
+				int cnt = Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_GfeTypes_Count, null));
 				return cnt;
 			}
 			catch (Exception e)
@@ -259,7 +259,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// The new key is read straight after the insert on the same transaction,
 						// so nothing else may run between these two commands. The cast to int
 						// throws if the identity query returns another numeric type or null.
-						int NewID = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[]) null);
+						int NewID = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 						drGfeType.ID = NewID;
 						// Child rows still point at the temporary key the row had in memory. Here
 						// they are moved to the database key, for example from -1 to 57, before

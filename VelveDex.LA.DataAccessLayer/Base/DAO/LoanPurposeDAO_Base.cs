@@ -177,7 +177,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
 				LoanPurposeDataSet ds = new LoanPurposeDataSet();
-				ds.LoanPurpose.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_LoanPurposes, (IDbDataParameter[])null).Tables[0]);
+				ds.LoanPurpose.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_LoanPurposes, null).Tables[0]);
 
 				ds.AcceptChanges();
 				return ds;
@@ -203,7 +203,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				// COUNT(*) may come back as a different number type depending on the provider.
 				// Convert.ToInt32 makes it an int for all of them.
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_LoanPurposes_Count, (IDbDataParameter[])null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_LoanPurposes_Count, null));
 			}
 			catch(Exception ex)
 			{
@@ -263,7 +263,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						// This reads the identity value that the database made for the insert just
 						// before it. The query must run on the same transaction and connection so
 						// that it returns this row's key.
-						int new_key = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null);
+						int new_key = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 						row.ID = new_key;
 
 						// This rewrites foreign keys in related tables of the same DataSet from

@@ -164,7 +164,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
 				PaymentMethodDataSet ds = new PaymentMethodDataSet();
-				ds.PaymentMethod.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_PaymentMethods, (IDbDataParameter[])null).Tables[0]);
+				ds.PaymentMethod.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_PaymentMethods, null).Tables[0]);
 				ds.AcceptChanges();
 				return ds;
 			}
@@ -185,7 +185,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				// Convert.ToInt32 accepts whichever numeric type the provider returns for
 				// COUNT(*).
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_PaymentMethods_Count, (IDbDataParameter[])null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_PaymentMethods_Count, null));
 			}
 			catch (Exception ex) { throw ex; }
 		}
@@ -234,7 +234,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Insert_PaymentMethod, InsertParameters(row));
 						// The identity query runs on the same transaction and connection, so it
 						// returns the key of the insert just made. For example, -1 becomes 42.
-						int pID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null);
+						int pID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 						row.ID = pID;
 						// Child tables in the same DataSet are moved from the old key to the new
 						// one, for example from -1 to 42, before those children are saved.

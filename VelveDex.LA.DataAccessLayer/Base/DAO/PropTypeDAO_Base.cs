@@ -230,7 +230,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				PropTypeDataSet ds = new PropTypeDataSet();
 				ds.PropType.MergeTable( DAOHelper.ExecuteDataset( conn, CommandType.Text, Get_All_PropTypes,
-					(IDbDataParameter[])null)
+					null)
 					.Tables[0]);
 				// Same as in GetByID: the loaded rows become Unchanged so they are not seen as
 				// inserts.
@@ -267,7 +267,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				// The provider's scalar type for COUNT(*) can vary, and Convert.ToInt32 accepts
 				// any numeric type it gives back.
 				return Convert.ToInt32( DAOHelper.ExecuteScalar( conn, CommandType.Text, Get_All_PropTypes_Count,
-					(IDbDataParameter[])null));
+					null));
 			}
 			catch (Exception ex)
 			{
@@ -332,7 +332,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							InsertParameters(row));
 
 						// update the identity column value
-						newID = (int) DAOHelper.ExecuteScalar( tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null );
+						newID = (int) DAOHelper.ExecuteScalar( tx, CommandType.Text, Config.GetIdentityColumn(), null );
 
 						// This needs the ID column to be writable, which Persist arranges
 						// beforehand. A direct caller of Insert must do the same.

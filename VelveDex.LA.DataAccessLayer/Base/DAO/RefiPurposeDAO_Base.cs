@@ -224,7 +224,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
           DAOHelper.ExecuteDataset(conn,
             CommandType.Text,
             this.Get_All_RefiPurposes,
-            (IDbDataParameter[])null
+            null
           ).Tables[0]
         );
         results.AcceptChanges();
@@ -264,7 +264,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
             conn,
             CommandType.Text,
             this.Get_All_RefiPurposes_Count,
-            (IDbDataParameter[])null
+            null
           )
         );
         
@@ -326,7 +326,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
             // identity query must stay next to the insert and before any other statement on this
             // transaction. The result is cast straight to int, which assumes the identity column
             // is an int.
-            int parentKey = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null );
+            int parentKey = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null );
           
             // This write only works because Persist cleared ReadOnly on the ID column before
             // Insert took its copy of the table. Calling Insert directly while ID is read-only

@@ -201,7 +201,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
                 VelveDex.LA.Common.DataSets.SynchronizeCalyxDataSet ds = new VelveDex.LA.Common.DataSets.SynchronizeCalyxDataSet();
-				ds.SynchronizeCalyx.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, this.Get_All_SynchronizeCalyxs, (IDbDataParameter[]) null).Tables[0]);
+				ds.SynchronizeCalyx.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, this.Get_All_SynchronizeCalyxs, null).Tables[0]);
 				ds.AcceptChanges();
 				return ds;
         
@@ -228,7 +228,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				// COUNT(*) comes back as a boxed provider type. Convert.ToInt32 turns it into an
 				// int whatever that type is.
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, this.Get_All_SynchronizeCalyxs_Count, (IDbDataParameter[]) null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, this.Get_All_SynchronizeCalyxs_Count, null));
 			}
 			catch (Exception ex)
 			{

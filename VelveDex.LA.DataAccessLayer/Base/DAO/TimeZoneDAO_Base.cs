@@ -224,7 +224,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// Reads the key the row holds before the insert, which may be a temporary
 					// value set in the dataset; child rows still point at this value until they
 					// are remapped below.
-					int oldID = (int)(row.ID); // grab the auto number before adding the Field value to the database
+					int oldID = row.ID; // grab the auto number before adding the Field value to the database
 
 					// fire the insert command
 					DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Insert_TimeZone, InsertParameters(row));

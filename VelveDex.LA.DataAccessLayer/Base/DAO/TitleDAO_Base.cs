@@ -182,7 +182,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					conn,
 					CommandType.Text,
 					Get_All_Titles,
-					(IDbDataParameter[])null).Tables[0]
+					null).Tables[0]
 					);
 				ds_rtn.AcceptChanges();
 				return ds_rtn;
@@ -207,7 +207,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 		   try{
 				// COUNT(*) comes back as an object, so it is converted to int.
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_Titles_Count, (IDbDataParameter[])null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_Titles_Count, null));
 		   }catch(Exception ex){
 			  throw(ex);
 		   }
@@ -267,7 +267,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 							);
 
 						// get new ID
-						newID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[])null);
+						newID = (int)DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 
 						// update change table with new ID
 						row.ID = newID;

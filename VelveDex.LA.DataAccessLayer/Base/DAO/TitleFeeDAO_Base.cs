@@ -192,7 +192,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			try
 			{
 				TitleFeeDataSet ds = new TitleFeeDataSet();
-				ds.TitleFee.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_TitleFees, (IDbDataParameter[]) null).Tables[0]);
+				ds.TitleFee.MergeTable(DAOHelper.ExecuteDataset(conn, CommandType.Text, Get_All_TitleFees, null).Tables[0]);
 				ds.AcceptChanges();
 				return ds;
 			}
@@ -219,7 +219,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		{
 			try
 			{
-				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_TitleFees_Count, (IDbDataParameter[]) null));
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_TitleFees_Count, null));
 			}
 			catch(Exception ex)
 			{
@@ -821,7 +821,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 						DAOHelper.ExecuteNonQuery(tx, CommandType.Text,Insert_TitleFee, InsertParameters(row));
 
 						//Get new Identity
-						newIdentity = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), (IDbDataParameter[]) null);
+						newIdentity = (int) DAOHelper.ExecuteScalar(tx, CommandType.Text, Config.GetIdentityColumn(), null);
 						
 						//Update in-memory DataTable primary key with value found in the database.
 						row.ID = newIdentity;

@@ -118,9 +118,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				}
 				foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 				{
-					// Each fee's state is loaded by the fee's State_ID, which is cast to int for
-					// the lookup.
-					result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
+					// Each fee's state is loaded by the fee's State_ID.
+					result.State.MergeTable(stateDAO.GetByID(titleFeeRow.State_ID, cn).Tables[0]);
 				}
 				// The full state list is merged in as well, so State holds every state and not
 				// only the ones the fees use.
@@ -164,7 +163,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				}
 				foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 				{
-					result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
+					result.State.MergeTable(stateDAO.GetByID(titleFeeRow.State_ID, cn).Tables[0]);
 				}
 				result.State.MergeTable(stateDAO.GetAll(cn).Tables[0]);
 				
@@ -204,13 +203,13 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					// both stay empty.
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID(titleFeeRow.State_ID, cn).Tables[0]);
 					}
 					// Titles are loaded from each fee's Title_ID, so only titles that have a
 					// matching fee appear.
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID(titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
 				catch(Exception ex)
@@ -247,11 +246,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					result.TitleFee.MergeTable(titleFeeDAO.ByTitle_TitleFee(Title_ID_Match).TitleFee);
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID(titleFeeRow.State_ID, cn).Tables[0]);
 					}
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID(titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
 				catch(Exception ex)
@@ -287,11 +286,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					result.TitleFee.MergeTable(titleFeeDAO.ByState_TitleFee(State_ID_Match).TitleFee);
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.State.MergeTable(stateDAO.GetByID((int)titleFeeRow.State_ID, cn).Tables[0]);
+						result.State.MergeTable(stateDAO.GetByID(titleFeeRow.State_ID, cn).Tables[0]);
 					}
 					foreach (TitleFeeRow titleFeeRow in result.TitleFee.Rows)
 					{
-						result.Title.MergeTable(titleDAO.GetByID((int)titleFeeRow.Title_ID, cn).Tables[0]);
+						result.Title.MergeTable(titleDAO.GetByID(titleFeeRow.Title_ID, cn).Tables[0]);
 					}
 				}
 				catch(Exception ex)
