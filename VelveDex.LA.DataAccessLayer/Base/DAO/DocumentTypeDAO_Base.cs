@@ -71,18 +71,15 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				{ 
 					case dbProviderType.dbSql: 
 						{
-							string myResult = @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (@DocumentType )";
-							return myResult;
+							return @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (@DocumentType )";
 						}
 					case dbProviderType.dbOleDb: 
 						{
-							string myResult = @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (@DocumentType )";
-							return myResult;
+							return @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (@DocumentType )";
 						}
 					case dbProviderType.dbOdbc: 
 						{
-							string myResult = @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (? )";
-							return myResult;
+							return @"INSERT INTO [DocumentType] ([DocumentType]) VALUES (? )";
 						}
 					default: 
 						throw new Exception("Invalid command type: Insert_DocumentType");

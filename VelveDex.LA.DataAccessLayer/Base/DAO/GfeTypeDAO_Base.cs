@@ -204,8 +204,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			{
 				// Convert.ToInt32 handles the count whether the provider returns it as int or as
 				// another numeric type.
-				int cnt = Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_GfeTypes_Count, null));
-				return cnt;
+				return Convert.ToInt32(DAOHelper.ExecuteScalar(conn, CommandType.Text, Get_All_GfeTypes_Count, null));
 			}
 			catch (Exception e)
 			{

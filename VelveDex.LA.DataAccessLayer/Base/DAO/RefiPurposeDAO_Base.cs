@@ -259,7 +259,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
       try {
         // Convert.ToInt32 turns the provider's scalar type into an int. COUNT(*) always returns a
         // row, so an empty table gives 0.
-        int _recCount = Convert.ToInt32(
+        return Convert.ToInt32(
           DAOHelper.ExecuteScalar(
             conn,
             CommandType.Text,
@@ -267,8 +267,6 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
             null
           )
         );
-        
-        return _recCount;
       }
       catch (Exception e) {
         throw e;
