@@ -191,7 +191,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		#endregion
 
-		#region GetAll(IDbConnetion conn) Method
+		#region GetAll(IDbConnection conn) Method
 		//Select Method
 		public virtual CCScenarioItemDataSet GetAll(IDbConnection conn)
 		{
@@ -221,7 +221,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		#endregion
 		
-		#region GetAll_Count(IDbConnetion conn) Method
+		#region GetAll_Count(IDbConnection conn) Method
 		//Select Method
 		public virtual int GetAll_Count(IDbConnection conn)
 		{		
@@ -296,7 +296,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		#endregion
 
-		#region GetAllByCCScenario_ID_Count(int CCScenario_ID, IDbConnetion conn) Method
+		#region GetAllByCCScenario_ID_Count(int CCScenario_ID, IDbConnection conn) Method
 		//Count Method
 	
 		public virtual int GetAllByCCScenario_ID_Count(int CCScenario_ID, IDbConnection conn)
@@ -460,7 +460,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		#endregion
 
-		#region GetAllByGfeType_ID_Count(int GfeType_ID, IDbConnetion conn) Method
+		#region GetAllByGfeType_ID_Count(int GfeType_ID, IDbConnection conn) Method
 		//Count Method
 	
 		public virtual int GetAllByGfeType_ID_Count(int GfeType_ID, IDbConnection conn)

@@ -74,7 +74,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
         }
 
         /// <summary>
-        /// Encapsulates the entire persistance algorithm for Typed DataSets (eLib):
+        /// Encapsulates the entire persistance algorithm for Typed DataSets:
         ///	   1) Open transaction
         ///	   2) Build command objects for requested operation
         ///	   3) Execute command batch in correct order

@@ -371,7 +371,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
         }
         #endregion
 
-        #region IDbDataPrameter arrays
+        #region IDbDataParameter arrays
         
         /// <summary>
         /// Builds the single key parameter for the provider in Config.Provider. Under ODBC the name

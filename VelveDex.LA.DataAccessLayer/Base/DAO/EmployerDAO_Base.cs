@@ -530,7 +530,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		/// also modifies the underlying ID and inserts 
 		/// corresponding foreign key information if necessary.
 		/// </summary>
-		/// <param name="ds">an typset that contains new rows to insert </param>
+		/// <param name="ds">a typed DataSet that contains new rows to insert </param>
 		/// <param name="tx">a active transaction to perform updates with</param>
 		/// <returns>a table of newly inserted results (with identities corrected to be returned)</returns>
 		public virtual EmployerTable Insert(DataSet ds, IDbTransaction tx)
@@ -582,7 +582,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		/// This method performs the underlying update statement on the passed
 		/// in typed data table.  
 		/// </summary>
-		/// <param name="ds">an typset that contains updated rows</param> 
+		/// <param name="ds">a typed DataSet that contains updated rows</param> 
 		/// <param name="tx">a active transaction to perform updates with</param>
 		/// <returns>table of updated results</returns>
 		public virtual EmployerTable Update(DataSet ds, IDbTransaction tx)
@@ -683,7 +683,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		/// This method performs the underlying deletes on the passed
 		/// in typed data table.  
 		/// </summary>
-		/// <param name="ds">an typset that contains rows to delete</param>
+		/// <param name="ds">a typed DataSet that contains rows to delete</param>
 		/// <param name="tx">a active transaction to perform updates with</param>
 		public virtual void Delete(DataSet ds, IDbTransaction tx)
 		{

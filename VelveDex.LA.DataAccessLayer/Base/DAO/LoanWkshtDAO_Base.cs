@@ -28,11 +28,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 	{
 		// ====================================================================
 		// Persist Methods 
-		// Contains CRUD for DataSetDb
+		// Contains CRUD for the LoanWksht table
 		// ====================================================================
 		#region Persist Methods
 		// ====================================================================
-		// DataSetDb::Persist  [Tx]
+		// Persist for LoanWkshtDataSet  [Tx]
 		// ====================================================================
 		public virtual LoanWkshtDataSet  Persist(DataSet updates, IDbTransaction tx, bool RetainUnchangedRows)
 		{
@@ -87,7 +87,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 
 		// ====================================================================
-		// DataSetDb::Persist 
+		// Persist for LoanWkshtDataSet 
 		// ====================================================================
 		public virtual LoanWkshtDataSet  Persist(DataSet updates, bool RetainUnchangedRows)
 		{
@@ -162,7 +162,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 		
 		// ====================================================================
-		// DataSetDb::CommandText for GetByID
+		// LoanWksht table: CommandText for GetByID
 		// ====================================================================
 		private string Get_LoanWksht_ByID
 		{
@@ -238,7 +238,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 		}
 
 		// ====================================================================
-		// DataSetDb::CommandText for GetAll
+		// LoanWksht table: CommandText for GetAll
 		// ====================================================================
 		private string Get_All_LoanWkshts
 		{
@@ -247,7 +247,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			}
 		}
 		// ====================================================================
-		// DataSetDb::CommandText for GetAll_Count
+		// LoanWksht table: CommandText for GetAll_Count
 		// ====================================================================
 		private string Get_All_LoanWkshts_Count
 		{
@@ -308,7 +308,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			}
 		}
 		// ====================================================================
-		// DataSetDb FK Parameter Collection for GetAllByContact_ID
+		// LoanWksht table: FK Parameter Collection for GetAllByContact_ID
 		// ====================================================================
 		private IDbDataParameter[] FKParameters_Contact_ID(System.Int32  Contact_ID)
 		{
@@ -344,7 +344,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				return dbParams;
 		}
 		// ====================================================================
-		// DataSetDb::CommandText for GetAllByContact_ID
+		// LoanWksht table: CommandText for GetAllByContact_ID
 		// ====================================================================
 		private string Get_LoanWkshts_ByFK_Contact_ID
 		{
@@ -364,7 +364,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 			}
 		}
 		// ====================================================================
-		// DataSetDb::CommandText for GetAllByContact_ID_Count
+		// LoanWksht table: CommandText for GetAllByContact_ID_Count
 		// ====================================================================
 		private string Get_LoanWkshts_ByFK_Contact_ID_Count
 		{

@@ -298,7 +298,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
 
     #region Insert, Update, Delete methods
 
-    /// <underReview>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</underReview>
+    /// <remarks>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</remarks>
     public virtual RefiPurposeTable Insert(DataSet ds, IDbTransaction tx) {  
       // Get the DataTable with the modified rows.
       RefiPurposeTable table = (RefiPurposeTable)ds.Tables["RefiPurpose"].GetChanges(DataRowState.Added);
@@ -350,7 +350,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
     } // end of Insert fn
 
 
-    /// <underReview>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</underReview>
+    /// <remarks>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</remarks>
     public virtual RefiPurposeTable Update(DataSet ds, IDbTransaction tx) {
       // Get the datatable with updated rows
       RefiPurposeTable table = (RefiPurposeTable)ds.Tables["RefiPurpose"].GetChanges(DataRowState.Modified);
@@ -375,7 +375,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
     } // end of update fn
 
 
-    /// <underReview>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</underReview>
+    /// <remarks>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</remarks>
     public virtual void Delete(DataSet ds, IDbTransaction tx) {
       // Check if there's any modifications...
       RefiPurposeTable table = (RefiPurposeTable)ds.Tables["RefiPurpose"].GetChanges( DataRowState.Deleted );
@@ -396,7 +396,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
     } // end of delete fn
 
 
-    /// <underReview>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</underReview>
+    /// <remarks>Do not alter this method, copy into a (non _Base) sub class if it needs changes.</remarks>
     public virtual void DeleteByID(
       int ID
     ) {

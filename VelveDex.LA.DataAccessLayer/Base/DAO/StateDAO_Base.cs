@@ -962,7 +962,7 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 
 		#endregion
 
-		#region IDisposible Members
+		#region IDisposable Members
 		/// <summary>
 		/// There is nothing to release, because connections are opened and closed inside each
 		/// method.
