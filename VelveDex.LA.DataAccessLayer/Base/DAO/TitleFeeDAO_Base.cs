@@ -1022,9 +1022,9 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
 					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] oleParms = {new System.Data.OleDb.OleDbParameter("@ID", ID)};
-					if (oleParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return oleParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@ID", ID)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
 					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", ID)};
 					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
@@ -1045,9 +1045,9 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 					if (sqlParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
 					return sqlParms;
 				case dbProviderType.dbOleDb:
-					IDbDataParameter[] oleParms = {new System.Data.OleDb.OleDbParameter("@ID", row.ID)};
-					if (oleParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
-					return oleParms;
+					IDbDataParameter[] oleDbParms = {new System.Data.OleDb.OleDbParameter("@ID", row.ID)};
+					if (oleDbParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
+					return oleDbParms;
 				case dbProviderType.dbOdbc:
 					IDbDataParameter[] odbcParms = {new System.Data.Odbc.OdbcParameter("@?", row.ID)};
 					if (odbcParms == null) throw new Exception("Failed to get IDbBDataParameter object [IDbDataParameter]");
