@@ -28,7 +28,7 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 
                         // The child value is parsed as an int, so a non-numeric value
                         // throws FormatException.
-                        if (childRow.RowState != DataRowState.Deleted && int.Parse(childRow[childColumn].ToString()) == tempFKID)
+                        if (int.Parse(childRow[childColumn].ToString()) == tempFKID)
                         {
                             childRow[childColumn] = newFKID;
                         }
