@@ -342,7 +342,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 }
                 else
                 {
-                    row.Stamp = (NullableTypes.NullableDateTime)(dr["Stamp"] is System.DateTime ? (System.DateTime)dr["Stamp"] : System.DateTime.Parse(dr["Stamp"].ToString()));
+                    row.Stamp = (NullableTypes.NullableDateTime)(System.Convert.ToDateTime(dr["Stamp"]));
                 }
 
                 // Row and column error text is copied, so validation messages from the source
