@@ -792,10 +792,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                         IDbDataParameter[] parms = UpdateParameters(row);
                         //We've passed in the original stamp in the Parameters, now
                         //we need to set the row's stamp to the current time
-                        row.Stamp = DateTime.Parse(DateTime.Now.ToString());
-                        parms[28].Value = NullableTypes.HelperFunctions.DBNullConvert.From(row.Stamp);
+                        parms[28].Value = DateTime.Parse(DateTime.Now.ToString());
 
                         int rows = DAOHelper.ExecuteNonQuery(tx, CommandType.Text, Update_LwOption, parms);
+                        if (rows != 0)
+                            row.Stamp = (DateTime)parms[28].Value;
                         if (rows == 0)
                         {
 							// Determine whether the record was deleted, or updated by someone else.
