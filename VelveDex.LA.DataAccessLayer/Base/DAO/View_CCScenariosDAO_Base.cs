@@ -39,10 +39,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                 CCScenarioItemDAO oCCScenarioItemDAO = new CCScenarioItemDAO();
 
                 // Every delete runs before any insert or update, so removed rows leave the
-                // database before new or changed rows are written under the same transaction.
+                // database before new or changed rows are written under the same transaction. Items
+                // go first, as they refer to their scenario and GFE type.
+                oCCScenarioItemDAO.Delete(updates, tx);
                 oCCScenarioDAO.Delete(updates, tx);
                 oGfeTypeDAO.Delete(updates, tx);
-                oCCScenarioItemDAO.Delete(updates, tx);
 
                 // Each save uses the same transaction, so a failure in any of the three tables
                 // undoes the deletes above as well.

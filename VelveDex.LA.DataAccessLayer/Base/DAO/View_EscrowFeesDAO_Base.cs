@@ -39,10 +39,11 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
                 EscrowFeeDAO oEscrowFeeDAO = new EscrowFeeDAO();
 
                 // Every delete runs before any insert or update, so removed rows are gone before
-                // new or changed rows are written in the same transaction.
+                // new or changed rows are written in the same transaction. Fees go first, as they
+                // refer to their escrow and state.
+                oEscrowFeeDAO.Delete(updates, tx);
                 oEscrowDAO.Delete(updates, tx);
                 oStateDAO.Delete(updates, tx);
-                oEscrowFeeDAO.Delete(updates, tx);
 
                 // All three saves share one transaction, so a failure in any table also undoes the
                 // deletes above.

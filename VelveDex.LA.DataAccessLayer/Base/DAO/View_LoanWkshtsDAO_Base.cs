@@ -44,20 +44,20 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				AssetDAO assetDAO = new AssetDAO();
 				BenefitListDAO benefitListDAO = new BenefitListDAO();
 				EmployerDAO employerDAO = new EmployerDAO();
-				// Persists all deletes
-				contactDAO.Delete( updates, tx );
-				documentListDAO.Delete( updates, tx );
-				gfeTypeDAO.Delete( updates, tx );
-				liabilityDAO.Delete( updates, tx );
-				quickAppDAO.Delete( updates, tx );
-				loanWkshtDAO.Delete( updates, tx );
-				lwGfeDAO.Delete( updates, tx );
-				lwGfeRDAO.Delete( updates, tx );
-				preApprovalDAO.Delete( updates, tx );
-				lwOptionDAO.Delete( updates, tx );
-				assetDAO.Delete( updates, tx );
-				benefitListDAO.Delete( updates, tx );
+				// Persists all deletes, child rows before the rows they refer to
 				employerDAO.Delete( updates, tx );
+				benefitListDAO.Delete( updates, tx );
+				assetDAO.Delete( updates, tx );
+				documentListDAO.Delete( updates, tx );
+				lwOptionDAO.Delete( updates, tx );
+				preApprovalDAO.Delete( updates, tx );
+				lwGfeRDAO.Delete( updates, tx );
+				lwGfeDAO.Delete( updates, tx );
+				loanWkshtDAO.Delete( updates, tx );
+				quickAppDAO.Delete( updates, tx );
+				liabilityDAO.Delete( updates, tx );
+				gfeTypeDAO.Delete( updates, tx );
+				contactDAO.Delete( updates, tx );
 
 				// Persists all inserts/updates
 				contactDAO.Persist( updates, tx );

@@ -11,8 +11,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
   /// </summary>
   public class View_SyncCalyxDAO_Base : MarshalByRefObject, IDisposable {
     /// <summary>
-    /// Same commit and rollback rules as the lookup save. PredefinedType rows are deleted and
-    /// persisted before SynchronizeCalyx rows.
+    /// Same commit and rollback rules as the lookup save. SynchronizeCalyx rows are deleted before
+    /// their PredefinedType rows, and persisted after them.
     /// </summary>
     public virtual View_SyncCalyxDataSet Persist(View_SyncCalyxDataSet updates, IDbTransaction tx) {
       updates.EnforceConstraints = false;
@@ -22,8 +22,8 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO {
         PredefinedTypeDAO tPredefinedTypeDAO = new PredefinedTypeDAO();
         SynchronizeCalyxDAO tSynchronizeCalyxDAO = new SynchronizeCalyxDAO();
         // All deletes run before any update or insert.
-        tPredefinedTypeDAO.Delete(updates, tx);
         tSynchronizeCalyxDAO.Delete(updates, tx);
+        tPredefinedTypeDAO.Delete(updates, tx);
         // execute the recursive updates and inserts
         tPredefinedTypeDAO.Persist(updates, tx);
         tPredefinedTypeDAO = null;

@@ -26,10 +26,10 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				TitleFeeDAO titleFeeDAO = new TitleFeeDAO();
         
 				// All three deletes run before any persist, so removed rows are gone before new or
-				// changed rows are written.
+				// changed rows are written. Fees go first, as they refer to their title and state.
+				titleFeeDAO.Delete(updates, tx);
 				titleDAO.Delete(updates, tx);
 				stateDAO.Delete(updates, tx);
-				titleFeeDAO.Delete(updates, tx);
         
 				titleDAO.Persist(updates, tx);
 				titleDAO = null;

@@ -44,13 +44,13 @@ namespace VelveDex.LA.DataAccessLayer.Base.DAO
 				
 
 				//Child.Delete, if any, should happen here.
-				daoTimeZone.Delete(updates, tx);
-				// Deletes run in this fixed order: TimeZone, State, AreaCode, County, ZipCode.
-				// Each DAO gets the whole dataset and the same transaction.
-				daoState.Delete(updates, tx);
-				daoAreaCode.Delete(updates, tx);
-				daoCounty.Delete(updates, tx);
 				daoZipCode.Delete(updates, tx);
+				// Deletes run in this fixed order: ZipCode, County, AreaCode, State, TimeZone.
+				// Each DAO gets the whole dataset and the same transaction.
+				daoCounty.Delete(updates, tx);
+				daoAreaCode.Delete(updates, tx);
+				daoState.Delete(updates, tx);
+				daoTimeZone.Delete(updates, tx);
 				
 
 				//Parent.InsertUpdate():

@@ -26,9 +26,9 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
 		#region Persist methods
 
         /// <summary>
-        /// Deletes run for both tables before any inserts or updates, and all work shares the
-        /// caller's transaction, which this method commits on success and rolls back on any
-        /// exception.
+        /// Deletes run for both tables before any inserts or updates, sync records before the
+        /// types they refer to, and all work shares the caller's transaction, which this method
+        /// commits on success and rolls back on any exception.
         /// </summary>
         public virtual View_SyncCalyxDataSet Persist(View_SyncCalyxDataSet updates, IDbTransaction tx)
         {
@@ -40,8 +40,8 @@ namespace VelveDex.RF.DataAccessLayer.Base.DAO
 
                 PredefinedTypeDAO c_PredefinedTypeDAO = new PredefinedTypeDAO ();
                 SynchronizeCalyxDAO c_SynchronizeCalyxDAO = new SynchronizeCalyxDAO ();
-                c_PredefinedTypeDAO.Delete(updates,tx);
                 c_SynchronizeCalyxDAO.Delete(updates,tx);
+                c_PredefinedTypeDAO.Delete(updates,tx);
                 // Lookup types are saved before sync records so a new type row exists before a
                 // sync row refers to it.
                 c_PredefinedTypeDAO.Persist(updates, tx);
