@@ -540,12 +540,12 @@ namespace VelveDex.LA.DataAccessLayer.Helpers
 						cmd = new OleDbCommand();
 						PrepareCommand((System.Data.OleDb.OleDbCommand)cmd, 
 							connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
-						break;
+						throw new NotSupportedException("Only the SQL Server provider returns an XmlReader.");
 					case dbProviderType.dbOdbc:
 						cmd = new OdbcCommand();
 						PrepareCommand((System.Data.Odbc.OdbcCommand)cmd, 
 							connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
-						break;
+						throw new NotSupportedException("Only the SQL Server provider returns an XmlReader.");
 					default:
 						throw new System.Exception("Invalid command type");
 				}

@@ -581,7 +581,7 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 
 			//create the command and prepare it for execution
 			IDbCommand cmd;
-			// Only the SQL Server branch produces a reader; OleDb and Odbc leave retval null.
+			// Only the SQL Server branch produces a reader; OleDb and Odbc throw NotSupportedException.
 			XmlReader retval = null;
 
 			// The connection is closed only when an error occurs; on success it stays open while
@@ -598,11 +598,11 @@ namespace VelveDex.RF.DataAccessLayer.Helpers
 					case dbProviderType.dbOleDb:
 						cmd = new OleDbCommand();
                         PrepareCommand((OleDbCommand)cmd, connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
-						break;
+						throw new NotSupportedException("Only the SQL Server provider returns an XmlReader.");
 					case dbProviderType.dbOdbc:
 						cmd = new OdbcCommand();
                         PrepareCommand((OdbcCommand)cmd, connection, null, commandType, commandText, commandParameters, out mustCloseConnection);
-						break;
+						throw new NotSupportedException("Only the SQL Server provider returns an XmlReader.");
 					default:
 						throw new Exception("Invalid command type");
 				}
