@@ -99,6 +99,26 @@ namespace VelveDex.Tests
 		}
 
 		[Fact]
+		public void PickListValuesMergedWithoutAnIDGetANewKeyAndAreSaved()
+		{
+			string tag = Ids.Next().ToString();
+			View_LookUpsDataSet ds = m_br.GetBlankWithLookupData();
+			foreach (DataTable t in PickLists(ds))
+			{
+				DataTable source = new DataTable(t.TableName);
+				foreach (DataColumn c in t.Columns)
+					source.Columns.Add(c.ColumnName, c.DataType);
+				AddValue(source, "M" + tag);
+				t.GetType().GetMethod("MergeTable").Invoke(t, new object[] { source });
+				Assert.True((int)Find(t, "M" + tag)[0]["ID"] < 0, t.TableName);
+			}
+			m_br.Persist(ds);
+
+			foreach (DataTable t in s_getAll.Select(getAll => getAll()))
+				Assert.True((int)Assert.Single(Find(t, "M" + tag))["ID"] > 0, t.TableName);
+		}
+
+		[Fact]
 		public void PickListsMapKeysToValuesWithNewRowsOnScreen()
 		{
 			string tag = Ids.Next().ToString();

@@ -149,7 +149,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 newRow = (AreaCodeRow)this.NewRow();
                 if ((row["ID"] == DBNull.Value))
                 {
-                    newRow["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

@@ -170,7 +170,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         AssetRow nr = ( AssetRow )NewRow();
 
         //Type Safe
-        if( dr[ "ID" ] == System.DBNull.Value ) nr[ "ID" ] = DBNull.Value; else nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
+        if( dr[ "ID" ] != System.DBNull.Value ) nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
         // QuickApp_ID disallows DBNull, so a null here is rejected once the row is added.
         if( dr[ "QuickApp_ID" ] == System.DBNull.Value ) nr[ "QuickApp_ID" ] = DBNull.Value; else nr.QuickApp_ID = ( System.Int32 )int.Parse( dr[ "QuickApp_ID" ].ToString() );
         if( dr[ "Name" ] == System.DBNull.Value ) nr[ "Name" ] = DBNull.Value; else nr.Name = ( NullableString )dr[ "Name" ].ToString();

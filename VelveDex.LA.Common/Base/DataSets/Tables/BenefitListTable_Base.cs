@@ -140,7 +140,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         BenefitListRow nr = ( BenefitListRow )NewRow();
 
         //Type Safe
-        if( dr[ "ID" ] == System.DBNull.Value ) nr[ "ID" ] = DBNull.Value; else nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
+        if( dr[ "ID" ] != System.DBNull.Value ) nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
         if( dr[ "QuickApp_ID" ] == System.DBNull.Value ) nr[ "QuickApp_ID" ] = DBNull.Value; else nr.QuickApp_ID = ( System.Int32 )int.Parse( dr[ "QuickApp_ID" ].ToString() );
         // QuickApp_ID and BenefitType_ID both disallow DBNull, so a null value copied here is
         // rejected once the row is added.

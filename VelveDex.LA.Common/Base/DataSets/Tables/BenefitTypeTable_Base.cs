@@ -125,7 +125,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         BenefitTypeRow nr = ( BenefitTypeRow )NewRow();
 
         //Type Safe
-        if( dr[ "ID" ] == System.DBNull.Value ) nr[ "ID" ] = DBNull.Value; else nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
+        if( dr[ "ID" ] != System.DBNull.Value ) nr.ID = ( System.Int32 )int.Parse( dr[ "ID" ].ToString() );
         // A BenefitType longer than 50 characters throws on assignment.
         if( dr[ "BenefitType" ] == System.DBNull.Value ) nr[ "BenefitType" ] = DBNull.Value; else nr.BenefitType = ( NullableString )dr[ "BenefitType" ].ToString();
         // Row and column errors are carried over unless the row is skipped as a duplicate.

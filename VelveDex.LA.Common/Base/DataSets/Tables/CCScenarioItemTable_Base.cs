@@ -168,7 +168,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 
                 if (row["ID"] == System.DBNull.Value)
                 {
-                    ccscenarioItemRow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

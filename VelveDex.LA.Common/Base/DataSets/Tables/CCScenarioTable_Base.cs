@@ -110,7 +110,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			foreach (System.Data.DataRow row in dt.Rows) {
 				ccscenarioRow = ((global::VelveDex.LA.Common.DataSets.Rows.CCScenarioRow)(this.NewRow()));
 				if (row["ID"] == System.DBNull.Value) {
-					ccscenarioRow["ID"] = System.DBNull.Value;
+					// A null ID keeps the negative key that NewRow drew from the auto-increment column.
 				}
 				else {
 					ccscenarioRow.ID = ((int)(int.Parse(row["ID"].ToString())));

@@ -455,10 +455,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Each row starts detached from this table, so columns can be set one by one
                 // before the row is added.
                 VelveDex.LA.Common.DataSets.Rows.ContactRow row = ((VelveDex.LA.Common.DataSets.Rows.ContactRow)(this.NewRow()));
-                // A DBNull source value is copied as DBNull instead of being parsed. Parsing
-                // DBNull would fail, because its text form is empty.
+                // A DBNull source value other than ID is copied as DBNull instead of being parsed.
+                // Parsing DBNull would fail, because its text form is empty.
                 if (dr["ID"] == System.DBNull.Value) {
-                    row["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Going through the text form lets a source ID of any numeric type be used, as

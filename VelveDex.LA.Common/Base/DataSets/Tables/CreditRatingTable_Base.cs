@@ -133,7 +133,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             foreach (System.Data.DataRow dr in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.CreditRatingRow newRow = ((VelveDex.LA.Common.DataSets.Rows.CreditRatingRow)(this.NewRow()));
                 if ((dr["ID"]==System.DBNull.Value)) {
-                    newRow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Round-trips through text, so any source value whose string form parses as an

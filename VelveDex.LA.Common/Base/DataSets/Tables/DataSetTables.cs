@@ -137,7 +137,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 		public virtual void MergeTable(System.Data.DataTable dt)
 		{
 			// BeginLoadData suspends notifications, index upkeep and constraint checks until
-			// EndLoadData. A duplicate or null key therefore surfaces as an exception from
+			// EndLoadData. A duplicate key therefore surfaces as an exception from
 			// EndLoadData, not from the loop.
 			this.BeginLoadData();
 			try
@@ -150,9 +150,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			{
 				VelveDex.LA.Common.DataSets.Rows.PredefinedTypeRow newRow = ((VelveDex.LA.Common.DataSets.Rows.PredefinedTypeRow)(this.NewRow()));
 
-				if (dr["ID"] == System.DBNull.Value)
-					newRow["ID"] = System.DBNull.Value;
-				else
+				if (dr["ID"] != System.DBNull.Value)
 				    newRow.ID = Int32.Parse(dr["ID"].ToString());
 				if (dr["SystemType"] == System.DBNull.Value)
 					newRow["SystemType"] = System.DBNull.Value;
@@ -469,9 +467,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			{
 				VelveDex.LA.Common.DataSets.Rows.PropTypeRow newRow = ((VelveDex.LA.Common.DataSets.Rows.PropTypeRow)(this.NewRow()));
 
-				if (dr["ID"] == System.DBNull.Value)
-					newRow["ID"] = System.DBNull.Value;
-				else
+				if (dr["ID"] != System.DBNull.Value)
 				    newRow.ID = Int32.Parse(dr["ID"].ToString());
 				if (dr["PropType"] == System.DBNull.Value)
 					newRow["PropType"] = System.DBNull.Value;

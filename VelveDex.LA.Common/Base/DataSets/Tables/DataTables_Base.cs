@@ -159,8 +159,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			VelveDex.LA.Common.DataSets.Rows.SynchronizeCalyxRow dr ;
 			foreach (DataRow _dr in dt.Rows) {						
 				dr = (VelveDex.LA.Common.DataSets.Rows.SynchronizeCalyxRow)this.NewRow();
-				if (_dr["ID"]==DBNull.Value) dr["ID"] = DBNull.Value;
-					else dr.ID = System.Int32.Parse( _dr["ID"].ToString() );
+				if (_dr["ID"]!=DBNull.Value) dr.ID = System.Int32.Parse( _dr["ID"].ToString() );
 				if (_dr["PredefinedType_ID"]==DBNull.Value) dr["PredefinedType_ID"] = DBNull.Value;
 					else dr.PredefinedType_ID = System.Int32.Parse( _dr["PredefinedType_ID"].ToString() );
 				if (_dr["FieldID"]==DBNull.Value) dr["FieldID"] = DBNull.Value;
@@ -402,8 +401,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 			VelveDex.LA.Common.DataSets.Rows.TimeZoneRow dr ;
 			foreach (DataRow _dr in dt.Rows) {						
 				dr = (VelveDex.LA.Common.DataSets.Rows.TimeZoneRow)this.NewRow();
-				if (_dr["ID"]==DBNull.Value) dr["ID"] = DBNull.Value;
-					else dr.ID = System.Int32.Parse( _dr["ID"].ToString() );
+				if (_dr["ID"]!=DBNull.Value) dr.ID = System.Int32.Parse( _dr["ID"].ToString() );
 				// _TableName is used as a column key here. It works only while the table name and
 				// the column name are both "TimeZone".
 				if (_dr[_TableName]==DBNull.Value) dr[_TableName] = DBNull.Value;

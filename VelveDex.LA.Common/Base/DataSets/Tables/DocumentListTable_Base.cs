@@ -106,10 +106,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             try {
             foreach (DataRow r in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.DocumentListRow newrow = ((VelveDex.LA.Common.DataSets.Rows.DocumentListRow)(this.NewRow()));
-                // A DBNull source value is copied as DBNull. Here that can only be a placeholder,
-                // because the target columns reject null.
+                // A DBNull source value other than ID is copied as DBNull. Here that can only be a
+                // placeholder, because the target columns reject null.
                 if (r["ID"] == System.DBNull.Value) {
-                    newrow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Values go through ToString and int.Parse, so any source type with an integer

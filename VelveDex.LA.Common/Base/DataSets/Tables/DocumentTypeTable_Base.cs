@@ -93,7 +93,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             foreach (DataRow r in dt.Rows) {
                 VelveDex.LA.Common.DataSets.Rows.DocumentTypeRow newrow = ((VelveDex.LA.Common.DataSets.Rows.DocumentTypeRow)(this.NewRow()));
                 if (r["ID"] == System.DBNull.Value) {
-                    newrow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // A non-numeric ID string throws FormatException and ends the merge partway

@@ -99,7 +99,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             foreach (DataRow row in dt.Rows) {
                 rowItem = (EmpStatusRow)(this.NewRow());
                 if ((row["ID"] == DBNull.Value)) {
-                    rowItem["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Writing the ReadOnly ID is allowed only because the row is still detached.

@@ -171,10 +171,8 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             EmployerRow rowItem;
             foreach (DataRow row in dt.Rows) {
                 rowItem = (EmployerRow)(this.NewRow());
-                // A DBNull ID is accepted here, but ID disallows nulls. Such a row can only fail
-                // once it is added.
                 if ((row["ID"] == DBNull.Value)) {
-                    rowItem["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // The new row is still detached, and a ReadOnly column can be written only in

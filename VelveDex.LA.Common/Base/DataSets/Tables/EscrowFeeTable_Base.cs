@@ -345,8 +345,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 // Values are copied through ToString and Parse, so the source may hold other
                 // types, but text that does not parse under the current culture throws and stops
                 // the merge partway.
-                if (origRow["ID"] == DBNull.Value) { newRow["ID"] = DBNull.Value; }
-                else { newRow.ID = Int32.Parse(origRow["ID"].ToString()); }
+                if (origRow["ID"] != DBNull.Value) { newRow.ID = Int32.Parse(origRow["ID"].ToString()); }
                 if (origRow["Escrow_ID"] == DBNull.Value) { newRow["Escrow_ID"] = DBNull.Value; }
                 else { newRow.Escrow_ID = Int32.Parse(origRow["Escrow_ID"].ToString()); }
                 if (origRow["State_ID"] == DBNull.Value) { newRow["State_ID"] = DBNull.Value; }

@@ -124,9 +124,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             Rows.EscrowRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (Rows.EscrowRow)this.NewRow();
-                if (dr["ID"]==global::System.DBNull.Value)
-                    row["ID"] = (object)global::System.DBNull.Value;
-                else
+                if (dr["ID"]!=global::System.DBNull.Value)
                     row.ID = int.Parse(dr["ID"].ToString());
                 if (dr["Company"]==global::System.DBNull.Value)
                     row["Company"] = (object)global::System.DBNull.Value;

@@ -122,9 +122,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             Rows.GfeTypeRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (Rows.GfeTypeRow)this.NewRow();
-                if (dr["ID"]==global::System.DBNull.Value)
-                    row["ID"] = (object)global::System.DBNull.Value;
-                else
+                if (dr["ID"]!=global::System.DBNull.Value)
                     row.ID = int.Parse(dr["ID"].ToString());
                 if (dr["GfeType"]==global::System.DBNull.Value)
                     row["GfeType"] = (object)global::System.DBNull.Value;

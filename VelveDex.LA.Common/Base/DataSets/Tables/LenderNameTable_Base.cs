@@ -121,9 +121,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             LenderNameRow row;
             foreach (global::System.Data.DataRow dr in dt.Rows) {
                 row = (LenderNameRow)this.NewRow();
-                if (dr["ID"]==global::System.DBNull.Value)
-                    row["ID"] = (object)global::System.DBNull.Value;
-                else
+                if (dr["ID"]!=global::System.DBNull.Value)
                     row.ID = int.Parse(dr["ID"].ToString());
                 if (dr["LenderName"]==global::System.DBNull.Value)
                     row["LenderName"] = (object)global::System.DBNull.Value;

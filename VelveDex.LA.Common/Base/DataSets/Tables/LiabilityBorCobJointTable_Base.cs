@@ -114,9 +114,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         
             // The source must have ID, LiabilityBorCobJoint and LJ columns, or the indexer throws.
             // A non-numeric ID makes Int32.Parse throw partway through the merge.
-            if (dr[ID.ColumnName] == DBNull.Value)
-                nr[ID.ColumnName] = DBNull.Value;
-            else
+            if (dr[ID.ColumnName] != DBNull.Value)
                 nr.ID = Int32.Parse(dr["ID"].ToString());
             if (dr[LiabilityBorCobJoint.ColumnName] == DBNull.Value)
                 nr[LiabilityBorCobJoint.ColumnName] = DBNull.Value;

@@ -102,9 +102,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
         
             // Needs ID and LiabilityLoanType columns in the source. ID goes through Int32.Parse,
             // so a non-numeric value throws mid-merge.
-            if (dr[ID.ColumnName] == DBNull.Value)
-                nr[ID.ColumnName] = DBNull.Value;
-            else
+            if (dr[ID.ColumnName] != DBNull.Value)
                 nr.ID = Int32.Parse(dr["ID"].ToString());
             if (dr[LiabilityLoanType.ColumnName] == DBNull.Value)
                 nr[LiabilityLoanType.ColumnName] = DBNull.Value;

@@ -376,9 +376,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 			  // writes to the read-only ID and Stamp columns.
 			  VelveDex.LA.Common.DataSets.Rows.LiabilityRow rowLiability = ((VelveDex.LA.Common.DataSets.Rows.LiabilityRow)(this.NewRow()));
 
-				if (thisRow["ID"] == System.DBNull.Value)
-				  rowLiability["ID"] = System.DBNull.Value;
-				else
+				if (thisRow["ID"] != System.DBNull.Value)
 					rowLiability.ID = (int)(int.Parse(thisRow["ID"].ToString()));
 				
 				if (thisRow["Contact_ID"] == System.DBNull.Value)

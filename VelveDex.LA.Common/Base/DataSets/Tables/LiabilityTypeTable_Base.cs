@@ -93,7 +93,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 VelveDex.LA.Common.DataSets.Rows.LiabilityTypeRow dr = (VelveDex.LA.Common.DataSets.Rows.LiabilityTypeRow) this.NewRow();
                 if (row["ID"] == DBNull.Value)
                 {
-                    dr["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

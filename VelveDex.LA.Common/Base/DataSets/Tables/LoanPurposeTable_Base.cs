@@ -89,7 +89,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 VelveDex.LA.Common.DataSets.Rows.LoanPurposeRow dr = (VelveDex.LA.Common.DataSets.Rows.LoanPurposeRow) this.NewRow();
                 if (row["ID"] == DBNull.Value)
                 {
-                    dr["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

@@ -202,7 +202,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 LoanWkshtRow newRow = (LoanWkshtRow)this.NewRow();
 
                 if (dr["ID"] == System.DBNull.Value) {
-                    newRow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Keeps the source key, including negative temporary IDs, so duplicate

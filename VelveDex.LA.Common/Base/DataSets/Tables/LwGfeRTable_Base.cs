@@ -251,7 +251,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             foreach(DataRow row in dt.Rows){
                 myRow = (LwGfeRRow)(this.NewRow());
                 if (row["ID"] == System.DBNull.Value) {
-                    myRow["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else {
                     // Each value is copied by converting it to text and parsing it back into the

@@ -239,7 +239,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
                 // that does not parse throws FormatException partway through the merge.
                 if ((dr["ID"] == System.DBNull.Value))
                 {
-                    row["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

@@ -448,11 +448,11 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
             foreach (DataRow sourceRow in dt.Rows)
             {
                 LwOptionRow rowNew = (LwOptionRow)NewRow();
-                // A DBNull in the source cell stays DBNull here; any other value goes through its
-                // text form.
+                // A DBNull in a source cell other than ID stays DBNull here; any other value goes
+                // through its text form.
                 if (sourceRow["ID"] == DBNull.Value)
                 {
-                    rowNew["ID"] = DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 }
                 else
                 {

@@ -129,7 +129,7 @@ public class OccupancyTypeTable_Base : System.Data.DataTable, IEnumerable {
 	    	// ID goes through ToString and Int32.Parse; text that is not an Int32 throws and stops
 	    	// the merge partway.
 	    	if (row["ID"] != DBNull.Value) 
-	    		localrow.ID = Int32.Parse(row["ID"].ToString()); else localrow["ID"] = DBNull.Value;
+	    		localrow.ID = Int32.Parse(row["ID"].ToString());
 	    	// OccType is copied as text; if it is longer than 50 characters the column's MaxLength
 	    	// rejects it.
 	    	if (row["OccType"] != DBNull.Value) 

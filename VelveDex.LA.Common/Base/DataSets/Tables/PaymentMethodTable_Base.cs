@@ -129,7 +129,7 @@ public class PaymentMethodTable_Base : System.Data.DataTable, IEnumerable {
 	    	// ID goes through ToString and Int32.Parse; a value outside Int32 range or not numeric
 	    	// throws partway through the merge.
 	    	if (row["ID"] != DBNull.Value) 
-	    		localrow.ID = Int32.Parse(row["ID"].ToString()); else localrow["ID"] = DBNull.Value;
+	    		localrow.ID = Int32.Parse(row["ID"].ToString());
 	    	// A source DBNull is copied as is; the non-null rule is checked again at EndLoadData,
 	    	// where it can throw.
 	    	if (row["PaymentMethod"] != DBNull.Value) 

@@ -319,10 +319,10 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
             VelveDex.LA.Common.DataSets.Rows.PreApprovalRow row;
             foreach (DataRow dr in dt.Rows) {
                 row = (VelveDex.LA.Common.DataSets.Rows.PreApprovalRow)(this.NewRow());
-                // DBNull in the source is copied as DBNull rather than parsed, because parsing an
-                // empty string would throw.
+                // DBNull in the source, other than ID, is copied as DBNull rather than parsed, because
+                // parsing an empty string would throw.
                 if ((dr["ID"] == System.DBNull.Value)) {
-                    row["ID"] = System.DBNull.Value;
+                    // A null ID keeps the negative key that NewRow drew from the auto-increment column.
                 } else {
                     // Parsing uses the current culture. A source value that is not a whole number
                     // throws FormatException and stops the merge partway through.

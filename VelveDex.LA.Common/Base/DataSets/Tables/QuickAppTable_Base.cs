@@ -358,7 +358,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
 				// non-null source value is turned into text and parsed back, so a value whose text
 				// form does not parse (for example a bool stored as "1") throws a FormatException
 				// and stops the whole merge.
-				if (dr["ID"] == DBNull.Value) newRow["ID"] = DBNull.Value; else newRow.ID = int.Parse(dr["ID"].ToString());
+				if (dr["ID"] != DBNull.Value) newRow.ID = int.Parse(dr["ID"].ToString());
 				if (dr["Contact_ID"] == DBNull.Value) newRow["Contact_ID"] = DBNull.Value; else newRow.Contact_ID = int.Parse(dr["Contact_ID"].ToString());
 				if (dr["PropType_ID"] == DBNull.Value) newRow["PropType_ID"] = DBNull.Value; else newRow.PropType_ID = int.Parse(dr["PropType_ID"].ToString());
 				if (dr["PurchasePrice"] == DBNull.Value) newRow["PurchasePrice"] = DBNull.Value; else newRow.PurchasePrice = double.Parse(dr["PurchasePrice"].ToString());

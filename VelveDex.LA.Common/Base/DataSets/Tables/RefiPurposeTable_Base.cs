@@ -145,7 +145,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables
 				// ID Property
 				if( dr["ID"] == System.DBNull.Value )
 				{
-					row["ID"] = System.DBNull.Value;
+					// A null ID keeps the negative key that NewRow drew from the auto-increment column.
 				}
 				else
 				{

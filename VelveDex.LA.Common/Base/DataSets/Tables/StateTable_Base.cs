@@ -226,7 +226,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
           foreach(System.Data.DataRow row in dt.Rows) {
             VelveDex.LA.Common.DataSets.Rows.StateRow newRow = ((VelveDex.LA.Common.DataSets.Rows.StateRow)(this.NewRow()));
             if (row["ID"] == System.DBNull.Value) {
-              newRow["ID"] = System.DBNull.Value;
+              // A null ID keeps the negative key that NewRow drew from the auto-increment column.
             }
             else {
               // This copies the source ID rather than generating one. That way AddRow can detect

@@ -311,9 +311,9 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 // Each source value goes through ToString and is parsed again, so the source
                 // columns may be of any type whose text parses as int, float or DateTime under the
                 // current culture. Text that does not parse throws and stops the merge partway
-                // through. DBNull is copied as DBNull, so a null in ID, Title_ID or State_ID is
-                // passed to a column that does not allow nulls.
-                if (dr["ID"] == DBNull.Value) { row["ID"] = DBNull.Value; } else { row.ID = int.Parse(dr["ID"].ToString()); }
+                // through. DBNull is copied as DBNull, so a null in Title_ID or State_ID is passed
+                // to a column that does not allow nulls; a null ID keeps the auto-increment key.
+                if (dr["ID"] != DBNull.Value) { row.ID = int.Parse(dr["ID"].ToString()); }
                 if (dr["Title_ID"] == DBNull.Value) { row["Title_ID"] = DBNull.Value; } else { row.Title_ID = int.Parse(dr["Title_ID"].ToString()); }
                 if (dr["State_ID"] == DBNull.Value) { row["State_ID"] = DBNull.Value; } else { row.State_ID = int.Parse(dr["State_ID"].ToString()); }
                 // The nullable setters take NullableTypes values, so the parsed primitive is cast

@@ -109,8 +109,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 #region Set ID
                 // ID is read-only, but a detached row may still be written. Its value is parsed
                 // from text, so a non-numeric source ID throws FormatException.
-                if (drow["ID"] == DBNull.Value) tRow["ID"] = DBNull.Value;
-                else tRow.ID = Int32.Parse(drow["ID"].ToString());
+                if (drow["ID"] != DBNull.Value) tRow.ID = Int32.Parse(drow["ID"].ToString());
                 #endregion
                 #region Set Company
                 if (drow["Company"] == DBNull.Value) tRow["Company"] = DBNull.Value;

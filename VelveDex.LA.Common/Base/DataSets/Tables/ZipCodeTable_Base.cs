@@ -158,8 +158,7 @@ namespace VelveDex.LA.Common.Base.DataSets.Tables {
                 #region Set ID
                 // Numbers are parsed from ToString() under the current culture. A Latitude such as
                 // 40.5 may fail to parse or scale wrongly where the decimal separator is a comma.
-                if (drow["ID"] == DBNull.Value) tRow["ID"] = DBNull.Value;
-                else tRow.ID = Int32.Parse(drow["ID"].ToString());
+                if (drow["ID"] != DBNull.Value) tRow.ID = Int32.Parse(drow["ID"].ToString());
                 #endregion
                 #region Set State_ID
                 // A null State_ID is copied as null here, though the column forbids it, so a bad

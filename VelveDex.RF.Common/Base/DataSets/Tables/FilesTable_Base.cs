@@ -221,7 +221,7 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 				row = ((VelveDex.RF.Common.DataSets.Rows.FilesRow)(this.NewRow()));
 				// Values go through ToString and Parse so a source of another column type still
 				// merges; unparseable text throws FormatException and stops the merge partway.
-				if (drow["ID"] == System.DBNull.Value) row["ID"] = System.DBNull.Value; else row.ID = int.Parse(drow["ID"].ToString());
+				if (drow["ID"] != System.DBNull.Value) row.ID = int.Parse(drow["ID"].ToString());
 				if (drow["Los_ID"] == System.DBNull.Value) row["Los_ID"] = System.DBNull.Value; else row.Los_ID = int.Parse(drow["Los_ID"].ToString());
 				if (drow["FileName"] == System.DBNull.Value) row["FileName"] = System.DBNull.Value; else row.FileName = drow["FileName"].ToString();
 				if (drow["LastName"] == System.DBNull.Value) row["LastName"] = System.DBNull.Value; else row.LastName = drow["LastName"].ToString();

@@ -137,7 +137,7 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 			{
 				VelveDex.RF.Common.DataSets.Rows.PredefinedTypeRow row;
 				row = ((VelveDex.RF.Common.DataSets.Rows.PredefinedTypeRow)(this.NewRow()));
-				if (drow["ID"] == System.DBNull.Value) row["ID"] = System.DBNull.Value; else row.ID = int.Parse(drow["ID"].ToString());
+				if (drow["ID"] != System.DBNull.Value) row.ID = int.Parse(drow["ID"].ToString());
 				if (drow["SystemType"] == System.DBNull.Value) row["SystemType"] = System.DBNull.Value; else row.SystemType = drow["SystemType"].ToString();
 				if (drow["CSharpType"] == System.DBNull.Value) row["CSharpType"] = System.DBNull.Value; else row.CSharpType = drow["CSharpType"].ToString();
 				if (drow["ByteSize"] == System.DBNull.Value) row["ByteSize"] = System.DBNull.Value; else row.ByteSize = int.Parse(drow["ByteSize"].ToString());

@@ -174,7 +174,7 @@ namespace VelveDex.RF.Common.Base.DataSets.Tables
 			{
 				VelveDex.RF.Common.DataSets.Rows.SynchronizeCalyxRow row;
 				row = ((VelveDex.RF.Common.DataSets.Rows.SynchronizeCalyxRow)(this.NewRow()));
-				if (drow["ID"] == System.DBNull.Value) row["ID"] = System.DBNull.Value; else row.ID = int.Parse(drow["ID"].ToString());
+				if (drow["ID"] != System.DBNull.Value) row.ID = int.Parse(drow["ID"].ToString());
 				if (drow["PredefinedType_ID"] == System.DBNull.Value) row["PredefinedType_ID"] = System.DBNull.Value; else row.PredefinedType_ID = int.Parse(drow["PredefinedType_ID"].ToString());
 				if (drow["FieldID"] == System.DBNull.Value) row["FieldID"] = System.DBNull.Value; else row.FieldID = short.Parse(drow["FieldID"].ToString());
 				if (drow["DsTable"] == System.DBNull.Value) row["DsTable"] = System.DBNull.Value; else row.DsTable = drow["DsTable"].ToString();
